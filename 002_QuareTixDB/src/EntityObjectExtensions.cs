@@ -1,0 +1,31 @@
+using System.Data;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
+
+namespace QuareTix.DB
+{
+    public static class EntityObjectExtensions
+    {
+        /// <summary>
+        /// Returns the value the property had when it was loaded if the entity is modified,
+        /// otherwise its current value; a null entity gives default(T).
+        /// </summary>
+        internal static T GetOriginalValue<T>(this EntityObject entity, string propertyName)
+        {
+            if (entity == null) return default(T);
+            else
+            {
+                if (entity.EntityState == EntityState.Modified)
+                {
+                    ObjectContext context = null;
+                    ObjectStateEntry stateEntry = null;
+                    context.ObjectStateManager.TryGetObjectStateEntry((object)entity, out stateEntry);
+                    if (stateEntry != null) return (T)stateEntry.OriginalValues.GetValue(stateEntry.OriginalValues.GetOrdinal(propertyName));
+                }
+                // Fallback reads the live value by reflection; a property name that does not exist
+                // on the type fails here.
+                return (T)entity.GetType().GetProperty(propertyName).GetValue((object)entity, (object[])null);
+            }
+        }
+    }
+}

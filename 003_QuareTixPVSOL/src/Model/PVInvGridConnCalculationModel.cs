@@ -1,0 +1,6 @@
+namespace QuareTix.PVSOL.Model
+{
+    public class PVInvGridConnCalculationModel
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+
+namespace QuareTix.ViewModels
+{
+    public class DbProductionTarifEditViewModel
+    {
+        /// <summary>
+        /// Public fields that stay null until assigned; WPF binding only resolves properties, so
+        /// these can't be bound directly.
+        /// </summary>
+        public Dictionary<System.Guid, string> CountryDict;
+        public Dictionary<System.Guid, string> StateDict;
+        public DbProductionTarifEditViewModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace QuareTix.ViewModels
+{
+    /// <summary>
+    /// No explicit values, so members number from zero in declared order.
+    /// </summary>
+    public enum DemandTariffConcept
+    {
+        Base,
+        Demand,
+        Energy
+    }
+}

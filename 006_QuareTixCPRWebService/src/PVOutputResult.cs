@@ -1,0 +1,7 @@
+namespace QuareTix.CPR_WebService
+{
+    public class PVOutputResult
+    {
+        public string annualOutput { get; set; }
+    }
+}

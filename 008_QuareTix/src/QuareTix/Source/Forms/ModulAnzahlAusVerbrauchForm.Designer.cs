@@ -1,0 +1,306 @@
+using QuareTix.Common;
+using QuareTix.PVSOL.Configuration;
+using QuareTix.PVexpress.Deklarationen;
+using System;
+using System.Windows.Forms;
+
+namespace QuareTix.Source.Forms {
+    /// <summary>
+    ///   Berechnung der Modulanzahl nach den Verbrauchsdaten
+    /// </summary>
+    public class ModulAnzahlAusVerbrauchForm : Form {
+        private int mNeueModulanzahl;
+
+        public ModulAnzahlAusVerbrauchForm(IPvFieldView view, IPvFieldPresenter presenter, ModuleArea data) {
+            InitializeComponent();
+            QuareTix.Common.GuiConfig.Instance.ConfigureControls(this);
+            m5cDVo7pG5.BackColor = QuareTix.PVSOL.Configuration.ColorsPV.BackGround;
+            VerbrauchData = ModelClass.Instance.VerbrauchData;
+            mPresenter = presenter;
+            mView = view;
+            mData = data;
+            onnDgFflpm.Visible = ModelClass.Instance.SystemData.HasConsumption;
+            zxIDZoUiLE.Visible = !ModelClass.Instance.SystemData.HasConsumption;
+            Init();
+        }
+
+        #region Methods
+
+        private void Init() {
+            FymDSnc4Op.MinValue = mData.RatioPVToConsumption.Min.ToFloat();
+            FymDSnc4Op.MaxValue = mData.RatioPVToConsumption.Max.ToFloat();
+            Q6BD2gXZx7.MinValue = mData.OwnConsumtion.Min.ToFloat();
+            Q6BD2gXZx7.MaxValue = mData.OwnConsumtion.Max.ToFloat();
+
+            Pk1VovpD5N.Text = mData.RatioPVToConsumption.Unit;
+            L9wD5GQc4e.Text = mData.OwnConsumtion.Unit;
+            FymDSnc4Op.Value = mData.RatioPVToConsumption.Value;
+            Q6BD2gXZx7.Value = mData.OwnConsumtion.Value;
+            tZCDuojrEq.DataSource = mPresenter.GetZeitRaeume();
+            tZCDuojrEq.SelectedIndex = VerbrauchData.SolarAuslegungszeitraum;
+        }
+
+        private void AcceptAndClose() {
+            mData.Modulanzahl.Value = mNeueModulanzahl == 0 ? 1 : mNeueModulanzahl;
+            mView.RefreshData();
+            mView.SetInformationText();
+            Close();
+        }
+
+        #endregion
+
+        #region EventProcessing
+        /// <summary>
+        ///   Hilfe zur solaren Deckungsrate anzeigen
+        /// </summary>
+        private void ViewHelpRequested(object sender, HelpEventArgs hlpevent) {
+            var configCtrl = new ConfigController();
+            configCtrl.ShowHelp(HelpIDs.SolarDeckungsrate);
+        }
+
+        /// <summary>
+        ///   Dialog nach vorne holen und Hilfe zur solaren Deckungsrate anzeigen
+        /// </summary>
+        private void OnHelp_Click(object sender, EventArgs e) {
+            BringToFront();
+            var configCtrl = new ConfigController();
+            configCtrl.ShowHelp(HelpIDs.SolarDeckungsrate);
+        }
+        #endregion
+        #region Eventhandling
+        /// <summary>
+        ///  Eingaben übernehmen und Modulanzahl berechnen
+        /// </summary>
+        private void OnOk_Click(object sender, EventArgs e) {
+            mData.RatioPVToConsumption.Value = (double)FymDSnc4Op.Value;
+            mData.OwnConsumtion.Value = (double)Q6BD2gXZx7.Value;
+            VerbrauchData.SolarAuslegungszeitraum = tZCDuojrEq.SelectedIndex;
+            string info;
+            mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(tZCDuojrEq.SelectedIndex, out info);
+            if (info != null) {
+                FymDSnc4Op.Value = mData.RatioPVToConsumption.Value;
+                IR9Vd8QhAN.Text = info;
+            }
+            else {
+                AcceptAndClose();
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        //=========================================================================================================
+        // member variables
+        private readonly VerbrauchModel VerbrauchData;
+        private readonly ModuleArea mData;
+        private readonly IPvFieldPresenter mPresenter;
+        private readonly IPvFieldView mView;
+
+        #region Windows Form Designer generierter Code
+        private System.ComponentModel.IContainer components = null;
+
+        private void ShowJahresverbrauchForm(object sender, EventArgs e) {
+            Close();
+        }
+
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung.
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent() {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModulAnzahlAusVerbrauchForm));
+            this.m5cDVo7pG5 = new System.Windows.Forms.TableLayoutPanel();
+            this.BhKDIQj17b = new System.Windows.Forms.Panel();
+            this.l6sVWiZORP = new System.Windows.Forms.Button();
+            this.CSDDwNQQ2v = new System.Windows.Forms.Button();
+            this.rDND8rs47K = new System.Windows.Forms.Button();
+            this.olXD1lRhqu = new System.Windows.Forms.TableLayoutPanel();
+            this.NNtDaOX35c = new System.Windows.Forms.Panel();
+            this.zxIDZoUiLE = new System.Windows.Forms.Panel();
+            this.IAgViZKieH = new System.Windows.Forms.TableLayoutPanel();
+            this.L9wD5GQc4e = new System.Windows.Forms.Label();
+            this.Q6BD2gXZx7 = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.qcbDxNIRHm = new System.Windows.Forms.Label();
+            this.onnDgFflpm = new System.Windows.Forms.Panel();
+            this.ELKVtEN1kq = new System.Windows.Forms.TableLayoutPanel();
+            this.GiIDvKljnN = new System.Windows.Forms.Label();
+            this.tZCDuojrEq = new System.Windows.Forms.ComboBox();
+            this.ha4Dzh7uVt = new System.Windows.Forms.Panel();
+            this.IR9Vd8QhAN = new System.Windows.Forms.Label();
+            this.FymDSnc4Op = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.IVjDloPxvD = new System.Windows.Forms.Label();
+            this.Pk1VovpD5N = new System.Windows.Forms.Label();
+            this.m5cDVo7pG5.SuspendLayout();
+            this.BhKDIQj17b.SuspendLayout();
+            this.olXD1lRhqu.SuspendLayout();
+            this.NNtDaOX35c.SuspendLayout();
+            this.zxIDZoUiLE.SuspendLayout();
+            this.IAgViZKieH.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Q6BD2gXZx7)).BeginInit();
+            this.onnDgFflpm.SuspendLayout();
+            this.ELKVtEN1kq.SuspendLayout();
+            this.ha4Dzh7uVt.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.FymDSnc4Op)).BeginInit();
+            this.SuspendLayout();
+            // m5cDVo7pG5
+            this.m5cDVo7pG5.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.m5cDVo7pG5, "m5cDVo7pG5");
+            this.m5cDVo7pG5.Controls.Add(this.BhKDIQj17b, 0, 1);
+            this.m5cDVo7pG5.Controls.Add(this.olXD1lRhqu, 0, 0);
+            this.m5cDVo7pG5.Name = "m5cDVo7pG5";
+            // BhKDIQj17b
+            this.BhKDIQj17b.Controls.Add(this.l6sVWiZORP);
+            this.BhKDIQj17b.Controls.Add(this.CSDDwNQQ2v);
+            this.BhKDIQj17b.Controls.Add(this.rDND8rs47K);
+            resources.ApplyResources(this.BhKDIQj17b, "BhKDIQj17b");
+            this.BhKDIQj17b.Name = "BhKDIQj17b";
+            // l6sVWiZORP
+            resources.ApplyResources(this.l6sVWiZORP, "l6sVWiZORP");
+            this.l6sVWiZORP.Image = global::QuareTix.Source.Forms.Images.help;
+            this.l6sVWiZORP.Name = "l6sVWiZORP";
+            this.l6sVWiZORP.UseVisualStyleBackColor = true;
+            this.l6sVWiZORP.Click += new System.EventHandler(this.OnHelp_Click);
+            // CSDDwNQQ2v
+            resources.ApplyResources(this.CSDDwNQQ2v, "CSDDwNQQ2v");
+            this.CSDDwNQQ2v.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.CSDDwNQQ2v.Name = "CSDDwNQQ2v";
+            this.CSDDwNQQ2v.UseVisualStyleBackColor = true;
+            this.CSDDwNQQ2v.Click += new System.EventHandler(this.ShowJahresverbrauchForm);
+            // rDND8rs47K
+            resources.ApplyResources(this.rDND8rs47K, "rDND8rs47K");
+            this.rDND8rs47K.Name = "rDND8rs47K";
+            this.rDND8rs47K.UseVisualStyleBackColor = true;
+            this.rDND8rs47K.Click += new System.EventHandler(this.OnOk_Click);
+            // olXD1lRhqu
+            resources.ApplyResources(this.olXD1lRhqu, "olXD1lRhqu");
+            this.olXD1lRhqu.Controls.Add(this.NNtDaOX35c, 1, 2);
+            this.olXD1lRhqu.Controls.Add(this.ha4Dzh7uVt, 1, 3);
+            this.olXD1lRhqu.Controls.Add(this.FymDSnc4Op, 2, 1);
+            this.olXD1lRhqu.Controls.Add(this.IVjDloPxvD, 1, 1);
+            this.olXD1lRhqu.Controls.Add(this.Pk1VovpD5N, 3, 1);
+            this.olXD1lRhqu.Name = "olXD1lRhqu";
+            // NNtDaOX35c
+            resources.ApplyResources(this.NNtDaOX35c, "NNtDaOX35c");
+            this.olXD1lRhqu.SetColumnSpan(this.NNtDaOX35c, 3);
+            this.NNtDaOX35c.Controls.Add(this.zxIDZoUiLE);
+            this.NNtDaOX35c.Controls.Add(this.onnDgFflpm);
+            this.NNtDaOX35c.Name = "NNtDaOX35c";
+            // zxIDZoUiLE
+            this.zxIDZoUiLE.Controls.Add(this.IAgViZKieH);
+            resources.ApplyResources(this.zxIDZoUiLE, "zxIDZoUiLE");
+            this.zxIDZoUiLE.Name = "zxIDZoUiLE";
+            // IAgViZKieH
+            resources.ApplyResources(this.IAgViZKieH, "IAgViZKieH");
+            this.IAgViZKieH.Controls.Add(this.L9wD5GQc4e, 2, 0);
+            this.IAgViZKieH.Controls.Add(this.Q6BD2gXZx7, 1, 0);
+            this.IAgViZKieH.Controls.Add(this.qcbDxNIRHm, 0, 0);
+            this.IAgViZKieH.Name = "IAgViZKieH";
+            // L9wD5GQc4e
+            resources.ApplyResources(this.L9wD5GQc4e, "L9wD5GQc4e");
+            this.L9wD5GQc4e.Name = "L9wD5GQc4e";
+            // Q6BD2gXZx7
+            resources.ApplyResources(this.Q6BD2gXZx7, "Q6BD2gXZx7");
+            this.Q6BD2gXZx7.MaxValue = 100000;
+            this.Q6BD2gXZx7.MinValue = 0;
+            this.Q6BD2gXZx7.Name = "Q6BD2gXZx7";
+            this.Q6BD2gXZx7.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
+            // qcbDxNIRHm
+            resources.ApplyResources(this.qcbDxNIRHm, "qcbDxNIRHm");
+            this.qcbDxNIRHm.Name = "qcbDxNIRHm";
+            // onnDgFflpm
+            this.onnDgFflpm.Controls.Add(this.ELKVtEN1kq);
+            resources.ApplyResources(this.onnDgFflpm, "onnDgFflpm");
+            this.onnDgFflpm.Name = "onnDgFflpm";
+            // ELKVtEN1kq
+            resources.ApplyResources(this.ELKVtEN1kq, "ELKVtEN1kq");
+            this.ELKVtEN1kq.Controls.Add(this.GiIDvKljnN, 0, 0);
+            this.ELKVtEN1kq.Controls.Add(this.tZCDuojrEq, 1, 0);
+            this.ELKVtEN1kq.Name = "ELKVtEN1kq";
+            // GiIDvKljnN
+            resources.ApplyResources(this.GiIDvKljnN, "GiIDvKljnN");
+            this.GiIDvKljnN.Name = "GiIDvKljnN";
+            // tZCDuojrEq
+            resources.ApplyResources(this.tZCDuojrEq, "tZCDuojrEq");
+            this.tZCDuojrEq.FormattingEnabled = true;
+            this.tZCDuojrEq.Name = "tZCDuojrEq";
+            // ha4Dzh7uVt
+            this.olXD1lRhqu.SetColumnSpan(this.ha4Dzh7uVt, 3);
+            this.ha4Dzh7uVt.Controls.Add(this.IR9Vd8QhAN);
+            resources.ApplyResources(this.ha4Dzh7uVt, "ha4Dzh7uVt");
+            this.ha4Dzh7uVt.Name = "ha4Dzh7uVt";
+            // IR9Vd8QhAN
+            resources.ApplyResources(this.IR9Vd8QhAN, "IR9Vd8QhAN");
+            this.IR9Vd8QhAN.Name = "IR9Vd8QhAN";
+            // FymDSnc4Op
+            resources.ApplyResources(this.FymDSnc4Op, "FymDSnc4Op");
+            this.FymDSnc4Op.MaskInput = "{LOC}nnn.nn";
+            this.FymDSnc4Op.MaxValue = 1000D;
+            this.FymDSnc4Op.MinValue = 0;
+            this.FymDSnc4Op.Name = "FymDSnc4Op";
+            this.FymDSnc4Op.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
+            this.FymDSnc4Op.PromptChar = ' ';
+            // IVjDloPxvD
+            resources.ApplyResources(this.IVjDloPxvD, "IVjDloPxvD");
+            this.IVjDloPxvD.Name = "IVjDloPxvD";
+            // Pk1VovpD5N
+            resources.ApplyResources(this.Pk1VovpD5N, "Pk1VovpD5N");
+            this.Pk1VovpD5N.Name = "Pk1VovpD5N";
+            // ModulAnzahlAusVerbrauchForm
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.m5cDVo7pG5);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ModulAnzahlAusVerbrauchForm";
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.ViewHelpRequested);
+            this.m5cDVo7pG5.ResumeLayout(false);
+            this.BhKDIQj17b.ResumeLayout(false);
+            this.olXD1lRhqu.ResumeLayout(false);
+            this.olXD1lRhqu.PerformLayout();
+            this.NNtDaOX35c.ResumeLayout(false);
+            this.zxIDZoUiLE.ResumeLayout(false);
+            this.IAgViZKieH.ResumeLayout(false);
+            this.IAgViZKieH.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Q6BD2gXZx7)).EndInit();
+            this.onnDgFflpm.ResumeLayout(false);
+            this.ELKVtEN1kq.ResumeLayout(false);
+            this.ELKVtEN1kq.PerformLayout();
+            this.ha4Dzh7uVt.ResumeLayout(false);
+            this.ha4Dzh7uVt.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.FymDSnc4Op)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+        private TableLayoutPanel m5cDVo7pG5;
+        private Panel BhKDIQj17b;
+        private Button CSDDwNQQ2v;
+        private Button rDND8rs47K;
+        private TableLayoutPanel olXD1lRhqu;
+        private Panel NNtDaOX35c;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor FymDSnc4Op;
+        private Label IVjDloPxvD;
+        private ComboBox tZCDuojrEq;
+        private Label GiIDvKljnN;
+        private Panel onnDgFflpm;
+        private Panel zxIDZoUiLE;
+        private Label qcbDxNIRHm;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor Q6BD2gXZx7;
+        private Label L9wD5GQc4e;
+        private Panel ha4Dzh7uVt;
+        private Label IR9Vd8QhAN;
+        private TableLayoutPanel IAgViZKieH;
+        private TableLayoutPanel ELKVtEN1kq;
+        private Button l6sVWiZORP;
+        private Label Pk1VovpD5N;
+    }
+}

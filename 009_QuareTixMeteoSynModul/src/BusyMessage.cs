@@ -1,0 +1,9 @@
+namespace QuareTix.MeteoSynModul
+{
+    /// <summary>
+    /// Marker type without members.
+    /// </summary>
+    public class BusyMessage
+    {
+    }
+}

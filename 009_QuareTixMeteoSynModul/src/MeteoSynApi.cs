@@ -1,0 +1,64 @@
+using QuareTix.Common;
+using Rhino.Commons;
+using log4net;
+using QuareTix.MeteoSynModul.Properties;
+
+namespace QuareTix.MeteoSynModul
+{
+    public class MeteoSynApi : IMeteoSynApi
+    {
+        /// <summary>
+        /// Saves the file and the country of the selection to the configuration ini. A null
+        /// location writes nothing.
+        /// </summary>
+        public void WriteSelectedLocation(ILocation location)
+        {
+            if (location != null)
+            {
+                _iniFile.IniWriteValue(Meteosynmodul,Selectedlocation, location.FileName);
+                _iniFile.IniWriteValue(Meteosynmodul, Country, location.Country);
+            }
+        }
+
+        public string GetSelectedLocation()
+        {
+            return _iniFile.ReadValue(Meteosynmodul, Selectedlocation);
+
+        }
+
+        public string GetSelectedCountry()
+        {
+            // Falls back to "DEU" when no country has been stored.
+            return _iniFile.ReadValue(Meteosynmodul, Country, "DEU");
+        }
+
+        public void SetSelectedCountry(ILocation location)
+        {
+            _iniFile.IniWriteValue(Meteosynmodul, Country, location.Country);
+        }
+
+        public void SetLastSelectionOk()
+        {
+            _iniFile.IniWriteValue(Meteosynmodul, LastSelectionOk, "true");
+        }
+
+        public void SetLastSelectionFalse()
+        {
+            _iniFile.IniWriteValue(Meteosynmodul, LastSelectionOk, "false");
+
+        }
+
+        public MeteoSynApi()
+        {
+            var vedoxfilename = ConfigurationHelper.GetAlsavexConfigPath();
+            _iniFile = new IniFileHelper(vedoxfilename); 
+        }
+
+        const string Country = "Country";
+        const string Selectedlocation = "SelectedLocation";
+        const string LastSelectionOk = "LastSelectionOk";
+        const string Meteosynmodul = "MeteoSyn";
+
+        private readonly IniFileHelper _iniFile;
+    }
+}

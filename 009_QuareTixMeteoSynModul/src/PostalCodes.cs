@@ -1,0 +1,40 @@
+using Newtonsoft.Json;
+
+namespace QuareTix.MeteoSynModul
+{
+    /// <summary>
+    /// Properties match the geo service's JSON field names through JsonProperty. The C# names can
+    /// change, but the attribute strings must match the reply; for example, "lng" fills Lon.
+    /// </summary>
+    public class PostalCodes
+    {
+        [JsonProperty(PropertyName = "adminName1")]
+        public string State { get; set; }
+
+        [JsonProperty(PropertyName = "adminName2")]
+        public string adminName2 { get; set; }
+
+        [JsonProperty(PropertyName = "adminName3")]
+        public string adminName3 { get; set; }
+
+        [JsonProperty(PropertyName = "adminCode1")]
+        public string adminCode1 { get; set; }
+
+        [JsonProperty(PropertyName = "postalCode")]
+        public string ZipCode { get; set; }
+
+        [JsonProperty(PropertyName = "countryCode")]
+        public string CountryCode { get; set; }
+
+        [JsonProperty(PropertyName = "placeName")]
+        public string Location { get; set; }
+
+        [JsonProperty(PropertyName = "lat")]
+        public double Lat { get; set; }
+
+        [JsonProperty(PropertyName = "lng")]
+        public double Lon { get; set; }
+
+
+    }
+}
