@@ -479,9 +479,8 @@ namespace QuareTix.Common.UnitConversion {
 		/// </summary>
 		public string ValueAndUnit_Decimal_Automatic(double internalValue, Guid quantity, int decimalPlaces) {
 			Unit unit = GetGUIUnit(internalValue, quantity);
-			// Builds a format like "0.3" from the decimal count; the digit is appended as literal
-			// text to the pattern, not parsed as a precision specifier.
-			String s = "0." + decimalPlaces.ToString();
+			// Builds a fixed-point format like "F3" from the decimal count.
+			String s = "F" + decimalPlaces.ToString();
 			return (((internalValue - unit.Para2) / unit.Para1).ToString(s) + " " + unit.Formelzeichen);
 		}
 		#endregion
@@ -493,7 +492,7 @@ namespace QuareTix.Common.UnitConversion {
 		/// </summary>
 		public string ValueAndUnit_Decimal_Unit(double internalValue, Guid quantity, int decimalPlaces, Guid unit) {
 			Unit dUnit = this._units[unit];
-			String s = "0." + decimalPlaces.ToString();
+			String s = "F" + decimalPlaces.ToString();
 			return (((internalValue - dUnit.Para2) / dUnit.Para1).ToString(s) + " " + dUnit.Formelzeichen);
 		}
 		#endregion
@@ -572,7 +571,7 @@ namespace QuareTix.Common.UnitConversion {
 		public string Value_Decimal_Automatic(double internalValue, Guid quantity, int decimalPlaces, out Guid unit) {
 			Unit dUnit = GetGUIUnit(internalValue, quantity);
 			unit = dUnit.ID;
-			String s = "0." + decimalPlaces.ToString();
+			String s = "F" + decimalPlaces.ToString();
 			return ((internalValue - dUnit.Para2) / dUnit.Para1).ToString(s);
 		}
 		#endregion
@@ -584,7 +583,7 @@ namespace QuareTix.Common.UnitConversion {
 		/// </summary>
 		public string Value_Decimal_Unit(double internalValue, Guid quantity, int decimalPlaces, Guid unit) {
 			Unit dUnit = this._units[unit];
-			String s = "0." + decimalPlaces.ToString();
+			String s = "F" + decimalPlaces.ToString();
 			return ((internalValue - dUnit.Para2) / dUnit.Para1).ToString(s);
 		}
 		#endregion
@@ -757,8 +756,8 @@ namespace QuareTix.Common.UnitConversion {
 			String s = "0.";
 			if (d == 0) {
 				// Log10 of zero is undefined, so zero is formatted directly with significantDigits
-				// - 1 as the precision text.
-				s = s + (significantDigits - 1).ToString();
+				// - 1 decimals.
+				s = "F" + (significantDigits - 1).ToString();
 				return d.ToString(s);
 			}
 			// i is the count of digits before the decimal point, e.g. d = 1234.5 gives
@@ -772,7 +771,7 @@ namespace QuareTix.Common.UnitConversion {
 				d = Math.Round(d / Power(-round)) * Power(-round);
 				s = s + "####";
 			} else {
-				s = s + round;
+				s = "F" + round;
 			}
 			return d.ToString(s);
 		}

@@ -1,11 +1,13 @@
 using System.Xml.Serialization;
 
+namespace QuareTix.Serialization {
+
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-public class resultType {
+public class ResultType {
     
     private ValueType[] monthlyValuesField;
     
@@ -40,4 +42,5 @@ public class resultType {
             this.unitNameField = value;
         }
     }
+}
 }

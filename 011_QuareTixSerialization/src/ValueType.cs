@@ -1,5 +1,7 @@
 using System.Xml.Serialization;
 
+namespace QuareTix.Serialization {
+
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.SerializableAttribute()]
@@ -17,4 +19,5 @@ public class ValueType {
             this.valueField = value;
         }
     }
+}
 }
