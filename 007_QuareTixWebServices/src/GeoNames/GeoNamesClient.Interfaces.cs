@@ -57,7 +57,7 @@ namespace QuareTix.WebServices.GeoNames
             "&postalcode_startsWith={postalCodeStartsWith}&placename={placeName}" +
             "&placename_startsWith={placeNameStartsWith}&country={country}&countryBias={countryBias}" +
             "&style={style}&maxRows={maxRows}&username=sampleuser",
-            RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json,
+            Method = "GET", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json,
             BodyStyle = WebMessageBodyStyle.WrappedRequest)]
         GeoPostalCodeListResponse SearchPostalCodes(
             string postalCode,

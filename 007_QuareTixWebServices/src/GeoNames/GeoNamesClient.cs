@@ -10,10 +10,10 @@ namespace QuareTix.WebServices.GeoNames
     public class GeoNamesClient : ClientBase<IGeoNamesClient>, IGeoNamesClient
     {
         /// <summary>
-        /// Every instance targets this fixed base address; the operation path comes from the
-        /// IGeoNamesClient contract.
+        /// Every instance targets this base address (appSetting GeoNamesServiceUrl, else the public
+        /// host); the operation path comes from the IGeoNamesClient contract.
         /// </summary>
-        private static readonly EndpointAddress EndPoint = new EndpointAddress("http://api.geonames.org");
+        private static readonly EndpointAddress EndPoint = new EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["GeoNamesServiceUrl"] ?? "http://api.geonames.org");
         private static readonly WebHttpBinding Binding = null;
         private static readonly System.Globalization.NumberFormatInfo NumberFormatInfo = null;
 
@@ -28,6 +28,11 @@ namespace QuareTix.WebServices.GeoNames
             // An empty group separator keeps numbers like 1000 from being formatted as "1,000" in
             // request values.
             NumberFormatInfo.NumberGroupSeparator = string.Empty; // Some requests currently use invariant culture, which use a group separator
+        }
+
+        public GeoNamesClient() : base(Binding, EndPoint)
+        {
+            Endpoint.Behaviors.Add(new System.ServiceModel.Description.WebHttpBehavior());
         }
 
         private string _LastErrorMessage;
