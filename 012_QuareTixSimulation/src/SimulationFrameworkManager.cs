@@ -302,7 +302,7 @@ namespace QuareTix.Simulation
         /// <param name="resultName">Name of the logging variable</param>
         /// <param name="values">Array containing the result Values</param>
         /// <param name="unitName">Unit of the values</param>
-        public void ReturnResult<T>(string componentName, string resultName, out T[] values, out string unitName)
+        public void ReturnResult<T>(string componentName, string resultName, ref T[] values, ref string unitName)
         {
             var xValues = modelPlant.ReturnResultsAsArray(componentName, resultName, out unitName);
 
@@ -336,7 +336,7 @@ namespace QuareTix.Simulation
         /// Returns the timestamps of simulation as doubleArray
         /// </summary>
         /// <param name="time">Array containing the time stamps</param>
-        public void ReturnResultTime(out double[] time)
+        public void ReturnResultTime(ref double[] time)
         {
             time = modelPlant.Info.ReturnTimeDataAsDoubleArray();
 
