@@ -45,7 +45,7 @@ namespace QuareTix.Infrastructure
             {
                 // The object's public properties become named arguments, matched to constructor
                 // parameter names.
-                return _windsorContainer.Resolve<T>(new Arguments(arguments));
+                return _windsorContainer.Resolve<T>(Arguments.FromProperties(arguments));
             }
             catch (Exception ex)
             {
@@ -73,37 +73,37 @@ namespace QuareTix.Infrastructure
             // The context is one singleton behind three services, so resolving any of them returns
             // the same instance and shares its connection.
             _windsorContainer.Register(Component.For<PVDB3Context, IMainModuleContext, IQueryableContext>()
-                .Parameters(Parameter.ForKey("nameOrConnectionString").Eq(entityConnectionString.ConnectionString))
+                .DependsOn(Parameter.ForKey("nameOrConnectionString").Eq(entityConnectionString.ConnectionString))
                 .LifeStyle.Singleton);
 
             // Each public class is exposed through its default interface, the interface whose name
             // is the class name prefixed with I, and gets a new instance on every resolve.
-            _windsorContainer.Register(AllTypes.FromAssemblyNamed("QuareTix.Contracts")
+            _windsorContainer.Register(Classes.FromAssemblyNamed("QuareTix.Contracts")
                 .Where(x => x.IsPublic)
                 .WithService
-                .DefaultInterface()
-                .Configure(svc => svc.LifeStyle.Transient)
+                .DefaultInterfaces()
+                .Configure(svc => svc.LifestyleTransient())
             );
 
-            _windsorContainer.Register(AllTypes.FromAssemblyNamed("QuareTix.BL")
+            _windsorContainer.Register(Classes.FromAssemblyNamed("QuareTix.BL")
                 .Where(x => x.IsPublic)
                 .WithService
-                .DefaultInterface()
-                .Configure(svc => svc.LifeStyle.Transient)
+                .DefaultInterfaces()
+                .Configure(svc => svc.LifestyleTransient())
             );
 
-            _windsorContainer.Register(AllTypes.FromAssemblyNamed("QuareTix.Infrastructure")
+            _windsorContainer.Register(Classes.FromAssemblyNamed("QuareTix.Infrastructure")
                 .Where(x => x.IsPublic)
                 .WithService
-                .DefaultInterface()
-                .Configure(svc => svc.LifeStyle.Transient));
+                .DefaultInterfaces()
+                .Configure(svc => svc.LifestyleTransient()));
 
             // ExeName must be an assembly name loadable at startup, not a file path.
-            _windsorContainer.Register(AllTypes.FromAssemblyNamed(IoCFactory._ioCFactoryConfiguration.ExeName)
+            _windsorContainer.Register(Classes.FromAssemblyNamed(IoCFactory._ioCFactoryConfiguration.ExeName)
                 .Where(x => x.IsPublic)
                 .WithService
-                .DefaultInterface()
-                .Configure(svc => svc.LifeStyle.Transient)
+                .DefaultInterfaces()
+                .Configure(svc => svc.LifestyleTransient())
             );
         }
     }

@@ -5,8 +5,8 @@ namespace QuareTix.ViewModels
     /// </summary>
     public enum DemandTariffConcept
     {
-        Base,
-        Demand,
-        Energy
+        BaseTariff,
+        DemandTariff,
+        EnergyTariff
     }
 }

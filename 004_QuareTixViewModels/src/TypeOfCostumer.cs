@@ -6,6 +6,7 @@ namespace QuareTix.ViewModels
     public enum TypeOfCostumer
     {
         Residential,
-        Commercial
+        Commercial,
+        Privat = Residential
     }
 }

@@ -78,7 +78,8 @@ namespace QuareTix.Common
             {
                 if (converter == null)
                 {
-                    string dir = Path.GetDirectoryName(typeof(UnitConverter).Assembly.Location);
+                    // CodeBase: where the assembly was loaded from, even when the host shadow-copies it.
+                    string dir = Path.GetDirectoryName(new Uri(typeof(UnitConverter).Assembly.CodeBase).LocalPath);
                     converter = new UnitConverter(Path.Combine(dir, "Unit-Conversion-DB.dat"), Path.Combine(dir, "Unit-Conversion-DB.xsd"));
                     converter.CurrentUnitSystem = ConverterSystem;
                 }

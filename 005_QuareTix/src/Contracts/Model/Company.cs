@@ -8,7 +8,6 @@ namespace QuareTix.Contracts.Model
     using System.Runtime.Serialization;
     using System.Runtime.CompilerServices;
     using System.Xml.Serialization;
-    using QuareTix.Contracts.Common;
     using QuareTix.ViewModels;
     
     

@@ -6,6 +6,7 @@ using DataContractAttribute=System.Runtime.Serialization.DataContractAttribute;
 using DataMemberAttribute=System.Runtime.Serialization.DataMemberAttribute;
 using System.Runtime.CompilerServices;
 using QuareTix.DB;
+using QuareTix.Common;
 
 namespace QuareTix.Contracts.Model
 {

@@ -65,7 +65,7 @@ namespace QuareTix.PVSOL.Services
             Dictionary<Guid, string> dict = new Dictionary<Guid, string>
             {
                 { new Guid("F561EA74-ED96-4FB7-991A-1C5A4FE8BD81"), Resource.RS_Blei_Saeure },
-                { new Guid("MSQFWLVKAM-MQV8-373V-MJDL-1TQ0NG3BS289"), Resource.RS_Ni_Cd }
+                { new Guid("524cd592-b45c-4780-89d1-040ae499d25a"), Resource.RS_Ni_Cd }
             };
             return dict;
         }

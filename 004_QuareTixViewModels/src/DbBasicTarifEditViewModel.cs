@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace QuareTix.ViewModels
 {
-    public class DbProductionTarifEditViewModel
+    public class DbBasicTarifEditViewModel
     {
         /// <summary>
         /// Public fields that stay null until assigned; WPF binding only resolves properties, so
@@ -11,7 +11,7 @@ namespace QuareTix.ViewModels
         /// </summary>
         public Dictionary<System.Guid, string> CountryDict;
         public Dictionary<System.Guid, string> StateDict;
-        public DbProductionTarifEditViewModel()
+        public DbBasicTarifEditViewModel()
         {
         }
     }

@@ -1,0 +1,41 @@
+using System.Data.Metadata.Edm;
+using System.Data.Objects.DataClasses;
+using QuareTix.Contracts.Model;
+
+// The entity classes of QuareTix.Contracts.Model form the conceptual model QuareTix.DB.PV3 (entity
+// container PVDB3Context). Each relationship below is named by the navigation properties of its two
+// ends; the ends with a foreign key column on the dependent class (CountryID, ProductID, ...) are
+// foreign key associations.
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryNorms", "BatteryNorms", RelationshipMultiplicity.ZeroOrOne, typeof(BatteryNorms), "Products_PVBattery", RelationshipMultiplicity.Many, typeof(Products_PVBattery))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryTypes", "BatteryTypes", RelationshipMultiplicity.ZeroOrOne, typeof(BatteryTypes), "Products_PVBattery", RelationshipMultiplicity.Many, typeof(Products_PVBattery))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_ProductCertificates_Certificates", "Certificates", RelationshipMultiplicity.ZeroOrOne, typeof(Certificate), "ProductCertificates", RelationshipMultiplicity.Many, typeof(ProductCertificate))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_LocalizedCompanyNames_Companies", "Companies", RelationshipMultiplicity.ZeroOrOne, typeof(Company), "LocalizedCompanyNames", RelationshipMultiplicity.Many, typeof(LocalizedCompanyName))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_Products_CompanyID", "Companies", RelationshipMultiplicity.ZeroOrOne, typeof(Company), "Products", RelationshipMultiplicity.Many, typeof(Product))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_ExclusiveAvailableProducts_Countries", "Countries", RelationshipMultiplicity.ZeroOrOne, typeof(Country), "ExclusiveAvailableProducts", RelationshipMultiplicity.Many, typeof(ExclusiveAvailableProduct))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_LocalizedCompanyNames_Countries", "Countries", RelationshipMultiplicity.ZeroOrOne, typeof(Country), "LocalizedCompanyNames", RelationshipMultiplicity.Many, typeof(LocalizedCompanyName))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_LocalizedProductNames_Countries", "Countries", RelationshipMultiplicity.ZeroOrOne, typeof(Country), "LocalizedProductNames", RelationshipMultiplicity.Many, typeof(LocalizedProductName))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_NotAvailableProducts_Countries", "Countries", RelationshipMultiplicity.ZeroOrOne, typeof(Country), "NotAvailableProducts", RelationshipMultiplicity.Many, typeof(NotAvailableProduct))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_Countries_Tariffs", "Country", RelationshipMultiplicity.One, typeof(Country), "Tariff", RelationshipMultiplicity.Many, typeof(Tariff), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_Countries_States", "Country", RelationshipMultiplicity.One, typeof(Country), "State", RelationshipMultiplicity.Many, typeof(State), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_Countries_UtilityCompanies", "Country", RelationshipMultiplicity.One, typeof(Country), "UtilityCompany", RelationshipMultiplicity.Many, typeof(UtilityCompany), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_ExclusiveAvailableProducts_Products", "Products", RelationshipMultiplicity.ZeroOrOne, typeof(Product), "ExclusiveAvailableProducts", RelationshipMultiplicity.Many, typeof(ExclusiveAvailableProduct))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_Fuels_PrimaryEnergyUnits", "PrimaryEnergyUnits", RelationshipMultiplicity.One, typeof(PrimaryEnergyUnits), "Fuels", RelationshipMultiplicity.Many, typeof(Fuels), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "Products_GeneratorFuels", "Fuels", RelationshipMultiplicity.ZeroOrOne, typeof(Fuels), "Products_Generator", RelationshipMultiplicity.Many, typeof(Products_Generator))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_GeneratorFuelConsumptions_Generator", "Products_Generators", RelationshipMultiplicity.One, typeof(Products_Generator), "GeneratorFuelConsumptions", RelationshipMultiplicity.Many, typeof(GeneratorFuelConsumptions), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_InvEfficiencyPoints_PVInvBidirectional", "Products_PVInvBidirectional", RelationshipMultiplicity.One, typeof(Products_PVInvBidirectional), "InvBiDirectEfficiencyPoints", RelationshipMultiplicity.Many, typeof(InvBiDirectEfficiencyPoints), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_InvEfficiencyPoints_PVInvGridConns", "Products_PVInvGridConns", RelationshipMultiplicity.ZeroOrOne, typeof(Products_PVInvGridConn), "InvEfficiencyPoints", RelationshipMultiplicity.Many, typeof(InvEfficiencyPoint))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_InvMpp_PVInvGridConns", "Products_PVInvGridConns", RelationshipMultiplicity.ZeroOrOne, typeof(Products_PVInvGridConn), "InvMPP", RelationshipMultiplicity.Many, typeof(InvMPP))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_BatterieCapacityCurrentPoints_Products_PVBatteries", "Products_PVBattery", RelationshipMultiplicity.One, typeof(Products_PVBattery), "BatterieCapacityCurrentPoints", RelationshipMultiplicity.Many, typeof(BatterieCapacityCurrentPoints), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryApplications", "BatteryApplications", RelationshipMultiplicity.ZeroOrOne, typeof(BatteryApplications), "Products_PVBattery", RelationshipMultiplicity.Many, typeof(Products_PVBattery))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryConstructions", "BatteryConstructions", RelationshipMultiplicity.ZeroOrOne, typeof(BatteryConstructions), "Products_PVBattery", RelationshipMultiplicity.Many, typeof(Products_PVBattery))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions", RelationshipMultiplicity.ZeroOrOne, typeof(BatteryFenceConstructions), "Products_PVBattery", RelationshipMultiplicity.Many, typeof(Products_PVBattery))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_LocalizedProductNames_Products", "Products", RelationshipMultiplicity.ZeroOrOne, typeof(Product), "LocalizedProductNames", RelationshipMultiplicity.Many, typeof(LocalizedProductName))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_NotAvailableProducts_Products", "Products", RelationshipMultiplicity.ZeroOrOne, typeof(Product), "NotAvailableProducts", RelationshipMultiplicity.Many, typeof(NotAvailableProduct))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_PVModules_CellType", "PV_CellTypes", RelationshipMultiplicity.ZeroOrOne, typeof(PV_CellType), "Products_PVModules", RelationshipMultiplicity.Many, typeof(Products_PVModule))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_ProductCertificates_Products", "Products", RelationshipMultiplicity.ZeroOrOne, typeof(Product), "ProductCertificates", RelationshipMultiplicity.Many, typeof(ProductCertificate))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_Products_ProductTypeID", "ProductTypes", RelationshipMultiplicity.ZeroOrOne, typeof(ProductType), "Products", RelationshipMultiplicity.Many, typeof(Product))]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_States_Tariffs", "State", RelationshipMultiplicity.ZeroOrOne, typeof(State), "Tariff", RelationshipMultiplicity.Many, typeof(Tariff), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_Tariffs_TariffConcepts", "Tariff", RelationshipMultiplicity.One, typeof(Tariff), "TariffConcept", RelationshipMultiplicity.Many, typeof(TariffConcept), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_UtilityCompanies_Tariffs", "UtilityCompany", RelationshipMultiplicity.ZeroOrOne, typeof(UtilityCompany), "Tariff", RelationshipMultiplicity.Many, typeof(Tariff), true)]
+[assembly: EdmRelationshipAttribute("QuareTix.DB.PV3", "FK_TariffConcepts_TariffRangeValues", "TariffConcept", RelationshipMultiplicity.ZeroOrOne, typeof(TariffConcept), "TariffRangeValue", RelationshipMultiplicity.Many, typeof(TariffRangeValue), true)]
