@@ -22,7 +22,7 @@ namespace QuareTix.Common
         private static readonly Guid[] Rows =
         {
             new Guid("F561EA74-ED96-4FB7-991A-1C5A4FE8BD81"), // lead-acid
-            new Guid("3AEFDED9-8D4A-4a59-8778-2BCD5616FBB3"), // Ni-Cd (BatterieTranslation's id is unreadable; this is the second type id BatterieModel tests)
+            new Guid("524cd592-b45c-4780-89d1-040ae499d25a"), // Ni-Cd
         };
 
         public static Guid GetGuidForBatteryType(int intId)
