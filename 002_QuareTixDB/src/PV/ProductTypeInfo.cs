@@ -71,8 +71,6 @@ namespace QuareTix.DB.PV
 
         /// <summary>
         /// An unknown ID gives the default pair, so the result is null rather than an exception.
-        /// Modules and grid-connected inverters each have two types on one ID, and the type
-        /// returned for them is whichever the dictionary enumerates first.
         /// </summary>
         public static Type TypeFromPRoductTypeID(Guid productTypeId)
         {
@@ -89,8 +87,6 @@ namespace QuareTix.DB.PV
             {
                 types = new Dictionary<Type, Guid>();
 
-                types.Add(typeof(PV_Module), DBProductTypeInfo.PV_ModuleID);
-                types.Add(typeof(PV_InvGridConn), DBProductTypeInfo.InvGridConID);
                 types.Add(typeof(Products_PVInvGridConn), DBProductTypeInfo.InvGridConID);
                 types.Add(typeof(Products_PVModule), DBProductTypeInfo.PV_ModuleID);
                 types.Add(typeof(Products_PVInvBidirectional), DBProductTypeInfo.PVInvBidirectionalID);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 
+using QuareTix.Common;
 using QuareTix.Contracts.Infrastructure;
 using QuareTix.Contracts.Model;
 using QuareTix.DB.PV;

@@ -22,6 +22,35 @@ namespace QuareTix.DB.PV3
             this.companyRepository = companyRepository;
         }
 
+        public void AddCompany(Company company)
+        {
+            companyRepository.Add(company);
+            companyRepository.StoreContext.Commit();
+        }
+
+        /// <summary>
+        /// A new user-defined company under a new ID, stored with the next commit.
+        /// </summary>
+        public Company NewCompany()
+        {
+            Company company = Company.CreateCompany(Guid.NewGuid(), string.Empty, DateTime.Now, DateTime.Now, System.Environment.UserName);
+            company.IsUserDefined = true;
+            companyRepository.Add(company);
+            return company;
+        }
+
+        public void ChangeCompany(Company company)
+        {
+            company.UpdatedAt = DateTime.Now;
+            companyRepository.StoreContext.Commit();
+        }
+
+        public Company FindCompanyBySpecification(Guid id)
+        {
+            CompanySpecification spec = new CompanySpecification { SearchID = id };
+            return companyRepository.FindCompaniesBySpec(spec).FirstOrDefault();
+        }
+
         /// <summary>
         /// Orders by Name through an expression built from the property name at runtime, so
         /// renaming Company.Name breaks this only when it runs, not at compile time. The final true

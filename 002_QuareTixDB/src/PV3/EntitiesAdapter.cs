@@ -176,8 +176,8 @@ namespace QuareTix.DB.PV3
         }
 
         /// <summary>
-        /// Builds an EntityClient connection to a SQL Server Compact 3.5 file using the
-        /// PVDB3Context model resources embedded in this assembly. The path is wrapped in quotes so
+        /// Builds an EntityClient connection to a SQL Server Compact file using the
+        /// PVDB3Context model resources embedded in QuareTix.Contracts. The path is wrapped in quotes so
         /// paths containing spaces or semicolons stay one value.
         /// </summary>
         private void ConnectDBContext(out PVDB3Context context, string fileName)
@@ -188,8 +188,8 @@ namespace QuareTix.DB.PV3
             #region Set the  parameters
 
             var eb = new EntityConnectionStringBuilder();
-            eb.Provider = "Microsoft.SqlServerCe.Client.3.5";
-            eb.Metadata = "res://*/PVDB3Context.csdl|res://*/PVDB3Context.ssdl|res://*/PVDB3Context.msl";
+            eb.Provider = "System.Data.SqlServerCe.4.0";
+            eb.Metadata = "res://QuareTix.Contracts/Model.DB.PVDB3.csdl|res://QuareTix.Contracts/Model.DB.PVDB3.ssdl|res://QuareTix.Contracts/Model.DB.PVDB3.msl";
             eb.ProviderConnectionString = sdfConString;
 
             #endregion
@@ -1070,8 +1070,8 @@ namespace QuareTix.DB.PV3
             string conString = string.Format(@"Data Source=""{0}""; Persist Security Info=True", sdfFileName);
 
             var eb = new EntityConnectionStringBuilder();
-            eb.Provider = "Microsoft.SqlServerCe.Client.3.5";
-            eb.Metadata = "res://*/PVDB3Context.csdl|res://*/PVDB3Context.ssdl|res://*/PVDB3Context.msl";
+            eb.Provider = "System.Data.SqlServerCe.4.0";
+            eb.Metadata = "res://QuareTix.Contracts/Model.DB.PVDB3.csdl|res://QuareTix.Contracts/Model.DB.PVDB3.ssdl|res://QuareTix.Contracts/Model.DB.PVDB3.msl";
             eb.ProviderConnectionString = conString;
 
             return eb.ToString();

@@ -1,6 +1,3 @@
-using System.Core.Extra;
-using System.Data.Entity;
-using QuareTix.Contracts.Extra;
 using QuareTix.Contracts.Model;
 
 namespace QuareTix.DB.PV3

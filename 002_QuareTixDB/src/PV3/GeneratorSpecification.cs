@@ -1,5 +1,4 @@
 using System;
-using System.Core.Extra;
 using System.Linq.Expressions;
 using QuareTix.Contracts.Model;
 using QuareTix.Interfaces;

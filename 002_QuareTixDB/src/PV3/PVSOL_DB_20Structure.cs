@@ -211,6 +211,30 @@ namespace QuareTix.DB.PV3
     public static string _DS_Version;
 
     /// <summary>
+    /// Values of the hidden string table that AccessImporter30 reads (the Zelltypnr column and the
+    /// IDs of the inverters its clean-up keeps); their entries are missing, so they stay null.
+    /// </summary>
+    public static string _DB_Zelltypnr;
+    public static string _DB_1086_Muenchen_14_88299;
+    public static string _DB_200_Muenchen_10_88290;
+    public static string _DB_200_Muenchen_10_88293;
+    public static string _DB_200_UIT_muenchen_202_88294;
+    public static string _DB_2000_Muenchen_10_88310;
+    public static string _DB_20000II_Muenchen_120_88314;
+    public static string _DB_230_Muenchen_2_88301;
+    public static string _DB_23012_Muenchen_14_88303;
+    public static string _DB_2700_Muenchen_27_88307;
+    public static string _DB_3333_Muenchen_42_88509;
+    public static string _DB_3502_muenchen_35_88315;
+    public static string _DB_38_Muenchen_8_88509;
+    public static string _DB_3870_Muenchen_38_88487;
+    public static string _DB_5000_Muenchen_48_88309;
+    public static string _DB_5475_Muenchen_55_88312;
+    public static string _DB_59_Muenchen_5_88304;
+    public static string _DB_600_Muenchen_5_88291;
+    public static string _DB_8000_Muenchen_72_88306;
+
+    /// <summary>
     /// NoInlining keeps this constructor as its own call frame, so its body always runs as a
     /// separate call.
     /// </summary>

@@ -74,7 +74,11 @@ namespace System.Data.SqlServerCe
         public override void Cancel() => _inner.Cancel();
         public override void Prepare() => _inner.Prepare();
         protected override DbParameter CreateDbParameter() => _inner.CreateParameter();
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => _inner.ExecuteReader(behavior);
+        /// <summary>The types of the result columns, where Entity Framework's query gives them.</summary>
+        internal Type[] ResultColumnTypes { get; set; }
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) =>
+            new SqlCeDataReader(_inner.ExecuteReader(behavior), ResultColumnTypes);
         public override int ExecuteNonQuery() => _inner.ExecuteNonQuery();
         public override object ExecuteScalar() => _inner.ExecuteScalar();
 

@@ -4,6 +4,8 @@
 // copied into a SqlCeCommand. No System.Data.SQLite connection is ever made (no native library).
 using System.Data.Common;
 using System.Data.Common.CommandTrees;
+using System.Data.Metadata.Edm;
+using System.Linq;
 
 namespace System.Data.SqlServerCe
 {
@@ -22,21 +24,32 @@ namespace System.Data.SqlServerCe
         protected override string GetDbProviderManifestToken(DbConnection connection) => "4.0";
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree) =>
-            new CommandDefinition(Sqlite.CreateCommandDefinition(providerManifest, commandTree));
+            new CommandDefinition(Sqlite.CreateCommandDefinition(providerManifest, commandTree), ResultColumnTypes(commandTree));
+
+        /// <summary>The CLR types of a query's result columns, in column order (null for other commands).</summary>
+        private static Type[] ResultColumnTypes(DbCommandTree commandTree)
+        {
+            var query = commandTree as DbQueryCommandTree;
+            var collection = query?.Query.ResultType.EdmType as CollectionType;
+            var row = collection?.TypeUsage.EdmType as RowType;
+            return row?.Properties.Select(p => (p.TypeUsage.EdmType as PrimitiveType)?.ClrEquivalentType).ToArray();
+        }
 
         private sealed class CommandDefinition : DbCommandDefinition
         {
             private readonly DbCommandDefinition _sqlite;
+            private readonly Type[] _resultColumnTypes;
 
-            internal CommandDefinition(DbCommandDefinition sqlite)
+            internal CommandDefinition(DbCommandDefinition sqlite, Type[] resultColumnTypes)
             {
                 _sqlite = sqlite;
+                _resultColumnTypes = resultColumnTypes;
             }
 
             public override DbCommand CreateCommand()
             {
                 var generated = _sqlite.CreateCommand();
-                var command = new SqlCeCommand(generated.CommandText) { CommandType = generated.CommandType };
+                var command = new SqlCeCommand(generated.CommandText) { CommandType = generated.CommandType, ResultColumnTypes = _resultColumnTypes };
                 foreach (DbParameter source in generated.Parameters)
                 {
                     var parameter = command.CreateParameter();

@@ -209,14 +209,18 @@ namespace QuareTix.Contracts.Model
 
         #region Has…, GetNewest…
 
+        /// <summary>
+        /// Whether the product is stored; a stored product is then tracked by the context (as
+        /// EntitiesAdapter's ApplyCurrentValues needs).
+        /// </summary>
         public bool HasProduct<T>(Guid id) where T : Product
         {
-            return Products.OfType<T>().Any(p => p.ID == id);
+            return Products.OfType<T>().FirstOrDefault(p => p.ID == id) != null;
         }
 
         public bool HasCompany(Guid id)
         {
-            return CompanySet.Any(c => c.ID == id);
+            return CompanySet.FirstOrDefault(c => c.ID == id) != null;
         }
 
         /// <summary>
