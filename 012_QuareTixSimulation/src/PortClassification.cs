@@ -10,5 +10,10 @@ namespace QuareTix.Simulation
         Uses,
         Provides,
         Property,
+
+        // The components' own words for the values above.
+        INPUT = Input,
+        OUTPUT = Output,
+        OutputPort = Output,
     }
 }

@@ -2,7 +2,6 @@ using System;
 
 using QuareTix.Simulation;
 using QuareTix.Simulation.MathHelpers;
-using QuareTix.SimulationLibrary;
 
 namespace QuareTix.SimulationElectricalSystems
 {

@@ -1,7 +1,6 @@
 using System;
 
 using QuareTix.Simulation;
-using QuareTix.SimulationLibrary;
 
 namespace QuareTix.SimulationElectricalSystems
 {

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
-using QuareTix.SimulationLibrary;
 
 namespace QuareTix.SimulationElectricalSystems
 {
@@ -77,11 +75,11 @@ namespace QuareTix.SimulationElectricalSystems
             WRcheck= new Parameter<bool>(this, "WR_Flag", YesNo.Instance);
             Uwr_min = new Parameter<double>(this, "UWrMin", VoltageContext.Instance);
             Uwr_max = new Parameter<double>(this, "UWrMax", VoltageContext.Instance);
-            WK_Kenn = new ParameterArray<double>(this, "WirkGradKennlinieDerWR", Faktor0bis1.Instance);
+            WK_Kenn = new ParameterArray<double>(this, "WK_Kenn_Param", Faktor0bis1.Instance);
             AbweichungNennwirkungsgrad = new Parameter<double>(this, "AbweichungNennwirkungsgrad", Faktor0bis1.Instance);
             ETA_Mpp_20 = new Parameter<double>(this, "NennwirkungsgradBei20Prozent", Faktor0bis1.Instance);
             ETA_Mpp_100 = new Parameter<double>(this, "NennwirkungsgradBei100Prozent", Faktor0bis1.Instance);
-            P_DC_Nenn = new Parameter<double>(this, "GleichstromNennleistung", kW_PowerContext.Instance);
+            P_DC_Nenn = new Parameter<double>(this, "P_DC_Nenn_Param", kW_PowerContext.Instance);
             U_DC_Nenn = new Parameter<double>(this, "NennGleichspannung", VoltageContext.Instance);
             I_DC_max = new Parameter<double>(this, "MaximalGleichstrom", CurrentContext.Instance);
             P_DC_max = new Parameter<double>(this, "MaximaleGleichstromeistung", kW_PowerContext.Instance);

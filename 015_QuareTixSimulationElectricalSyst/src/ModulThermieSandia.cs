@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
 
 namespace QuareTix.SimulationElectricalSystems
 {
@@ -49,7 +48,7 @@ namespace QuareTix.SimulationElectricalSystems
         }
         /// Initialisierung der Modulsimulation
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override void nWkAphO8m3()
+        internal override void InitialiseParameters()
         {
             // The constants are taken from the mounting type, so einbau must be set before this
             // call.
@@ -60,15 +59,15 @@ namespace QuareTix.SimulationElectricalSystems
         }
         /// Berechnung der Modultemperatur
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override Double Vc2AE1iWMW(out Boolean berechnet, Double tUmgebung, Double wind, Double einstrahlung, Double strahlung)
+        internal override Double CalculateModuleTemperature(out Boolean berechnet, Double g, Double tExt, Double tIni, Double vWind)
         {
             // The result flag is always false here, even though a temperature is returned.
             berechnet = false;
             //Berechnung der Rückseiten- und Modultemperatur
-            this.tRueckseite = SandiaModel.GetBackTemperature(tUmgebung, aWert, bWert, strahlung, wind);
+            this.tRueckseite = SandiaModel.GetBackTemperature(g, aWert, bWert, vWind, tExt);
             // Module temperature is taken from the back temperature plus the mounting-dependent
             // deltaT term.
-            Double tModul = SandiaModel.GetModuleTemperature(this.tRueckseite, tUmgebung, deltaT);
+            Double tModul = SandiaModel.GetModuleTemperature(this.tRueckseite, g, deltaT);
             // Returned in kelvin; for example 45 °C gives 318.15.
             return (tModul + 273.15);
         }

@@ -18,10 +18,10 @@ namespace QuareTix.SimulationElectricalSystems
 
         internal List<List<PVModul>> moduleStrings;
         internal double fieldVoltage;
-        internal double auxiliaryValue;
+        internal double fieldCurrent;
         internal double[] stringLosses;
         public StateVariable<double> Ever;
-        internal double auxiliaryValue2;
+        internal double ratedPower;
         public Port<double> _U;
         public Port<double> _I;
         public Port<double> OutUmpp;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
 
 namespace QuareTix.SimulationElectricalSystems
 {
@@ -53,7 +52,7 @@ namespace QuareTix.SimulationElectricalSystems
 				AngleContext.Instance, PortClassification.Input);
 
 			//output ports
-			this.E = new SumPort(this, "1. PV-Ertrag", info, EnergyContext.Instance, PortClassification.Output);
+			this.E = new SumPort(this, "E", info, EnergyContext.Instance, PortClassification.Output);
 			this.P = new AveragePort(this, "2. PV-Leistung", info, PowerContext.Instance, PortClassification.Output);
 
 			//parameters
@@ -125,16 +124,16 @@ namespace QuareTix.SimulationElectricalSystems
 							mod.Modul.AzimutModule = mod.Modul.azimutModulIn.NewValue;
 						}						
 						
-						mod.Modul.Jmodul = mod.Modul.G.NewValue;
+						mod.Modul.einstrahlung = mod.Modul.G.NewValue;
 						// The previous module temperature is passed in with the current
 						// irradiance, air temperature and wind.
-						mod.Modul.mTmodul.Value = mod.Modul.Eval.mTmodul(
-							out bool sta, mod.Modul.Jmodul, 
+						mod.Modul.mTmodul.Value = mod.Modul.modulThermie.CalculateModuleTemperature(
+							out bool sta, mod.Modul.einstrahlung, 
 							Ta, 
 							mod.Modul.mTmodul.Value, 
 							Wind);
-						// A failed temperature evaluation cancels the external iteration for the
-						// whole step.
+						// A large change of the module temperature within the step asks for a
+						// smaller step.
 						if (sta)
 						{
 							ret = SimulationStatus.ExternalIteratingCancelled;
@@ -145,7 +144,7 @@ namespace QuareTix.SimulationElectricalSystems
 						mod.Modul.Tmod.NewValue = mod.Modul.mTmodul.Value - 273.15;
 						mod.Simulate();
 
-						mod.Modul.OutU0.NewValue = mod.Modul.U0;
+						mod.Modul.OutU0.NewValue = mod.Modul.UocAktuell;
 
 						mod.Modul.OutEtaTL.NewValue = mod.Modul.BerechneRelativeEta();
 
@@ -154,14 +153,14 @@ namespace QuareTix.SimulationElectricalSystems
 					{
 						
 						//erzeugt die Spannung am Generator Spi/Ser
-						int m = f.StrangModule[0].Count();
+						int m = f.moduleStrings[0].Count();
 						
 						// Field voltage is one module's Umpp times the module count of the first
 						// string. The first string must hold at least one linked module, or this
 						// throws.
-						f.OutUmpp.NewValue = f.StrangModule[0][0].RefMod.Modul.Umpp * m;
+						f.OutUmpp.NewValue = f.moduleStrings[0][0].RefMod.Modul.spannung * m;
 
-						f.STCPower.NewValue = f.PnSystem;
+						f.STCPower.NewValue = f.ratedPower;
 					}
 					// Clears the list of fields already handled, so step 1 starts fresh.
 					exists = new List<int>();
@@ -188,24 +187,24 @@ namespace QuareTix.SimulationElectricalSystems
 
 							if (f._U.NewValueAvailable)
 							{
-								f.U = f._U.NewValue;
+								f.fieldVoltage = f._U.NewValue;
 								// The factor applies all four loss parameters, not only cable
-								// loss. With losses of 0.02, 0.01, 0.03 and 0.02 the factor is 1 -
-								// 0.08 = 0.92.
-								f.power = f.BerechneIStr1() * (1 - cableLosses);
+								// loss. With factors 1.0, 0.9923, 0.98 and a cable loss of 0.02 it
+								// is 0.9923 * 0.98 * 0.98 = 0.953.
+								f.fieldCurrent = f.GetFieldCurrent() * (1 - cableLosses);
 								// Converts W·s into kWh: 1000 W over a 3600 s step is 3.6E6 W·s,
 								// which is 1 kWh.
-								f.E.NewValue = f.U * f.power * info.StepSize / 3.6E6;
-								gesamtLeistung += f.U * f.power;
+								f.E.NewValue = f.fieldVoltage * f.fieldCurrent * info.StepSize / 3.6E6;
+								gesamtLeistung += f.fieldVoltage * f.fieldCurrent;
 								//Energie über Straenge für jedes PVFeld ermitteln
-								for (int x = 0; x < f.StrangModule.Count(); x++)
+								for (int x = 0; x < f.moduleStrings.Count(); x++)
 								{
-									// Accumulates the energy of each string; StrangLeistung holds
+									// Accumulates the loss energy of each string; stringLosses holds
 									// one value per string.
-									f.Ever.Value = f.Ever.Value + f.StrangLeistung[x] *
+									f.Ever.Value = f.Ever.Value + f.stringLosses[x] *
 															info.StepSize;
 								}
-								f._I.NewValue = f.power;
+								f._I.NewValue = f.fieldCurrent;
 								exists.Add(i);
 							}
 						}
@@ -278,10 +277,10 @@ namespace QuareTix.SimulationElectricalSystems
 					for (int i = 0; i < f.Straenge.Value; i++)
 					{
 						var l = new List<PVModul>();
-						f.StrangModule.Add(l);
+						f.moduleStrings.Add(l);
 					}
 					// Sized after the strings are created, so there is one power entry per string.
-					f.StrangLeistung = new double[f.StrangModule.Count];
+					f.stringLosses = new double[f.moduleStrings.Count];
 					feld.Add(f);
 				}
 			}
@@ -302,7 +301,7 @@ namespace QuareTix.SimulationElectricalSystems
 						.Where(t => t.Id.Value == mod.PVFeld.Value))
 					{
 						// Strang is 1-based. A value of 0 or above Straenge throws here.
-						f.StrangModule[mod.Strang.Value - 1].Add(mod);
+						f.moduleStrings[mod.Strang.Value - 1].Add(mod);
 					}
 				}
 			}
@@ -312,21 +311,23 @@ namespace QuareTix.SimulationElectricalSystems
 				double pn = 0;
 				for (int i = 0; i < f.Straenge.Value; i++)
 				{
-					foreach(var mod in f.StrangModule[i])
+					foreach(var mod in f.moduleStrings[i])
 					{
 						// Rated power is the sum of Impp·Umpp at STC over every module in every
 						// string.
 						pn += mod.RefMod.Modul.ImppSTC.Value * mod.RefMod.Modul.UmppSTC.Value;
 					}
 				}
-				f.PnSystem = pn;
+				f.ratedPower = pn;
 			}
 
-			// The four loss fractions are added into one value that is stored in cableLosses.
-			double verlust = Ver_Dioden.Value +
-							Ver_Herstellerangaben.Value +
-							Ver_Verschmutzung.Value +
-							Ver_Kabel_Gesamt.Value;
+			// Manufacturer, diode and soiling parameters are the factors that remain (1 = no loss, as
+			// the plant builders give them); the cable parameter is the fraction lost. Together they
+			// give one loss fraction, stored in cableLosses.
+			double verlust = 1 - Ver_Dioden.Value *
+							Ver_Herstellerangaben.Value *
+							Ver_Verschmutzung.Value *
+							(1 - Ver_Kabel_Gesamt.Value);
 			this.cableLosses = verlust;
 
 			// Reference modules are initialised only after modules and fields have been linked to

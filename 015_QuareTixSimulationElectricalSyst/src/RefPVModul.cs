@@ -50,31 +50,31 @@ namespace QuareTix.SimulationElectricalSystems
 
         internal double einstrahlung;
 
-        internal double hilfswert01;
+        internal double I0Aktuell;
 
-        internal double hilfswert02;
+        internal double ImppAktuell;
 
-        internal double hilfswert03;
+        internal double UocAktuell;
 
-        internal double hilfswert04;
+        internal double IscAktuell;
 
-        internal double hilfswert05;
+        internal double FuellFaktor;
 
-        internal double hilfswert06;
+        internal double JDirekt;
 
-        internal double hilfswert07;
+        internal double JDiffus;
 
-        internal double hilfswert08;
+        internal double AlphaSun;
 
-        internal double hilfswert09;
+        internal double AzimutSun;
 
-        internal double hilfswert10;
+        internal double AlphaModule;
 
         internal double strom;
 
         internal double spannung;
 
-        internal double hilfswert11;
+        internal double AzimutModule;
 
         internal double hilfswert12;
 
@@ -86,12 +86,12 @@ namespace QuareTix.SimulationElectricalSystems
 
         internal double hilfswert16;
 
-        internal bool ersterSchritt;
+        internal bool ParameterBerechnen;
 
         internal RefPVModul(Component parent, SubComponent subParent, string name)
         {
-            // Marks the first step so that state can be set up once before regular stepping.
-            ersterSchritt = true;
+            // By default the model parameters are derived from the data sheet values.
+            ParameterBerechnen = true;
             mTmodul = new StateVariable<double>(subParent, string.Concat(name, ".mTmodul"), parent.Info, TemperatureContext.Instance);
             G = new Port<double>(subParent, string.Concat(name, ".G"), parent.Info, RadiationContext.Instance, PortClassification.Input);
             aufstellWinkelModulIn = new Port<double>(subParent, string.Concat(name, ".aufstellWinkelModulIn"), parent.Info, AngleContext.Instance, PortClassification.Input);
@@ -114,12 +114,13 @@ namespace QuareTix.SimulationElectricalSystems
         }
 
         /// <summary>
-        /// Adds a relative change to the value, e.g. wert 100 with faktor -0.02 gives 98. A faktor
-        /// of zero leaves the value unchanged.
+        /// Scales the value by the manufacturer factor (Herstellerabweichung, which the plant
+        /// builders give as a multiplier: "1" leaves the value unchanged), e.g. wert 100 with faktor
+        /// 0.98 gives 98.
         /// </summary>
         internal double KorrigiereUmFaktor(double wert, double faktor)
         {
-            return wert + wert * faktor;
+            return wert * faktor;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using QuareTix;
 using QuareTix.Simulation;
 using System;
 // Verwendet das "Main" Namespace von "QuareTix.Simulation"
-using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 
@@ -163,8 +162,8 @@ namespace QuareTix.SimulationElectricalSystems
 
             // The manufacturer deviation is applied to the STC currents before they are used
             // below.
-            Modul.I0Aktuell = Modul.BerechneMitAbweichung(Modul.I0STC.Value, Modul.Herstellerabweichung.Value);
-            Modul.ImppAktuell = Modul.BerechneMitAbweichung(Modul.ImppSTC.Value, Modul.Herstellerabweichung.Value);
+            Modul.I0Aktuell = Modul.KorrigiereUmFaktor(Modul.I0STC.Value, Modul.Herstellerabweichung.Value);
+            Modul.ImppAktuell = Modul.KorrigiereUmFaktor(Modul.ImppSTC.Value, Modul.Herstellerabweichung.Value);
 
             if (Modul.ParameterBerechnen)
             {
@@ -195,18 +194,18 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImplAttribute(MethodImplOptions.NoInlining)]public void InitialiseThermics(SimulationInfo info)
         {
             // A new thermal model replaces any earlier one each time Initialise runs.
-            Modul.Thermik = new ModulThermieKlassisch(info)
+            Modul.modulThermie = new ModulThermieKlassisch(info)
             {
-                Einbauart = Einbau.Value,
-                HeatCapacityModel = ThermMod.Value,
-                Absorptionskoeffizient = Alpha.Value,
-                Emissionskoeffizent = Epsilon.Value,
-                ModulSpecificHeatCapacity = ModKap.Value,
-                ModulMass = ModMasse.Value,
-                Einstrahlfläche = ModFl.Value,
-                Tini = Tini.Value
+                mountingType = Einbau.Value,
+                calculationMode = ThermMod.Value,
+                absorptance = Alpha.Value,
+                emissivity = Epsilon.Value,
+                specificHeatCapacity = ModKap.Value,
+                moduleMass = ModMasse.Value,
+                moduleArea = ModFl.Value,
+                reserveValue = Tini.Value
             };
-            Modul.Thermik.InitializeHeatCapacity();
+            Modul.modulThermie.InitialiseParameters();
         }
 
         /// <summary>
@@ -220,7 +219,7 @@ namespace QuareTix.SimulationElectricalSystems
             m_out = new double[8];
             m_out[PMAX] = 0;
             double tModul = Modul.mTmodul.Value;
-            double ee = Modul.Einstrahlung;
+            double ee = Modul.einstrahlung;
 
             // Converts the band gap from eV to joules using the elementary charge.
             double Eg = EGap.Value * 1.602176565e-19;
@@ -295,8 +294,8 @@ namespace QuareTix.SimulationElectricalSystems
             // module-scaled.
             Modul.UocAktuell = m_out[U];
             Modul.IscAktuell = m_out[I];
-            Modul.UmppAktuell = m_out[PMAXU];
-            Modul.ImppMomentan = m_out[PMAXI];
+            Modul.spannung = m_out[PMAXU];
+            Modul.strom = m_out[PMAXI];
 
         }
 

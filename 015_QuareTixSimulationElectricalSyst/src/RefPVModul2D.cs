@@ -104,11 +104,11 @@ namespace QuareTix.SimulationElectricalSystems
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitialiseElectric()
         {
-            Modul.I0Adjusted = Modul.ApplyManufacturerDeviation(Modul.I0STC.Value, Modul.Herstellerabweichung.Value);
-            Modul.ImppAdjusted = Modul.ApplyManufacturerDeviation(Modul.ImppSTC.Value, Modul.Herstellerabweichung.Value);
+            Modul.I0Aktuell = Modul.KorrigiereUmFaktor(Modul.I0STC.Value, Modul.Herstellerabweichung.Value);
+            Modul.ImppAktuell = Modul.KorrigiereUmFaktor(Modul.ImppSTC.Value, Modul.Herstellerabweichung.Value);
 
             // IUDiodeModelParameters abhängig von Modultyp einstellen
-            if (Modul.UseDatasheetParameters)
+            if (Modul.ParameterBerechnen)
             {
                 CalculateParameters();
                 Console.WriteLine(("C1: ") + (IU2DiodesModel.ModelParameter.C1));
@@ -147,17 +147,17 @@ namespace QuareTix.SimulationElectricalSystems
         public void InitialiseThermics(SimulationInfo info)
         {
             //Ein Thermisches Modell in diesem Modul wird mit der Instanziierung ausgewählt
-            Modul.Thermics = new ModulThermieKlassisch(info)
-            {Einbau = Einbau.Value, ThermMod = ThermMod.Value, Alpha = Alpha.Value,
-            Epsilon = Epsilon.Value, ModKap = ModKap.Value, ModMasse = ModMasse.Value,
-             ModFl = ModFl.Value, Tini = Tini.Value};
-            Modul.Thermics.Initialise();
+            Modul.modulThermie = new ModulThermieKlassisch(info)
+            {mountingType = Einbau.Value, calculationMode = ThermMod.Value, absorptance = Alpha.Value,
+            emissivity = Epsilon.Value, specificHeatCapacity = ModKap.Value, moduleMass = ModMasse.Value,
+             moduleArea = ModFl.Value, reserveValue = Tini.Value};
+            Modul.modulThermie.InitialiseParameters();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Simulate()
         {
             // Wenn das Modul nicht mit Strahlung beaufschlagt ist, werden keine Berechnungen durchgeführt
-            if (Modul.Irradiance > 1)
+            if (Modul.einstrahlung > 1)
             {
                 // The curve holds 10 points; rows are current, voltage and power, and columns run
                 // from open circuit (current 0) towards short circuit.
@@ -172,14 +172,14 @@ namespace QuareTix.SimulationElectricalSystems
                 double bandgap_si_eV = bandgap_si_J / 1.602176565e-19;
                 double thermal_voltage_conres = IUDiodeModel.GetThermalVoltage(Modul.mTmodul.Value);    // thermalVoltage_semicon
 
-                double photoCurrent = IUDiodeModel.GetPhotoCurrent(Modul.Irradiance, Modul.mTmodul.Value, IU2DiodesModel.ModelParameter.C1, IU2DiodesModel.ModelParameter.C2);
+                double photoCurrent = IUDiodeModel.GetPhotoCurrent(Modul.einstrahlung, Modul.mTmodul.Value, IU2DiodesModel.ModelParameter.C1, IU2DiodesModel.ModelParameter.C2);
 
                 double alpha1 = IUDiodeModel.GetTheta(Modul.mTmodul.Value, IU2DiodesModel.ModelParameter.Kappa1);
                 double alpha2 = IUDiodeModel.GetTheta(Modul.mTmodul.Value, IU2DiodesModel.ModelParameter.Kappa2);
                 double gamma1 = IUDiodeModel.GetGamma(Modul.mTmodul.Value, bandgap_si_J, M1.Value);
                 double gamma2 = IUDiodeModel.GetGamma(Modul.mTmodul.Value, bandgap_si_J, M2.Value);
                 double thermalVoltage298 = IUDiodeModel.GetThermalVoltage(298.15);
-                double Is0 = IUDiodeModel.GetIs0(Modul.U0STC.Value, (Modul.I0Adjusted), NrOfCells.Value, NrOfStrings.Value, thermalVoltage298);
+                double Is0 = IUDiodeModel.GetIs0(Modul.U0STC.Value, (Modul.I0Aktuell), NrOfCells.Value, NrOfStrings.Value, thermalVoltage298);
                 double Is = IUDiodeModel.GetIs(Is0, Modul.mTmodul.Value, bandgap_si_eV, thermal_voltage_conres);
                 // Leerlaufspannung abhängig von der Einstrahlung
                 double uoc = IUDiodeModel.GetUoc(photoCurrent, Is, thermal_voltage_conres);
@@ -189,14 +189,14 @@ namespace QuareTix.SimulationElectricalSystems
                 // Without datasheet parameters the parallel resistance scales inversely with
                 // irradiance, e.g. 500 W/m² doubles RpSTC; with datasheet parameters the exponent
                 // 0.25 gives a factor of about 1.19 instead.
-                parallelResistance = IU2DiodesModel.ModelParameter.RpSTC * System.Math.Pow((1000 / Modul.Irradiance), 1d);
+                parallelResistance = IU2DiodesModel.ModelParameter.RpSTC * System.Math.Pow((1000 / Modul.einstrahlung), 1d);
                 double i9 = 1;
-                if (Modul.UseDatasheetParameters)
+                if (Modul.ParameterBerechnen)
                 {
                     // Linear current derating from 0.98 at 0 W/m² to 1.0 at 1000 W/m², e.g. 0.99
                     // at 500 W/m²; it stays 1 when datasheet parameters are not used.
-                    i9 = .98 + (1 - .98) / (1000 - 0) * Modul.Irradiance;
-                    parallelResistance = IU2DiodesModel.ModelParameter.RpSTC * System.Math.Pow((1000 / Modul.Irradiance), 0.25);
+                    i9 = .98 + (1 - .98) / (1000 - 0) * Modul.einstrahlung;
+                    parallelResistance = IU2DiodesModel.ModelParameter.RpSTC * System.Math.Pow((1000 / Modul.einstrahlung), 0.25);
                 }
                 // Leerlaufspannung
                 iuCurve[0, 0] = 0;
@@ -249,13 +249,13 @@ namespace QuareTix.SimulationElectricalSystems
 
                 // The efficiency divides by module area times irradiance; the irradiance is above
                 // 1 in this branch, so only a zero area makes it undefined.
-                results[6] = results[4] / (Modul.Area.Value * Modul.Irradiance);
+                results[6] = results[4] / (Modul.Area.Value * Modul.einstrahlung);
                 results[5] = results[4] / (results[0] * results[1]);
 
-                Modul.Uoc = results[0];
-                Modul.Isc = results[1];
-                Modul.Umpp = results[2];
-                Modul.Impp = results[3];
+                Modul.UocAktuell = results[0];
+                Modul.IscAktuell = results[1];
+                Modul.spannung = results[2];
+                Modul.strom = results[3];
 
                 // Skalierung für 1 Zelle
                 for (int i = 0; i < (10); i++)
@@ -264,14 +264,14 @@ namespace QuareTix.SimulationElectricalSystems
                     iuCurve[1, i] *= NrOfCells.Value / NrOfStrings.Value;
                     iuCurve[2, i] = iuCurve[0, i] * iuCurve[1, i];
                 }
-                Console.WriteLine(Modul.Uoc + (" / ") + Modul.Isc + (" / ") + Modul.Umpp + (" / ") + Modul.Impp);
+                Console.WriteLine(Modul.UocAktuell + (" / ") + Modul.IscAktuell + (" / ") + Modul.spannung + (" / ") + Modul.strom);
             }
             else
             {
-                Modul.Uoc = 0;
-                Modul.Isc = 0;
-                Modul.Umpp = 0;
-                Modul.Impp = 0;
+                Modul.UocAktuell = 0;
+                Modul.IscAktuell = 0;
+                Modul.spannung = 0;
+                Modul.strom = 0;
             }
 
         }
@@ -279,7 +279,7 @@ namespace QuareTix.SimulationElectricalSystems
         public double GetI(double u)
         {
             double i = 0;
-            if (Modul.Irradiance > 1)
+            if (Modul.einstrahlung > 1)
             {
                 // Voltage falls as j grows, so the first point below u is found, and the current
                 // is linearly interpolated between that point and the one before it.
@@ -302,7 +302,7 @@ namespace QuareTix.SimulationElectricalSystems
         public double GetU(double i)
         {
             double u = 0;
-            if (Modul.Irradiance > 1)
+            if (Modul.einstrahlung > 1)
             {
                 // The search scans from the highest current downwards; if i only exceeds point 0,
                 // j-1 is −1 and the array index is out of range.

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
 
 namespace QuareTix.SimulationElectricalSystems
 {
@@ -127,8 +126,8 @@ namespace QuareTix.SimulationElectricalSystems
         {
             // A low-light open-circuit voltage of zero or less means no low-light data was given,
             // so the low-light values are derived from the STC values.
-            Modul.Gq3wQZHMCd = U0TL.Value <= 0;
-            if (Modul.Gq3wQZHMCd)
+            Modul.ParameterBerechnen = U0TL.Value <= 0;
+            if (Modul.ParameterBerechnen)
             {
                 CalculateParameters();
             }
@@ -146,10 +145,10 @@ namespace QuareTix.SimulationElectricalSystems
             Console.WriteLine("GTL: " + GTL.Value);
 
             //umgerechnete Parameter
-            Modul.CN6w9LQq5L = Modul.dJu4yd1Ue5(Modul.I0STC.Value, Modul.Herstellerabweichung.Value);
-            Modul.cI5wRJ4Hfi = Modul.dJu4yd1Ue5(Modul.ImppSTC.Value, Modul.Herstellerabweichung.Value);
-            this.iscTLKorr = Modul.dJu4yd1Ue5(PVSolModel.ModelParameter.IscTL, Modul.Herstellerabweichung.Value);
-            this.imppTLKorr = Modul.dJu4yd1Ue5(PVSolModel.ModelParameter.ImppTL, Modul.Herstellerabweichung.Value);
+            Modul.I0Aktuell = Modul.KorrigiereUmFaktor(Modul.I0STC.Value, Modul.Herstellerabweichung.Value);
+            Modul.ImppAktuell = Modul.KorrigiereUmFaktor(Modul.ImppSTC.Value, Modul.Herstellerabweichung.Value);
+            this.iscTLKorr = Modul.KorrigiereUmFaktor(PVSolModel.ModelParameter.IscTL, Modul.Herstellerabweichung.Value);
+            this.imppTLKorr = Modul.KorrigiereUmFaktor(PVSolModel.ModelParameter.ImppTL, Modul.Herstellerabweichung.Value);
             // Must run after the corrected currents are set, since the irradiance factors and fill
             // factor values read them.
             CalculateIrradianceFactors();
@@ -161,17 +160,19 @@ namespace QuareTix.SimulationElectricalSystems
         {
             // A new thermal model is created on every thermal initialisation, so earlier thermal
             // state is discarded.
-            Modul.waG4JVPCqG = new ModulThermieKlassisch(info);
-            Modul.waG4JVPCqG.nahMRCO3OB = Einbau.Value;
-            Modul.waG4JVPCqG.Y51MN8L2JF = ThermMod.Value;
-            Modul.waG4JVPCqG.A2RM0mhaEs = Alpha.Value;
-            Modul.waG4JVPCqG.inwMi6eyxH = Epsilon.Value;
-            Modul.waG4JVPCqG.kuhMWi9E4S = ModKap.Value;
-            Modul.waG4JVPCqG.h8lMnABFUp = ModMasse.Value;
-            Modul.waG4JVPCqG.dTqMOKejdg = ModFl.Value;
-            Modul.waG4JVPCqG.uNSM9SV9Oo = Tini.Value;
+            Modul.modulThermie = new ModulThermieKlassisch(info)
+            {
+                mountingType = Einbau.Value,
+                calculationMode = ThermMod.Value,
+                absorptance = Alpha.Value,
+                emissivity = Epsilon.Value,
+                specificHeatCapacity = ModKap.Value,
+                moduleMass = ModMasse.Value,
+                moduleArea = ModFl.Value,
+                reserveValue = Tini.Value
+            };
             // Runs only after all thermal inputs above are assigned.
-            Modul.waG4JVPCqG.nWkAphO8m3();
+            Modul.modulThermie.InitialiseParameters();
         }
         /// Berechnung des Elektrikmodells
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -186,7 +187,7 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double GetI(double u)
         {
-            return PVSolModel.GetIvonU(this.bv, this.mv, this.kv, this.bn, this.mn, this.kn, this.rho, Modul.QRww0KXOq6, Modul.ebRwiHepyJ, u);
+            return PVSolModel.GetIvonU(this.bv, this.mv, this.kv, this.bn, this.mn, this.kn, this.rho, Modul.UocAktuell, Modul.spannung, u);
         }
         /// Berechnung Spannung zu Strom
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -201,10 +202,10 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CalculateIrradianceFactors()
         {
-            this.mI0 = PVSolModel.GetMI0(Modul.CN6w9LQq5L, iscTLKorr, GTL.Value);
-            this.bI0 = PVSolModel.GetBI0(Modul.CN6w9LQq5L, mI0);
+            this.mI0 = PVSolModel.GetMI0(Modul.I0Aktuell, iscTLKorr, GTL.Value);
+            this.bI0 = PVSolModel.GetBI0(Modul.I0Aktuell, mI0);
             this.mI0TL = PVSolModel.GetMI0TL(iscTLKorr, GTL.Value);
-            Double vImppI0STC = PVSolModel.GetVImppI0STC(Modul.cI5wRJ4Hfi, Modul.CN6w9LQq5L);
+            Double vImppI0STC = PVSolModel.GetVImppI0STC(Modul.ImppAktuell, Modul.I0Aktuell);
             this.mvImppI0 = PVSolModel.GetMvImppI0(vImppI0STC, PVSolModel.GetVImppI0TL(imppTLKorr, iscTLKorr), GTL.Value);
             this.bvImppI0 = PVSolModel.GetBvImppI0(vImppI0STC, this.mvImppI0);
             this.g0 = PVSolModel.GetG0(Modul.U0STC.Value, PVSolModel.ModelParameter.UocTL, GTL.Value);
@@ -213,7 +214,7 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CalculateFillFactorValues()
         {
-            ffWerte = PVSolModel.GetFFValues(PVSolModel.GetFFSTC(Modul.U0STC.Value, Modul.UmppSTC.Value, Modul.CN6w9LQq5L, Modul.cI5wRJ4Hfi), PVSolModel.GetFFTL(PVSolModel.ModelParameter.UocTL, PVSolModel.ModelParameter.UmppTL, iscTLKorr, imppTLKorr), GTL.Value);
+            ffWerte = PVSolModel.GetFFValues(PVSolModel.GetFFSTC(Modul.U0STC.Value, Modul.UmppSTC.Value, Modul.I0Aktuell, Modul.ImppAktuell), PVSolModel.GetFFTL(PVSolModel.ModelParameter.UocTL, PVSolModel.ModelParameter.UmppTL, iscTLKorr, imppTLKorr), GTL.Value);
         }
         /// Berechnung von Leerlauf, Kurzschluss und MPP
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -221,25 +222,25 @@ namespace QuareTix.SimulationElectricalSystems
         {
             Double dU0 = PVSolModel.GetDU0(Modul.dU_dT.Value, Modul.mTmodul.Value);
             Double dI0 = PVSolModel.GetDI0(Modul.dI_dT.Value, Modul.mTmodul.Value);
-            Double sqrtFEta = PVSolModel.GetSqrtFEta(PVSolModel.GetFEta(Modul.U0STC.Value, Modul.CN6w9LQq5L, dU0, dI0, Modul.dEta_dT.Value, Modul.mTmodul.Value));
-            Modul.rl9wnHGU8s = PVSolModel.GetFF(Modul.YGu4dttuS0, ffWerte);
+            Double sqrtFEta = PVSolModel.GetSqrtFEta(PVSolModel.GetFEta(Modul.U0STC.Value, Modul.I0Aktuell, dU0, dI0, Modul.dEta_dT.Value, Modul.mTmodul.Value));
+            Modul.FuellFaktor = PVSolModel.GetFF(Modul.einstrahlung, ffWerte);
             // The operating points are recomputed only when this check returns true; otherwise the
             // values it sets through the ref arguments stand.
-            if (PVSolModel.CheckAmAnfang(ref Modul.QRww0KXOq6, ref Modul.ebRwiHepyJ, ref Modul.goAwNvcO8G, ref Modul.SLWwWcJYi7, Modul.U0STC.Value, Modul.YGu4dttuS0, g0, Modul.rl9wnHGU8s, dU0))
+            if (PVSolModel.CheckAmAnfang(ref Modul.UocAktuell, ref Modul.spannung, ref Modul.IscAktuell, ref Modul.strom, Modul.U0STC.Value, Modul.einstrahlung, g0, Modul.FuellFaktor, dU0))
             {
-                Modul.QRww0KXOq6 = PVSolModel.GetU0(Modul.U0STC.Value, g0, dU0, Modul.YGu4dttuS0);
-                Modul.goAwNvcO8G = PVSolModel.GetI0(mI0, bI0, GTL.Value, dI0, Modul.YGu4dttuS0);
-                Double vImppI0 = PVSolModel.GetVImppI0(bvImppI0, mvImppI0, GTL.Value, Modul.YGu4dttuS0, iscTLKorr, imppTLKorr, sqrtFEta);
-                Double vUmppU0 = PVSolModel.GetVUmppU0(Modul.rl9wnHGU8s, vImppI0, sqrtFEta);
+                Modul.UocAktuell = PVSolModel.GetU0(Modul.U0STC.Value, g0, dU0, Modul.einstrahlung);
+                Modul.IscAktuell = PVSolModel.GetI0(mI0, bI0, GTL.Value, dI0, Modul.einstrahlung);
+                Double vImppI0 = PVSolModel.GetVImppI0(bvImppI0, mvImppI0, GTL.Value, Modul.einstrahlung, iscTLKorr, imppTLKorr, sqrtFEta);
+                Double vUmppU0 = PVSolModel.GetVUmppU0(Modul.FuellFaktor, vImppI0, sqrtFEta);
                 // The two ratios are adjusted together, because the MPP current and voltage below
                 // are derived from them as a pair.
                 PVSolModel.AdjustVImppI0VUmppU0(ref vImppI0, ref vUmppU0);
-                Modul.SLWwWcJYi7 = PVSolModel.GetImpp(Modul.goAwNvcO8G, vImppI0, sqrtFEta);
-                Modul.ebRwiHepyJ = PVSolModel.GetUmpp(Modul.QRww0KXOq6, vUmppU0, sqrtFEta);
+                Modul.strom = PVSolModel.GetImpp(Modul.IscAktuell, vImppI0, sqrtFEta);
+                Modul.spannung = PVSolModel.GetUmpp(Modul.UocAktuell, vUmppU0, sqrtFEta);
                 // Final check on the derived curve points, which may change any of the four.
-                PVSolModel.CheckKennlinieZumSchluss(ref Modul.QRww0KXOq6, ref Modul.ebRwiHepyJ, ref Modul.goAwNvcO8G, ref Modul.SLWwWcJYi7);
+                PVSolModel.CheckKennlinieZumSchluss(ref Modul.UocAktuell, ref Modul.spannung, ref Modul.IscAktuell, ref Modul.strom);
             }
-            return Modul.ebRwiHepyJ;
+            return Modul.spannung;
         }
         /// bv bis kn
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -248,7 +249,7 @@ namespace QuareTix.SimulationElectricalSystems
             // If either end point is not positive, or the MPP current or voltage is at most half
             // the short-circuit current or open-circuit voltage, the coefficients fall back to
             // neutral values (b and m zero, k one, rho zero).
-            if (Modul.QRww0KXOq6 <= 0 || Modul.goAwNvcO8G <= 0 || Modul.SLWwWcJYi7 <= Modul.goAwNvcO8G / 2 || Modul.ebRwiHepyJ <= Modul.QRww0KXOq6 / 2)
+            if (Modul.UocAktuell <= 0 || Modul.IscAktuell <= 0 || Modul.strom <= Modul.IscAktuell / 2 || Modul.spannung <= Modul.UocAktuell / 2)
             {
                 this.bv = 0;
                 this.mv = 0;
@@ -260,18 +261,18 @@ namespace QuareTix.SimulationElectricalSystems
             }
             else
             {
-                this.rho = PVSolModel.GetRho(Modul.goAwNvcO8G, Modul.SLWwWcJYi7, Modul.ebRwiHepyJ);
-                Double rhoUmpp = rho * Modul.ebRwiHepyJ;
+                this.rho = PVSolModel.GetRho(Modul.IscAktuell, Modul.strom, Modul.spannung);
+                Double rhoUmpp = rho * Modul.spannung;
                 // Span from MPP to open circuit scaled by rho, used for the upper branch
                 // coefficients.
-                Double rhoDeltaU = rho * (Modul.QRww0KXOq6 - Modul.ebRwiHepyJ);
-                this.kv = PVSolModel.GetKv(Modul.goAwNvcO8G, Modul.SLWwWcJYi7, Modul.ebRwiHepyJ, rhoUmpp);
-                Double expKvUmpp = PVSolModel.GetExpKvUmpp(this.kv, Modul.ebRwiHepyJ);
-                this.mv = PVSolModel.GetMv(Modul.goAwNvcO8G, Modul.SLWwWcJYi7, expKvUmpp, rhoUmpp);
-                this.bv = PVSolModel.GetBv(Modul.goAwNvcO8G, Modul.SLWwWcJYi7, expKvUmpp, rhoUmpp);
-                this.kn = PVSolModel.GetKn(Modul.QRww0KXOq6, Modul.ebRwiHepyJ);
-                this.mn = PVSolModel.GetMn(Modul.QRww0KXOq6, Modul.ebRwiHepyJ, Modul.SLWwWcJYi7, rhoDeltaU, kn);
-                this.bn = PVSolModel.GetBn(Modul.QRww0KXOq6, Modul.ebRwiHepyJ, Modul.SLWwWcJYi7, rhoDeltaU, kn);
+                Double rhoDeltaU = rho * (Modul.UocAktuell - Modul.spannung);
+                this.kv = PVSolModel.GetKv(Modul.IscAktuell, Modul.strom, Modul.spannung, rhoUmpp);
+                Double expKvUmpp = PVSolModel.GetExpKvUmpp(this.kv, Modul.spannung);
+                this.mv = PVSolModel.GetMv(Modul.IscAktuell, Modul.strom, expKvUmpp, rhoUmpp);
+                this.bv = PVSolModel.GetBv(Modul.IscAktuell, Modul.strom, expKvUmpp, rhoUmpp);
+                this.kn = PVSolModel.GetKn(Modul.UocAktuell, Modul.spannung);
+                this.mn = PVSolModel.GetMn(Modul.UocAktuell, Modul.spannung, Modul.strom, rhoDeltaU, kn);
+                this.bn = PVSolModel.GetBn(Modul.UocAktuell, Modul.spannung, Modul.strom, rhoDeltaU, kn);
             }
         }
         /// Datenelement von lI und lU
@@ -280,14 +281,14 @@ namespace QuareTix.SimulationElectricalSystems
         {
             // Series resistance at open circuit, taken from an empirical fit in the normalised
             // ratios Impp/Isc, Umpp/Uoc and the fill-factor term.
-            this.rSerieLeerlauf = Modul.QRww0KXOq6 / Modul.goAwNvcO8G * (-5.411 * (Modul.SLWwWcJYi7 * Modul.ebRwiHepyJ) / (Modul.goAwNvcO8G * Modul.QRww0KXOq6) + 6.45 * (Modul.ebRwiHepyJ / Modul.QRww0KXOq6) + 3.417 * (Modul.SLWwWcJYi7 / Modul.goAwNvcO8G) - 4.422);
-            this.rSerie = ((Modul.ebRwiHepyJ / Modul.SLWwWcJYi7) * (1 - (Modul.goAwNvcO8G / Modul.SLWwWcJYi7))) - (rSerieLeerlauf * (Modul.goAwNvcO8G / Modul.SLWwWcJYi7));
+            this.rSerieLeerlauf = Modul.UocAktuell / Modul.IscAktuell * (-5.411 * (Modul.strom * Modul.spannung) / (Modul.IscAktuell * Modul.UocAktuell) + 6.45 * (Modul.spannung / Modul.UocAktuell) + 3.417 * (Modul.strom / Modul.IscAktuell) - 4.422);
+            this.rSerie = ((Modul.spannung / Modul.strom) * (1 - (Modul.IscAktuell / Modul.strom))) - (rSerieLeerlauf * (Modul.IscAktuell / Modul.strom));
             // Diode factor with its sign inverted, so a fit that gives a negative resistance sum
             // yields a positive factor.
-            this.diodenFaktor = -(rSerieLeerlauf + rSerie) * Modul.goAwNvcO8G;
-            this.sperrStrom = Modul.goAwNvcO8G * Math.Exp(-(Modul.QRww0KXOq6 / diodenFaktor));
+            this.diodenFaktor = -(rSerieLeerlauf + rSerie) * Modul.IscAktuell;
+            this.sperrStrom = Modul.IscAktuell * Math.Exp(-(Modul.UocAktuell / diodenFaktor));
             // Photocurrent is taken equal to the short-circuit current.
-            this.photoStrom = Modul.goAwNvcO8G;
+            this.photoStrom = Modul.IscAktuell;
         }
         /// I(u) zu erwartenden Strom im IV-Verlauf abhängig von U, Lineare Beschreibung
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -295,24 +296,24 @@ namespace QuareTix.SimulationElectricalSystems
         {
             // Two straight segments: (0, Isc) to MPP, then MPP to (Uoc, 0). Example: Isc 8, Impp
             // 7.5, Umpp 30, Uoc 37 gives 7.75 A at 15 V and about 3.2 A at 34 V.
-            if (u > Modul.ebRwiHepyJ)
+            if (u > Modul.spannung)
             {
-                return (Modul.SLWwWcJYi7 + ((0 - Modul.SLWwWcJYi7) / (Modul.QRww0KXOq6 - Modul.ebRwiHepyJ)) * (u - Modul.ebRwiHepyJ));
+                return (Modul.strom + ((0 - Modul.strom) / (Modul.UocAktuell - Modul.spannung)) * (u - Modul.spannung));
             }
             else
-                return (Modul.goAwNvcO8G + ((Modul.SLWwWcJYi7 - Modul.goAwNvcO8G) / (Modul.ebRwiHepyJ - 0)) * (u - 0));
+                return (Modul.IscAktuell + ((Modul.strom - Modul.IscAktuell) / (Modul.spannung - 0)) * (u - 0));
         }
         /// U(i) zu erwartenden Spannung im IV-Verlauf abhängig von I, Lineare Beschreibung
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Double UILinear(Double i)
         {
             // Inverse of the two-segment line, giving the start value for GetUIter.
-            if (i < Modul.SLWwWcJYi7)
+            if (i < Modul.strom)
             {
-                return (Modul.ebRwiHepyJ + (Modul.QRww0KXOq6 - Modul.ebRwiHepyJ) / (0 - Modul.SLWwWcJYi7) * (i - Modul.SLWwWcJYi7));
+                return (Modul.spannung + (Modul.UocAktuell - Modul.spannung) / (0 - Modul.strom) * (i - Modul.strom));
             }
             else
-                return (0 + ((Modul.ebRwiHepyJ - 0) / (Modul.SLWwWcJYi7 - Modul.goAwNvcO8G) * (i - Modul.goAwNvcO8G)));
+                return (0 + ((Modul.spannung - 0) / (Modul.strom - Modul.IscAktuell) * (i - Modul.IscAktuell)));
         }
         /// Iterative Berechnung des Stromes
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -340,7 +341,7 @@ namespace QuareTix.SimulationElectricalSystems
                 {
                     // The step is the relative voltage error times the current still left up to
                     // Isc.
-                    Double stromSchritt = (spannung - u) / u * (Modul.goAwNvcO8G - strom);
+                    Double stromSchritt = (spannung - u) / u * (Modul.IscAktuell - strom);
                     strom = strom + stromSchritt;
                     spannung = GetU(strom);
                     delta = Math.Abs((u - spannung) / u);
@@ -353,7 +354,7 @@ namespace QuareTix.SimulationElectricalSystems
         public Double GetUIter(Double i)
         {
             // Currents of zero or less, or above short-circuit current, return 0 V.
-            if (i <= 0 || i > Modul.goAwNvcO8G)
+            if (i <= 0 || i > Modul.IscAktuell)
             {
                 return 0;
             }
@@ -368,7 +369,7 @@ namespace QuareTix.SimulationElectricalSystems
                 {
                     // The step is the relative current error times the voltage still left up to
                     // Uoc.
-                    Double u2 = (i2 - i) / i2 * (Modul.QRww0KXOq6 - u);
+                    Double u2 = (i2 - i) / i2 * (Modul.UocAktuell - u);
                     u = u + u2;
                     i2 = GetI(u);
                     delta = Math.Abs((i - i2) / i);

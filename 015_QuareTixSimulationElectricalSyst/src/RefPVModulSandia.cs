@@ -1,5 +1,4 @@
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
 using QuareTix.Simulation.MathHelpers;
 
 namespace QuareTix.SimulationElectricalSystems
@@ -139,19 +138,19 @@ namespace QuareTix.SimulationElectricalSystems
         public void InitialiseElectric()
         {
             //Pmpp_STC Generatoreinheiten
-            this.Modul.INR = this.Modul.GetIRoundM1(this.Modul.I0STC.Value, this.Modul.Herstellerabweichung.Value);
-            this.Modul.IntegralTest = this.Modul.GetIRoundM1(this.Modul.ImppSTC.Value, this.Modul.Herstellerabweichung.Value);
+            this.Modul.I0Aktuell = this.Modul.KorrigiereUmFaktor(this.Modul.I0STC.Value, this.Modul.Herstellerabweichung.Value);
+            this.Modul.ImppAktuell = this.Modul.KorrigiereUmFaktor(this.Modul.ImppSTC.Value, this.Modul.Herstellerabweichung.Value);
         }
 
         public void InitialiseThermics(SimulationInfo info)
         {
             //Initialisierung der Temperatur und Thermik
-            this.Modul.theSandiaThermicsAndVaporControl = new Utilities.SandiaThermicsAndVaporControl(info)
+            this.Modul.modulThermie = new ModulThermieSandia(info)
             {
-                moduleIntegrationScenario = this.Einbau.Value,
-                PVModuleType = this.ModulArt.Value
+                einbau = this.Einbau.Value,
+                modellTyp = this.ModulArt.Value
             };
-            this.Modul.theSandiaThermicsAndVaporControl.InitialiseThermics();
+            this.Modul.modulThermie.InitialiseParameters();
         }
 
         public void Simulate()
@@ -164,18 +163,18 @@ namespace QuareTix.SimulationElectricalSystems
 
             SkriptVar[4] = 0;
 
-            //aktuelle Modultemperatur TM [°C]
-            double modultemperatur = Modul.mTmodulAkt;
+            //Diffusstrahlung auf die Modulebene [W/m²]
+            double diffusstrahlung = Modul.JDiffus;
 
             //aktuelle Zelltemperatur TCell [°C]
             double zelltemperatur = Modul.mTmodul.Value;
-            //Globalstrahlungsdaten für die PV-Berechnung
-            double Globalstrahlungsdaten = Modul.Globalstrahlung;
+            //Direktstrahlung auf die Modulebene für die PV-Berechnung
+            double Globalstrahlungsdaten = Modul.JDirekt;
             //Trigenometrische Winkelfunktionen
-            double theta = SandiaModel.GetAngleDEG(Modul.WinkelTheta);
-            double phi = SandiaModel.GetAngleDEG(Modul.WinkelPhi);
-            double omega = SandiaModel.GetAngleDEG(Modul.WinkelOmega);
-            double sig = SandiaModel.GetAngleDEG(Modul.WinkelSigma);
+            double theta = SandiaModel.GetAngleDEG(System.Math.PI / 2 - Modul.AlphaSun); // Zenitwinkel der Sonne
+            double phi = SandiaModel.GetAngleDEG(Modul.AzimutSun);
+            double omega = SandiaModel.GetAngleDEG(Modul.AlphaModule);
+            double sig = SandiaModel.GetAngleDEG(Modul.AzimutModule);
             // Passed to GetP2P0 as a fixed zero, so the pressure correction does not vary with
             // site data.
             double AM0 = 0;
@@ -190,7 +189,7 @@ namespace QuareTix.SimulationElectricalSystems
             #endregion
 
             #region Isc
-            SkriptVar[1] = SandiaModel.GetIsc(Modul.INR, f1, Globalstrahlungsdaten, f2a, this.Fd.Value, modultemperatur, this.AlphaIsc.Value, zelltemperatur);
+            SkriptVar[1] = SandiaModel.GetIsc(Modul.I0Aktuell, f1, Globalstrahlungsdaten, f2a, this.Fd.Value, diffusstrahlung, this.AlphaIsc.Value, zelltemperatur);
                    
             #endregion
 
@@ -198,13 +197,13 @@ namespace QuareTix.SimulationElectricalSystems
 
             // Effective irradiance, derived from Isc; it must be computed after Isc and before
             // Impp, Umpp, Uoc, Ix and Ixx, which all depend on it.
-            double ee = SandiaModel.GetEe(SkriptVar[1], Modul.INR, this.AlphaIsc.Value, zelltemperatur);
+            double ee = SandiaModel.GetEe(SkriptVar[1], Modul.I0Aktuell, this.AlphaIsc.Value, zelltemperatur);
 
             #endregion
 
             #region Impp
 
-            SkriptVar[3] = SandiaModel.GetImpp(Modul.IntegralTest, this.C0.Value, ee, this.C1.Value, this.AlphaImpp.Value, zelltemperatur);
+            SkriptVar[3] = SandiaModel.GetImpp(Modul.ImppAktuell, this.C0.Value, ee, this.C1.Value, this.AlphaImpp.Value, zelltemperatur);
             #endregion
 
             #region f13f14
@@ -232,21 +231,21 @@ namespace QuareTix.SimulationElectricalSystems
             // zero Uoc or Isc, as at night, yields NaN or infinity here.
             SkriptVar[5] = SkriptVar[4] / SkriptVar[0] / SkriptVar[1];
 
-            this.Modul.Uoc = SkriptVar[0];
-            this.Modul.Isc = SkriptVar[1];
-            this.Modul.Umpp = SkriptVar[2];
-            this.Modul.Impp = SkriptVar[3];
+            this.Modul.UocAktuell = SkriptVar[0];
+            this.Modul.IscAktuell = SkriptVar[1];
+            this.Modul.spannung = SkriptVar[2];
+            this.Modul.strom = SkriptVar[3];
             // Voltage points 0, Uoc/2, Umpp, (Uoc+Umpp)/2 and Uoc. Ix and Ixx are the currents at
             // the second and fourth of these. Both arrays must keep the same order.
             PowerLine[0] = 0;
-            PowerLine[1] = this.Modul.Uoc / 2;
-            PowerLine[2] = this.Modul.Umpp;
-            PowerLine[3] = (this.Modul.Uoc + this.Modul.Umpp) / 2;
-            PowerLine[4] = this.Modul.Uoc;
+            PowerLine[1] = this.Modul.UocAktuell / 2;
+            PowerLine[2] = this.Modul.spannung;
+            PowerLine[3] = (this.Modul.UocAktuell + this.Modul.spannung) / 2;
+            PowerLine[4] = this.Modul.UocAktuell;
 
-            CurrentLine[0] = this.Modul.Isc;
+            CurrentLine[0] = this.Modul.IscAktuell;
             CurrentLine[1] = ix;
-            CurrentLine[2] = this.Modul.Impp;
+            CurrentLine[2] = this.Modul.strom;
             CurrentLine[3] = ixx;
             // Current falls from Isc to 0 as voltage rises, so CurrentLine is descending while
             // PowerLine is ascending.

@@ -3,7 +3,6 @@ using System.Linq;
 
 using QuareTix.Simulation;
 using QuareTix.Simulation.MathHelpers;
-using QuareTix.SimulationLibrary;
 
 namespace QuareTix.SimulationElectricalSystems {
 public class Wechselrichter : QuareTix.Simulation.Component {
@@ -48,8 +47,8 @@ public class Wechselrichter : QuareTix.Simulation.Component {
   {
     InIa = new Port<Double>(this, "InIa_Wechselrichter", info, CurrentContext.Instance, PortClassification.Input);
     InUb= new Port<Double>(this, "InUb_Wechselrichter", info, VoltageContext.Instance, PortClassification.Input);
-    kt = new Port<Double>(this, "kt_Wechselrichter", info, Faktor0bis1.Instance, PortClassification.Input);
-    InSTCPower = new Port<Double>(this, "InSTCPower_Wechselrichter", info, PowerContext.Instance, PortClassification.Input);
+    kt = new Port<Double>(this, "kt", info, Faktor0bis1.Instance, PortClassification.Input);
+    InSTCPower = new Port<Double>(this, "InSTCPower", info, PowerContext.Instance, PortClassification.Input);
     
     OutUa = new Port<Double>(this, "OutUa_Wechselrichter", info, VoltageContext.Instance, PortClassification.Output);
     OutIb = new Port<Double>(this, "OutIb_Wechselrichter", info, CurrentContext.Instance, PortClassification.Output);

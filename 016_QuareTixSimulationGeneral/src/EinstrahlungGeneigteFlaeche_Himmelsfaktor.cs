@@ -57,6 +57,10 @@ namespace QuareTix.SimulationGeneral
 		/// Cosinus des Einstrahlungswinkels
 		/// </summary>
 		public AveragePort cosEinfallsWinkelOut;
+		/// <summary>
+		/// Ausgang, Strahlungsenergie auf die geneigte Fläche im Zeitschritt.
+		/// </summary>
+		public SumPort strahlungsEnergieBruttoOut;
 
 		/// <summary>
 		/// Konstruktor
@@ -71,7 +75,7 @@ namespace QuareTix.SimulationGeneral
 			azimutKollektorIn = new Port<double>(this, "KollektorAzimut_Uebernommen", info, AngleContext.Instance, PortClassification.Input);
 			hoehenWinkelSonneIn = new Port<double>(this, "hoehenWinkelSonneIn", info, AngleContext.Instance, PortClassification.Input);
 			azimutSonneIn = new Port<double>(this, "azimutSonneIn", info, AngleContext.Instance, PortClassification.Input);
-			einstrahlungExtrateristischIn = new AveragePort(this, "einstrahlungExtrateristischIn", info, RadiationContext.Instance, PortClassification.Input);
+			einstrahlungExtrateristischIn = new AveragePort(this, "einstrahlungExtrateristrischIn", info, RadiationContext.Instance, PortClassification.Input);
 			einstrahlungDirektHorizontalIn = new AveragePort(this, "einstrahlungDirektHorizontalIn", info, RadiationContext.Instance, PortClassification.Input);
 			einstrahlungDiffusHorizontalIn = new AveragePort(this, "einstrahlungDiffusHorizontalIn", info, RadiationContext.Instance, PortClassification.Input);
 
@@ -80,6 +84,7 @@ namespace QuareTix.SimulationGeneral
 			einstrahlungAnisotropOut = new AveragePort(this, "EinStrahlungAnisotropOut", info, RadiationContext.Instance, PortClassification.Output);
 			einstrahlungBruttoOut = new AveragePort(this, "EinStrahlungBruttoOut", info, RadiationContext.Instance, PortClassification.Output);
 			cosEinfallsWinkelOut = new AveragePort(this, "CosEinfallsWinkel", info, AngleContext.Instance, PortClassification.Output);
+			strahlungsEnergieBruttoOut = new SumPort(this, "strahlungsEnergieBruttoOut", info, RadiationEnergyContext.Instance, PortClassification.Output);
 		}
 
 		protected override SimulationStatus SimulateTimeStep(ref Nullable<double> requestedStepSize, ref Nullable<double> requestedNextStepSize)
@@ -101,6 +106,7 @@ namespace QuareTix.SimulationGeneral
 				einstrahlungAnisotropOut.NewValue = 0;
 				einstrahlungIsotropOut.NewValue = 0;
 				einstrahlungBruttoOut.NewValue = 0;
+				strahlungsEnergieBruttoOut.NewValue = 0;
 				cosEinfallsWinkelOut.NewValue = 1;
 				return SimulationStatus.Converged;
 			}
@@ -146,6 +152,7 @@ namespace QuareTix.SimulationGeneral
 			einstrahlungAnisotropOut.NewValue = dAnisotrop;
 			einstrahlungIsotropOut.NewValue = dIsotrop;
 			einstrahlungBruttoOut.NewValue = dAnisotrop + dIsotrop;
+			strahlungsEnergieBruttoOut.NewValue = (dAnisotrop + dIsotrop) * info.StepSize;
 			return SimulationStatus.Converged;
 		}
 	}

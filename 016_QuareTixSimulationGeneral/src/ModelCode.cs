@@ -134,13 +134,15 @@ namespace QuareTix.SimulationGeneral
 
             prozentualeVerschattung = new Parameter<double>(this, "prozentualeVerschattung", Faktor0bis1.Instance);
 
-            einstrahlungIsotropIn = new AveragePort(this, "DiffuseRadiationTiltedUnshad", info, RadiationContext.Instance, PortClassification.Input);
-            einstrahlungAnisotropIn = new AveragePort(this, "DirectRadiationTiltedUnshad", info, RadiationContext.Instance, PortClassification.Input);
+            // Named as the outputs of EinstrahlungGeneigteFlaeche_Himmelsfaktor and the inputs of
+            // Reflektion, which the plant builders join to these ports under one name each.
+            einstrahlungIsotropIn = new AveragePort(this, "EinStrahlungIsotropIn", info, RadiationContext.Instance, PortClassification.Input);
+            einstrahlungAnisotropIn = new AveragePort(this, "EinStrahlungAnisotropIn", info, RadiationContext.Instance, PortClassification.Input);
 
-            einstrahlungIsotropOut = new AveragePort(this, "DiffuseRadiationTilted", info, RadiationContext.Instance, PortClassification.Output);
-            einstrahlungAnisotropOut = new AveragePort(this, "DirectRadiationTilted", info, RadiationContext.Instance, PortClassification.Output);
-            einstrahlungBruttoOut = new AveragePort(this, "RadiationTilted", info, RadiationContext.Instance, PortClassification.Output);
-            strahlungsEnergieBruttoOut = new SumPort(this, "RadiationEnergyTilted", info, RadiationEnergyContext.Instance, PortClassification.Output);
+            einstrahlungIsotropOut = new AveragePort(this, "EinStrahlungIsotropOut", info, RadiationContext.Instance, PortClassification.Output);
+            einstrahlungAnisotropOut = new AveragePort(this, "EinStrahlungAnisotropOut", info, RadiationContext.Instance, PortClassification.Output);
+            einstrahlungBruttoOut = new AveragePort(this, "EinStrahlungBruttoOut", info, RadiationContext.Instance, PortClassification.Output);
+            strahlungsEnergieBruttoOut = new SumPort(this, "strahlungsEnergieBruttoOut", info, RadiationEnergyContext.Instance, PortClassification.Output);
         }
 
         protected override SimulationStatus SimulateTimeStep(ref double? requestedStepSize, ref double? requestedNextStepSize)
