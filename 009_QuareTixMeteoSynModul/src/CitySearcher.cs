@@ -50,7 +50,7 @@ namespace QuareTix.MeteoSynModul
 
         public Uri GetCountryCodeSearchUri(string country, string city)
         {
-            var mainUrl = "http://cities.placefinder.example/geoservices/searchcity/{0}/{1}";
+            var mainUrl = Settings.Default.GeoServices + "/searchcity/{0}/{1}";
             // The country and city are inserted without escaping. Characters such as '/' change
             // the path of the request.
             var url = new Uri(string.Format(mainUrl, country, city));

@@ -34,7 +34,7 @@ namespace QuareTix.MeteoSynModul
 
 
         /// <summary>
-        /// Writes ExePath into the shared ini; the catch only covers exceptions, while a failed
+        /// Writes the exe path as "Pfad" into the calling program's section of the shared ini; the catch only covers exceptions, while a failed
         /// native write returns no error here.
         /// </summary>
         public void SetAppPath(string location)
@@ -42,7 +42,7 @@ namespace QuareTix.MeteoSynModul
             IniFileHelper ifh = GetIniFileHelper();
             try
             {
-                ifh.IniWriteValue("MeteoSyn", "ExePath", location);
+                ifh.IniWriteValue("MeteoSyn.exe", "Pfad", location);
                 WriteMessageToConsole(String.Format("setting exePath to {0}", location));
             }
             catch (Exception)
@@ -76,7 +76,7 @@ namespace QuareTix.MeteoSynModul
         public static string GetAlsavexConfigPath()
         {
             string allUsersPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData); //eq.,C:\ProgramData
-            string fullPath = Path.Combine(allUsersPath, "Gardazo DalreRel\\alsavex_config.ini");
+            string fullPath = Path.Combine(allUsersPath, "MeteoSyn2.ini");
             return fullPath;
         }
         public static string GetGardazoPath()
@@ -185,7 +185,7 @@ namespace QuareTix.MeteoSynModul
         public static string GetLang()
         {
             IniFileHelper ifh = GetIniFileHelper();
-            return ifh.ReadValue("MeteoSyn", "lang", "en");
+            return ifh.ReadValue("MeteoSyn.exe", "Sprache", "en");
         }
         /// <summary>
         /// Any invalid culture name, including a null from GetLanguageOption, falls back to

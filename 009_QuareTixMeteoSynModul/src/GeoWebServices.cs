@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using log4net;
 using Newtonsoft.Json;
+using QuareTix.MeteoSynModul.Properties;
 
 namespace QuareTix.MeteoSynModul
 {
@@ -79,7 +80,7 @@ namespace QuareTix.MeteoSynModul
         private CountryBoundingBox[] GetBoundings(string iso2)
         {
             var proxyWebClient = new ProxyfiedWebClient();
-            var url = string.Format("http://maps.geodata.example/geoservices/Boundings/{0}", iso2);
+            var url = string.Format(Settings.Default.GeoServices + "/Boundings/{0}", iso2);
             var json = proxyWebClient.DownloadString(url);
             var result = JsonConvert.DeserializeObject<CountryBoundingBoxSearchResult>(json);
             return result.CountryBoundings;
@@ -118,7 +119,7 @@ namespace QuareTix.MeteoSynModul
         {
             // Invariant culture keeps a dot as decimal separator, e.g. 47.5 and not "47,5", which
             // would break the path.
-            var url = new Uri(string.Format(CultureInfo.InvariantCulture, "http://maps.geodata.example/geoservices/timezone/{0}/{1}", lat, lon));
+            var url = new Uri(string.Format(CultureInfo.InvariantCulture, Settings.Default.GeoServices + "/timezone/{0}/{1}", lat, lon));
             return url;
         }
 
@@ -170,19 +171,19 @@ namespace QuareTix.MeteoSynModul
 
         private static string GetLocationUrl(double lat, double lon)
         {
-            var url = string.Format(CultureInfo.InvariantCulture, "http://maps.geodata.example/geoservices/CountrySubdivision/{0}/{1}", lat, lon);
+            var url = string.Format(CultureInfo.InvariantCulture, Settings.Default.GeoServices + "/CountrySubdivision/{0}/{1}", lat, lon);
             return url;
         }
 
         private static string FindNearByUrl(double lat, double lon)
         {
-            var url = string.Format(CultureInfo.InvariantCulture, "http://maps.geodata.example/geoservices/FindNearBy/{0}/{1}", lat, lon);
+            var url = string.Format(CultureInfo.InvariantCulture, Settings.Default.GeoServices + "/FindNearBy/{0}/{1}", lat, lon);
             return url;
         }
  
         public string GetCountryCode(double lat, double lon)
         {            
-            var url = string.Format(CultureInfo.InvariantCulture, "http://maps.geodata.example/geoservices/CountryCode/{0}/{1}", lat, lon);
+            var url = string.Format(CultureInfo.InvariantCulture, Settings.Default.GeoServices + "/CountryCode/{0}/{1}", lat, lon);
             var proxyWebClient = new ProxyfiedWebClient();
             // Trims a line break from the reply; only a result of two characters or fewer is taken
             // as a country code.
@@ -221,7 +222,7 @@ namespace QuareTix.MeteoSynModul
 
         private Uri GetTopoSearchUri(double lat, double lon)
         {
-            var url = new Uri(string.Format(CultureInfo.InvariantCulture, "http://maps.geodata.example/geoservices/topo/{0}/{1}", lat, lon));
+            var url = new Uri(string.Format(CultureInfo.InvariantCulture, Settings.Default.GeoServices + "/topo/{0}/{1}", lat, lon));
             return url;
         }
     }

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using QuareTix.Common;
+using QuareTix.MeteoSynModul.Properties;
 
 namespace QuareTix.MeteoSynModul
 {

@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using QuareTix.MeteoSynModul.Core;
+using QuareTix.Common;
 using QuareTix.MeteoSynModul.Properties;
-using QuareTix.MeteoSynModul.Utils;
-using QuareTix.MeteoSynModul.Views;
 using log4net;
 
 namespace QuareTix.MeteoSynModul
@@ -85,7 +83,8 @@ namespace QuareTix.MeteoSynModul
             cbCountries.DataSource = CountriesBinding;
             cbCountries.ValueMember = "wmo3";
             cbCountries.DisplayMember = _presenter.GetDisplayMember();
-            CountriesBinding.Sort = _presenter.GetDisplayMember();
+            // No Sort by the display member: a List<Country> cannot sort, and Mono's BindingSource throws on trying;
+            // the countries come ordered by that column from the database.
         }
 
         private void ExeCuteScript(object sender, MessageBusEventArgs<Script> e)

@@ -393,7 +393,7 @@ namespace QuareTix.MeteoSynModul
             // 
             // CitiesBinding
             // 
-            this.CitiesBinding.Sort = "Name";
+            // No Sort here: CitiesBinding holds no list, and Mono's BindingSource throws on sorting one.
             this.CitiesBinding.CurrentChanged += new System.EventHandler(this.CitiesBinding_CurrentChanged);
             // 
             // filterTimer

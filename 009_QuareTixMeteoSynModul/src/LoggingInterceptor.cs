@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using Castle.Core.Interceptor;
+using Castle.DynamicProxy;
 using Castle.MicroKernel.ModelBuilder.Inspectors;
 using QuareTix.MeteoSynModul;
 using log4net;

@@ -143,14 +143,14 @@ namespace QuareTix.MeteoSynModul
             T ret;
             try
             {
-                ret = _container.Resolve<T>(args);
+                ret = _container.Resolve<T>(new Castle.MicroKernel.Arguments().Add(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Collections.DictionaryEntry>(args), e => new System.Collections.Generic.KeyValuePair<object, object>(e.Key, e.Value))));
             }
 
                 catch (Exception ex)
                     {
                     _log.Error("could not resolve:",ex);    
                     Initialize();
-                    ret = _container.Resolve<T>(args);
+                    ret = _container.Resolve<T>(new Castle.MicroKernel.Arguments().Add(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Collections.DictionaryEntry>(args), e => new System.Collections.Generic.KeyValuePair<object, object>(e.Key, e.Value))));
             }
             return ret;
         }
@@ -227,12 +227,12 @@ namespace QuareTix.MeteoSynModul
                                         Component.For<IClimaConverter>().ImplementedBy<MeteonormFileConverter>().Named(
                                             "meteonormFileConverter"),
                                         Component.For<IClimaConverter>().ImplementedBy<DwdConverter>().Named("dwdConverter"),
-                                        Component.For<IImportManager>().ImplementedBy<WbvImportManager>().ServiceOverrides(
-                                            ServiceOverride.ForKey("converter").Eq("wbvFileConverter")),
-                                        Component.For<IImportManager>().ImplementedBy<MeteonormImportManager>().ServiceOverrides(
-                                            ServiceOverride.ForKey("converter").Eq("meteonormFileConverter")),
-                                        Component.For<IImportManager>().ImplementedBy<DwdImportManager>().ServiceOverrides(
-                                            ServiceOverride.ForKey("converter").Eq("dwdConverter"))
+                                        Component.For<IImportManager>().ImplementedBy<WbvImportManager>().DependsOn(
+                                            Dependency.OnComponent("converter", "wbvFileConverter")),
+                                        Component.For<IImportManager>().ImplementedBy<MeteonormImportManager>().DependsOn(
+                                            Dependency.OnComponent("converter", "meteonormFileConverter")),
+                                        Component.For<IImportManager>().ImplementedBy<DwdImportManager>().DependsOn(
+                                            Dependency.OnComponent("converter", "dwdConverter"))
                                         );
             }
             else
@@ -240,7 +240,7 @@ namespace QuareTix.MeteoSynModul
                 // Here the override key is "IClimaConverter", unlike the "converter" key used in
                 // the other branch.
                 _container.Register(Component.For<IClimaConverter>().ImplementedBy<WbvFileConverter>().Named("wbvFileConverter"),
-                    Component.For<IImportManager>().ImplementedBy<WbvImportManager>().ServiceOverrides(ServiceOverride.ForKey("IClimaConverter").Eq("wbvFileConverter")));
+                    Component.For<IImportManager>().ImplementedBy<WbvImportManager>().DependsOn(Dependency.OnComponent("IClimaConverter", "wbvFileConverter")));
             }
             
 
@@ -293,7 +293,6 @@ namespace QuareTix.MeteoSynModul
             _container.Register(Component.For<Bounding>());
             _container.Register(Component.For<DbVersion>());
             _container.Register(Component.For<ConfigObj>());
-            _container.Register(Component.For<IWbvCreator>().ImplementedBy<WbvCreator>());
             _container.Register(Component.For<UserSettings>());
             _container.Register(Component.For<Country>());
             _container.Register(Component.For<IniFileHelper>());
@@ -310,7 +309,6 @@ namespace QuareTix.MeteoSynModul
             _container.Register(Component.For<ListOfCountriesWithWeatherFiles>());
             _container.Register(Component.For<IRepository<Bounding>>().ImplementedBy<NHRepository<Bounding>>());
             _container.Register(Component.For<IRepository<DbVersion>>().ImplementedBy<NHRepository<DbVersion>>());
-            _container.Register(Component.For<IRepository<DbVersion>>().ImplementedBy<NHRepository<DbVersion>>());
             _container.Register(Component.For<IRepository<Location>>().ImplementedBy<NHRepository<Location>>());
             _container.Register(Component.For<IRepository<Country>>().ImplementedBy<NHRepository<Country>>());
             _container.Register(Component.For<MeteonormHours>());
@@ -322,15 +320,15 @@ namespace QuareTix.MeteoSynModul
                 DomainEvents.Raise(e);
             }
             // Scans this assembly for every presenter, import handler and view type.
-            _container.Register(AllTypes.Of<IPresenter>().FromAssembly(presenterLocation));
-            _container.Register(AllTypes.Of<IMonthlyImportHandler>().FromAssembly(presenterLocation));
+            _container.Register(Classes.FromAssembly(presenterLocation).BasedOn<IPresenter>());
+            _container.Register(Classes.FromAssembly(presenterLocation).BasedOn<IMonthlyImportHandler>());
             {
                 var e = new ProgressMessage();
                 e.Content = Properties.Resources.MeteoIoC_Initialize_Initialisiere_Views;
                 e.Progress = 60;
                 DomainEvents.Raise(e);
             }
-            _container.Register(AllTypes.Of<IView>().FromAssembly(presenterLocation));
+            _container.Register(Classes.FromAssembly(presenterLocation).BasedOn<IView>());
             _container.Register(Component.For<CreateView>().LifeStyle.Transient);
             _container.Register(Component.For<ICountryModel>().ImplementedBy<CountryModel>());
             {

@@ -39,12 +39,12 @@ namespace QuareTix.MeteoSynModul
 
         public void SetLastSelectionOk()
         {
-            _iniFile.IniWriteValue(Meteosynmodul, LastSelectionOk, "true");
+            _iniFile.IniWriteValue(Meteosynmodul, LastSelectionOk, "1");
         }
 
         public void SetLastSelectionFalse()
         {
-            _iniFile.IniWriteValue(Meteosynmodul, LastSelectionOk, "false");
+            _iniFile.IniWriteValue(Meteosynmodul, LastSelectionOk, "0");
 
         }
 
@@ -55,9 +55,10 @@ namespace QuareTix.MeteoSynModul
         }
 
         const string Country = "Country";
-        const string Selectedlocation = "SelectedLocation";
-        const string LastSelectionOk = "LastSelectionOk";
-        const string Meteosynmodul = "MeteoSyn";
+        // The calling program reads the choice from its section (the exe's name) of MeteoSyn2.ini.
+        const string Selectedlocation = "WBVDatei";
+        const string LastSelectionOk = "WBVDateiOption";
+        const string Meteosynmodul = "MeteoSyn.exe";
 
         private readonly IniFileHelper _iniFile;
     }

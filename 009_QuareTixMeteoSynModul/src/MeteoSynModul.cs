@@ -8,13 +8,7 @@ namespace QuareTix.MeteoSynModul
     using System.Threading;
     using System.Windows.Forms;
 
-    using QuareTix.Application;
-    using QuareTix.Domain;
-    using QuareTix.GUIInfrastructure;
-    using QuareTix.Infrastructure;
-    using QuareTix.MeteoSynModul.Domain;
     using QuareTix.MeteoSynModul.Properties;
-    using QuareTix.MeteoSynModul.Views;
 
     using log4net;
     using log4net.Config;

@@ -3,6 +3,7 @@ using System;
 using log4net;
 using Newtonsoft.Json;
 using System.Text;
+using QuareTix.MeteoSynModul.Properties;
 
 namespace QuareTix.MeteoSynModul
 {

@@ -20,6 +20,8 @@ namespace QuareTix.MeteoSynModul
                 Environment.Exit(1);
                 return;
             }
+            // The calling program finds MeteoSyn through this entry of MeteoSyn2.ini.
+            new ConfigurationHelper().SetAppPath(Application.ExecutablePath);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MeteoSynModul());

@@ -10,7 +10,7 @@ namespace QuareTix.MeteoSynModul
         /// Resolves a log4net pattern option like "CommonApplicationData" case-insensitively to its
         /// folder; an unknown name throws.
         /// </summary>
-        protected override void Convert(TextWriter writer, object state)
+        public override void Convert(TextWriter writer, object state)
         {
             Environment.SpecialFolder specialFolder =
                 (Environment.SpecialFolder)Enum.Parse(typeof(Environment.SpecialFolder), Option, true);

@@ -8,6 +8,11 @@ namespace QuareTix.MeteoSynModul
     {
         public List<ClimateDataRow> Hours { get; private set; }
 
+        public override List<LocationWithMonthlyValues> ConvertString(string content)
+        {
+            return new List<LocationWithMonthlyValues>();
+        }
+
         /// <summary>
         /// Returns false on an invalid path or any read/mapping failure; on success
         /// ConvertedLocations holds exactly one entry built from the file header only, so its

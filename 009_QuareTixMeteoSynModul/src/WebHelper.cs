@@ -39,7 +39,7 @@ namespace QuareTix.MeteoSynModul
 
     public class WebHelper
     {
-        private const string TestUrl = "http://maps.meteo-host.example/map";
+        private static readonly string TestUrl = Properties.Settings.Default.MapUrl;
 
         public bool MapServerIsReachable()
         {
