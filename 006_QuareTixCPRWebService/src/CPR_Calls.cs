@@ -62,8 +62,8 @@ namespace QuareTix.CPR_WebService
             //Erstellung NLP_ENTERPRISE Request-String
             CprProxy proxy = new CprProxy();
             
-            XmlNode economy = modelXML.DocumentElement.SelectNodes("Economy")[0];
-            XmlNode pVDevices = modelXML.DocumentElement.SelectNodes("WirtschaftlichkeitsrechnungEigenverbrauch")[0].SelectNodes("PV-Anlage")[0];
+            XmlNode economy = modelXML.DocumentElement.SelectNodes("Economy_model")[0];
+            XmlNode pVDevices = economy.SelectNodes("Inputs")[0];
 
             XmlNode xmlEnergybundNodeName = modelXML.CreateElement("Systemname");
             xmlEnergybundNodeName.InnerText = "PV-Anlage";

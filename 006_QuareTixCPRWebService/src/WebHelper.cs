@@ -28,7 +28,8 @@ namespace QuareTix.CPR_WebService
                 return null;
 
             // Antwort abholen
-            StreamReader responseReader = new StreamReader(webResponse.GetResponseStream());
+            // Closing the reader hands the connection back; otherwise later calls wait for one.
+            using (StreamReader responseReader = new StreamReader(webResponse.GetResponseStream()))
             return responseReader.ReadToEnd().Trim();
         } 
     }

@@ -10,6 +10,100 @@ namespace QuareTix.Serialization {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public class EconomyNAResultPersitierungsModel {
+
+        private string payBackPeriodField;
+
+        private string returnOnInvestmentField;
+
+        private string proposedElectricRateField;
+
+        private string solarErtragField;
+
+        private string xML_ModelField;
+
+        private EconomyNAResultPersitierungsModelCashFlowYear[] cashFlowTableField;
+
+        private EconomyNAResultPersitierungsModelCostBreakDownTable costBreakDownTableField;
+
+        private string[] electricityCostsBeforeField;
+
+        private string[] electricityCostsAfterField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string PayBackPeriod {
+            get { return this.payBackPeriodField; }
+            set { this.payBackPeriodField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string ReturnOnInvestment {
+            get { return this.returnOnInvestmentField; }
+            set { this.returnOnInvestmentField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string ProposedElectricRate {
+            get { return this.proposedElectricRateField; }
+            set { this.proposedElectricRateField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string SolarErtrag {
+            get { return this.solarErtragField; }
+            set { this.solarErtragField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string XML_Model {
+            get { return this.xML_ModelField; }
+            set { this.xML_ModelField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("CashFlowYear", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public EconomyNAResultPersitierungsModelCashFlowYear[] CashFlowTable {
+            get { return this.cashFlowTableField; }
+            set { this.cashFlowTableField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public EconomyNAResultPersitierungsModelCostBreakDownTable CostBreakDownTable {
+            get { return this.costBreakDownTableField; }
+            set { this.costBreakDownTableField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Cost", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public string[] ElectricityCostsBefore {
+            get { return this.electricityCostsBeforeField; }
+            set { this.electricityCostsBeforeField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Cost", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public string[] ElectricityCostsAfter {
+            get { return this.electricityCostsAfterField; }
+            set { this.electricityCostsAfterField = value; }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
