@@ -38,7 +38,7 @@ namespace QuareTix.PV.Web
                         PvModuleEfficiency = pvsolWsInput.PvAreaOutput,
                         PvModulesInclination = pvsolWsInput.PvModulesInclination,
                         PvModulesAzimut = pvsolWsInput.PvModulesAzimut,
-                        TempDir = @"c:\temp\",
+                        TempDir = Path.GetTempPath(),
                         XmlInputFile = xmlInputFile,
                         MeteoInfoFile = "MeteoInfoFile.txt",
                         PvModuleAreaDb = 0.825608,

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/PvsolWebService.asmx.cs" Class="QuareTix.PV.Web.PvsolWebService" %>
