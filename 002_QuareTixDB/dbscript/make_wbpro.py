@@ -147,15 +147,15 @@ def concept(tid, number, unit, ranges):
 # Demand tariff (DemandTariffConcept: 0 base tariff per month, 1 demand tariff, 2 energy tariff per kWh).
 tariff(DEFAULT_DEMAND_TARIFF, 'Berlin Haushalt', True, UtilityCompanyID=RWE, Zoning=False)
 concept(DEFAULT_DEMAND_TARIFF, 0, 'Month', [(0.0, 0.0, 7.95)])
-concept(DEFAULT_DEMAND_TARIFF, 1, None, [(0.0, 0.0, 0.0)])
-concept(DEFAULT_DEMAND_TARIFF, 2, None, [(0.0, 0.0, 0.2891)])
+concept(DEFAULT_DEMAND_TARIFF, 1, 'Month', [(0.0, 0.0, 0.0)])
+concept(DEFAULT_DEMAND_TARIFF, 2, 'Year', [(0.0, 0.0, 0.2891)])
 
 # Feed-in tariff of a roof system (ProductionTariffConcept: 0 feed-in per kWh with the lower bound of
 # the size tier in kW as Key; 1 own consumption, Range = the share of own consumption in percent).
 tariff(DEFAULT_PRODUCTION_TARIFF, 'Eingespeiste Energie', False, UtilityCompanyID=FEED_IN_UTILITY,
        InstallationType='Dachanlage', PayoutDuration=20, Zoning=True)
-concept(DEFAULT_PRODUCTION_TARIFF, 0, None, [(0.0, 0.0, 0.2874), (30.0, 0.0, 0.2733), (100.0, 0.0, 0.2586), (1000.0, 0.0, 0.2155)])
-concept(DEFAULT_PRODUCTION_TARIFF, 1, None, [(0.0, 30.0, 0.1236), (0.0, 100.0, 0.1674), (30.0, 30.0, 0.1095),
+concept(DEFAULT_PRODUCTION_TARIFF, 0, 'Year', [(0.0, 0.0, 0.2874), (30.0, 0.0, 0.2733), (100.0, 0.0, 0.2586), (1000.0, 0.0, 0.2155)])
+concept(DEFAULT_PRODUCTION_TARIFF, 1, 'Year', [(0.0, 30.0, 0.1236), (0.0, 100.0, 0.1674), (30.0, 30.0, 0.1095),
                                              (30.0, 100.0, 0.1533), (100.0, 30.0, 0.0648), (100.0, 100.0, 0.1086)])
 
 # --- companies ---------------------------------------------------------------------------------
@@ -231,17 +231,17 @@ def mpp(pid, position, umin, umax, imax, pmax):
 
 def inverter(pid, company_key, name, pdc, pac, vmax, imax, vnom, eta_eu, eta_max, phases, trackers, umin, umax, transformer, certs=()):
     product(pid, 'Products_PVInvGridConns', company_key, PT_INVERTER, name, certs=certs,
-            DC_PowerRating=pdc, MaxDC_Power=round(pdc * 1.05), AC_PowerRating=pac, MaxAC_Power=pac, FeedInFrom=round(pac * 0.004, 1),
-            StandbyConsumption=0.5, NightConsumption=0.25, MatchingEtaMPP20=99.5, MatchingEtaMPP100=99.9, MaxInputVoltageDC=vmax,
+            DC_PowerRating=pdc, MaxDC_Power=round(pdc * 1.05), AC_PowerRating=pac, MaxAC_Power=pac, FeedInFrom=round(pac * 0.004 / 1000, 4),
+            StandbyConsumption=0.0005, NightConsumption=0.00025, MatchingEtaMPP20=0.995, MatchingEtaMPP100=0.999, MaxInputVoltageDC=vmax,
             MaxCurrentDC=imax, NominalVoltageDC=vnom, EtaEU=eta_eu, EtaCEC=round(eta_eu + 0.3, 1), NumberOfPhases=phases,
             WithTransformer=transformer, ChangeOfEtaDependentOnVoltage=0.0, DC_InputCount=float(trackers * 2),
             MinWireCrossSectionDC=2.5, MaxWireCrossSectionDC=6.0, DC_IsolationSwitch=True, IP_ProtectionClass='IP65',
             MinWireCrossSectionAC=1.5, MaxWireCrossSectionAC=16.0, ParalellOperating=0)
     for position in range(trackers):
         mpp(pid, position, umin, umax, round(imax / trackers, 1), round(pdc * 1.05 / trackers))
-    # Efficiency curve: efficiency in percent over the load in percent of the rated power.
+    # Efficiency curve: efficiency as a fraction over the load in percent of the rated power.
     for x, factor in [(5, 0.935), (10, 0.965), (20, 0.985), (30, 0.995), (50, 1.0), (100, 0.992)]:
-        add('InvEfficiencyPoints', ID=gid('eff/%s/%d' % (pid, x)), ProductID=pid, EtaX=float(x), EtaY=round(eta_max * factor, 2))
+        add('InvEfficiencyPoints', ID=gid('eff/%s/%d' % (pid, x)), ProductID=pid, EtaX=float(x), EtaY=round(eta_max * factor / 100, 4))
 
 
 inverter(DEFAULT_INVERTER, 'Standard', 'Standardwechselrichter 4,6 kW', 4800.0, 4600.0, 750.0, 15.0, 400.0, 96.5, 97.0, 1, 1, 150.0, 600.0, False)
@@ -257,9 +257,9 @@ def battery_inverter(pid, company_key, name, voltage, power, p30, p60, batt_v, b
             Batt_MinInputVoltage=batt_min, Batt_RatedInputVoltage=batt_v, Batt_MaxCurrent=batt_i, Consumption_WithoutLast=25.0,
             Consumption_Standby=4.0, AC_30MinPower=p30, AC_60MinPower=p60, Can1PhaseSystems=True, Can2PhaseSystems=False,
             Can3PhaseSystems=True, MaxNumberParallel1Phase=3, MaxNumberParallel2Phase=0, MaxNumberParallel3Phase=3)
-    # Efficiency in percent over the load in percent of the rated power.
+    # Efficiency over the load, both as fractions of 1 (the editor shows them in percent).
     for x, y in [(10, 90.0), (20, 93.5), (30, 95.0), (50, 95.5), (75, 94.8), (100, 93.6)]:
-        add('InvBiDirectEfficiencyPoints', ID=gid('bieff/%s/%d' % (pid, x)), ProductID=pid, EtaX=float(x), EtaY=y)
+        add('InvBiDirectEfficiencyPoints', ID=gid('bieff/%s/%d' % (pid, x)), ProductID=pid, EtaX=x / 100.0, EtaY=y / 100.0)
 
 
 battery_inverter(DEFAULT_BATTERY_INVERTER, 'Standard', 'Standard-Batteriewechselrichter 3,3 kW', 230.0, 3300.0, 4400.0, 3800.0, 48.0, 41.0, 63.0, 75.0)
@@ -287,9 +287,10 @@ def battery(pid, company_key, name, capacity, voltage, construction, fence, weig
             InternalResistance=0.25, Length=size[0], Width=size[1], Height=size[2], Weight=weight, HeatCapacity=1000.0,
             EmissionCoefficient=0.9, ConvectionCoefficient=5.0, LifeCycles=cycles, NumberOfCellsSerie=voltage / 2.0,
             NumberOfCellsParallel=1.0)
-    # Capacity (Ah) available at a discharge current (A): C100, C10, C5, C1 and a high current.
+    # Capacity (Ah) available in a discharge time (h): C100, C10, C5, C1 and half an hour. The time is
+    # stored in Current, one of the times of BatterieTranslation.CapacityTimeDict, as 003's editor needs.
     for hours, share in [(100, 1.0), (10, 0.81), (5, 0.72), (1, 0.47), (0.5, 0.38)]:
-        current = round(capacity * share / hours, 1)
+        current = float(hours)
         add('BatterieCapacityCurrentPoints', ID=gid('cap/%s/%s' % (pid, hours)), ProductID=pid, Current=current,
             Capacity=round(capacity * share, 1))
 

@@ -216,11 +216,10 @@ namespace QuareTix.PVSOL
                 // then throws NullReferenceException.
                 pVEconomy = (xmlSerializer.Deserialize(xmlReader) as PVEconomy);
             }
-            // The monthly arrays are replaced with empty ones before they are copied, so the loops
-            // further down add nothing. EconomyModel's monthly lists end up cleared, and the
-            // returned object no longer holds the stored values.
-            pVEconomy.Input.MonatlicheEinsparungen = new string[0];
-            pVEconomy.Input.MonatlicheVerguetung = new string[0];
+            // A file without the monthly series (one not written by Save) gives empty ones; the
+            // stored values are kept, so the monthly lists come back as they were saved.
+            pVEconomy.Input.MonatlicheEinsparungen = pVEconomy.Input.MonatlicheEinsparungen ?? new string[0];
+            pVEconomy.Input.MonatlicheVerguetung = pVEconomy.Input.MonatlicheVerguetung ?? new string[0];
             EconomyModel.Investitionskosten = pVEconomy.Input.Investitionskosten.ToFloat();
             // Convert.ToInt32 uses the current culture and returns 0 for a null string, matching
             // how Save formatted these two fields.

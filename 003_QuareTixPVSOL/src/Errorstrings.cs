@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using QuareTix.Contracts.Infrastructure;
-using QuareTix.PVSOL.Controllers;
 
 namespace QuareTix.PVSOL
 {

@@ -16,10 +16,5 @@ namespace QuareTix.ViewModels {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Generation = 2,
-        
-        // The names the tariff service uses; no EnumMember, so the contract keeps the names above.
-        FeedInTariff = FeedIn,
-        ConsumptionTariff = Consumption,
-        GenerationTariff = Generation,
     }
 }

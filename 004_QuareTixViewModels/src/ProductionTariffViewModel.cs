@@ -16,9 +16,9 @@ namespace QuareTix.ViewModels
         /// </summary>
         public ProductionTariffViewModel()
         {
-            FeedInTariff = new TariffVm { TariffConcept = ProductionTariffConcept.FeedInTariff };
-            ConsumptionTariff = new TariffVm { TariffConcept = ProductionTariffConcept.ConsumptionTariff };
-            GenerationTariff = new TariffVm { TariffConcept = ProductionTariffConcept.GenerationTariff };
+            FeedInTariff = new TariffVm { TariffConcept = ProductionTariffConcept.FeedIn };
+            ConsumptionTariff = new TariffVm { TariffConcept = ProductionTariffConcept.Consumption };
+            GenerationTariff = new TariffVm { TariffConcept = ProductionTariffConcept.Generation };
         }
 
         public Guid ID { get; set; }

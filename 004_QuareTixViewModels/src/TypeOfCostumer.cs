@@ -6,7 +6,6 @@ namespace QuareTix.ViewModels
     public enum TypeOfCostumer
     {
         Residential,
-        Commercial,
-        Privat = Residential
+        Commercial
     }
 }

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using QuareTix.Infrastructure.Presentation;
-using QuareTix.PVSOL.Controllers;
 
 
 namespace QuareTix.PVSOL.Model

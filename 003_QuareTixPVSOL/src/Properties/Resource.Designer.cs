@@ -204,6 +204,12 @@ namespace QuareTix.PVSOL.Properties {
 			}
 		}
 		
+		internal static string RS_Optional {
+			get {
+				return ResourceManager.GetString("RS_Optional", resourceCulture);
+			}
+		}
+		
 		internal static string RS_Ort {
 			get {
 				return ResourceManager.GetString("RS_Ort", resourceCulture);

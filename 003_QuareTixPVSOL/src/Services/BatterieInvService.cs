@@ -30,7 +30,7 @@ namespace QuareTix.PVSOL.Services
             var fieldInfoObjects = GetFieldInfoForType(typeof (Products_PVInvBidirectional));
             // The map is registered again on every call before it is used, so each conversion
             // finds it in place.
-            Mapper.CreateMap<Products_PVInvBidirectional, BatterieInvDb2Calc>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVInvBidirectional, BatterieInvDb2Calc>());
             var result = Mapper.Map<Products_PVInvBidirectional, BatterieInvDb2Calc>(dbInvBidirectional);
             // Company must be set on the product, or reading Name throws.
             result.CompanyName = dbInvBidirectional.Company.Name;
@@ -114,7 +114,7 @@ namespace QuareTix.PVSOL.Services
             }
             
 
-            Mapper.CreateMap<Products_PVInvBidirectional, DBBatterieInvViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVInvBidirectional, DBBatterieInvViewModel>());
             var result = Mapper.Map<Products_PVInvBidirectional, DBBatterieInvViewModel>(dbModel);
             result.NumericEditViewModels = new Dictionary<string, NumericEditViewModel>();
             result.EfficiencyPointsSpline = new System.Collections.ObjectModel.ObservableCollection<TupelViewModel<double, double>>();

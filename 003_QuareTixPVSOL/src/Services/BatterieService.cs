@@ -46,7 +46,7 @@ namespace QuareTix.PVSOL.Services
             // Each field's name and unit are copied into Units, one entry per ProductFieldInfo.
             List<ProductFieldInfo> fieldInfos = GetFieldInfoForType(typeof (Products_PVBattery));
 
-            Mapper.CreateMap<Products_PVBattery, BatterieDb2Calc>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVBattery, BatterieDb2Calc>());
             BatterieDb2Calc result = Mapper.Map<Products_PVBattery, BatterieDb2Calc>(dbBattery);
 
             result.CompanyName = dbBattery.Company.Name;
@@ -125,7 +125,7 @@ namespace QuareTix.PVSOL.Services
                     return null;
             }
 
-            Mapper.CreateMap<Products_PVBattery, DBBatterieViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVBattery, DBBatterieViewModel>());
             var dbBatterieViewModel = Mapper.Map<Products_PVBattery, DBBatterieViewModel>(dbBattery);
             dbBatterieViewModel.NumericEditViewModels = new Dictionary<string, NumericEditViewModel>();
 
@@ -359,7 +359,7 @@ namespace QuareTix.PVSOL.Services
 
             // Map runs before the reference and unit lines below, so those assignments win over
             // the values AutoMapper copied.
-            Mapper.CreateMap<DBBatterieViewModel, Products_PVBattery>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBBatterieViewModel, Products_PVBattery>());
             Mapper.Map(dbBatterieViewModel, dbBattery);
 
             // A lookup table is reloaded only when the selected ID differs. If an ID matches no

@@ -12,7 +12,6 @@ namespace QuareTix.PVSOL.Services
   using QuareTix.DB.PV3;
   using QuareTix.PVSOL.Model;
    using System.Configuration;
-    using QuareTix.SerializeHelpers;
 
   /// <summary>
   /// Service for calculation and visualization for the data of table Products_Generator
@@ -54,7 +53,7 @@ namespace QuareTix.PVSOL.Services
         return null;
       }
 
-      Mapper.CreateMap<Products_Generator, GeneratorDb2Calc>();
+      Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_Generator, GeneratorDb2Calc>());
 
       // GeneratorFieldInfo contains variable name(and other infos) of DB values and coresponding values for UI
      var gfi = GetFieldInfoForType(typeof(Products_Generator));
@@ -176,7 +175,7 @@ namespace QuareTix.PVSOL.Services
             }
         }
 
-      Mapper.CreateMap<Products_Generator, DBGeneratorViewModel>();
+      Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_Generator, DBGeneratorViewModel>());
       DBGeneratorViewModel oEgamViewModel = Mapper.Map<Products_Generator, DBGeneratorViewModel>(generator);
 
       // gets HINT_TEXTs of attributes and their values from the dataset
@@ -278,7 +277,7 @@ namespace QuareTix.PVSOL.Services
         GeneratorSpecification spec = new GeneratorSpecification() { ProductID = dbGeneratorViewModel.ID };
         Products_Generator generator = repo.GetBySpec<Products_Generator>(spec).First();
 
-        Mapper.CreateMap<DBGeneratorViewModel, Products_Generator>();
+        Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBGeneratorViewModel, Products_Generator>());
         Mapper.Map(dbGeneratorViewModel, generator);
 
         // The fuel entity is swapped only when the selection changed; an unknown ID leaves Fuels

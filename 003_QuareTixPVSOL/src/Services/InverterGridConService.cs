@@ -7,6 +7,7 @@ using QuareTix.Contracts.Model;
 using QuareTix.Contracts.Services;
 using QuareTix.DB.PV3;
 using QuareTix.PVSOL;
+using QuareTix.PVSOL.Properties;
 using QuareTix.Serialization;
 using QuareTix.Simulation.MathHelpers;
 using QuareTix.ViewModels;
@@ -29,7 +30,7 @@ namespace QuareTix.PVSOL.Services
 
         public DbInverterGridConViewModel GetGetInverterGridConViewModelByObject(Products_PVInvGridConn inv)
         {
-            Mapper.CreateMap<Products_PVInvGridConn, DbInverterGridConViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVInvGridConn, DbInverterGridConViewModel>());
             DbInverterGridConViewModel dbInvGridViewModel = Mapper.Map<Products_PVInvGridConn, DbInverterGridConViewModel>(inv);
             // The dictionary is keyed by FieldName, so a duplicate field name makes Add throw.
             dbInvGridViewModel.NumericEditViewModels = new Dictionary<string, NumericEditViewModel>();
@@ -51,7 +52,7 @@ namespace QuareTix.PVSOL.Services
 
             dbInvGridViewModel.MppTracker.Clear();
             var mPP = inv.InvMPP.Select(a => a).OrderBy(a => a.Postion);
-            Mapper.CreateMap<InvMPP, DBMppTracker>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<InvMPP, DBMppTracker>());
             foreach (var InvMPP in mPP)
             {
                 DBMppTracker destination = Mapper.Map<InvMPP, DBMppTracker>(InvMPP);
@@ -107,7 +108,7 @@ namespace QuareTix.PVSOL.Services
         public void EqualizeAllMppTrackerValues(DbInverterGridConViewModel dbBatterieViewModel)
         {
             DBMppTracker primaryMPPTracker = dbBatterieViewModel.MppTracker[0];
-            Mapper.CreateMap<DBMppTracker, DBMppTracker>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBMppTracker, DBMppTracker>());
             for (int i = 1; i < dbBatterieViewModel.MppTracker.Count; i++)
             {
                 DBMppTracker destination = Mapper.Map<DBMppTracker, DBMppTracker>(primaryMPPTracker);
@@ -169,7 +170,7 @@ namespace QuareTix.PVSOL.Services
             var spec = new InverterGridConSpecification() { ProductID = dbInverterGridConViewModel.ID };
             Products_PVInvGridConn invGridCon = repos.GetBySpec<Products_PVInvGridConn>(spec).First();
 
-            Mapper.CreateMap<DbInverterGridConViewModel, Products_PVInvGridConn>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DbInverterGridConViewModel, Products_PVInvGridConn>());
             Mapper.Map(dbInverterGridConViewModel, invGridCon);
 
             #region InvMPP
@@ -183,7 +184,7 @@ namespace QuareTix.PVSOL.Services
             }
 
             int index = 0;
-            Mapper.CreateMap<DBMppTracker, InvMPP>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBMppTracker, InvMPP>());
             foreach (DBMppTracker dbMppTracker in dbInverterGridConViewModel.MppTracker)
             {
                 var destination = Mapper.Map<DBMppTracker, InvMPP>(dbMppTracker);
@@ -270,7 +271,7 @@ namespace QuareTix.PVSOL.Services
             {
                 int count = dbBatterieViewModel.MppTracker.Count();
                 
-                Mapper.CreateMap<DBMppTracker, DBMppTracker>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBMppTracker, DBMppTracker>());
                 DBMppTracker source = dbBatterieViewModel.MppTracker[0];
                 for (int i = count; i < dbBatterieViewModel.NumberOfMppTracker; i++)
                 {
@@ -291,7 +292,7 @@ namespace QuareTix.PVSOL.Services
         {
             Dictionary<string, string> failedValidations = new Dictionary<string, string>();
 
-            Mapper.CreateMap<DbInverterGridConViewModel, PVInvGridConnVerficationModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DbInverterGridConViewModel, PVInvGridConnVerficationModel>());
             var model = Mapper.Map<DbInverterGridConViewModel, PVInvGridConnVerficationModel>(dbInverterGridConViewModel);
             List<ProductFieldInfo> productFieldInfos = GetFieldInfoForType(typeof(Products_PVInvGridConn));
             foreach (ProductFieldInfo productFieldInfo in productFieldInfos)
@@ -309,7 +310,7 @@ namespace QuareTix.PVSOL.Services
                 model.FieldDescriptions.Add(fieldDescription);
             }
 
-            Mapper.CreateMap<DBMppTracker, VerificationMPP>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBMppTracker, VerificationMPP>());
             foreach (DBMppTracker mppTracker in dbInverterGridConViewModel.MppTracker)
             {
                 var mppVerification = Mapper.Map<DBMppTracker, VerificationMPP>(mppTracker);

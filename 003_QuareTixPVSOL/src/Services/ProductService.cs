@@ -3,19 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using QuareTix.Contracts.Infrastructure;
-using QuareTix.Contracts.PVSOL;
 using QuareTix.Contracts.Model;
 using QuareTix.ViewModels;
 using AutoMapper;
 using QuareTix.DB.PV3;
-using QuareTix.Contracts.Simulation.Modules.Basic;
 using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
-using global::PV.Common.Services;
+using QuareTix.Infrastructure;
 using global::StaticValues;
 
 
@@ -152,7 +150,7 @@ namespace QuareTix.PVSOL.Services
 
             vm.CompanyID = product.Company.ID;
 
-            Mapper.CreateMap<Product, DBBasicDataViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Product, DBBasicDataViewModel>());
             // Map copies matching properties onto vm itself, so vm and v are the same object and
             // the values set above may be overwritten by properties of the same name.
             DBBasicDataViewModel v = Mapper.Map<Product, DBBasicDataViewModel>(product, vm);
@@ -177,7 +175,7 @@ namespace QuareTix.PVSOL.Services
         protected void SetEntityValuesFromViewModel(Product product, DBBasicDataViewModel dbBasicDataViewModel)
         {
             CompanyRepository companyRepository = new CompanyRepository(Context);
-            Mapper.CreateMap<DBBasicDataViewModel, Product>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBBasicDataViewModel, Product>());
             product = Mapper.Map<DBBasicDataViewModel, Product>(dbBasicDataViewModel, product);
             // The company is replaced only when the ID differs; if no company has the selected ID,
             // product.Company becomes null.

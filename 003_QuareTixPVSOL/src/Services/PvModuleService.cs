@@ -154,7 +154,7 @@ using QuareTix.ViewModels;
             }
 
             // The map is created again on every call before mapping.
-            Mapper.CreateMap<Products_PVModule, DbPvModuleViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVModule, DbPvModuleViewModel>());
             DbPvModuleViewModel dto = Mapper.Map<Products_PVModule, DbPvModuleViewModel>(entity);
 
             dto.NumericEditViewModels = new Dictionary<string, NumericEditViewModel>();
@@ -241,7 +241,7 @@ using QuareTix.ViewModels;
                 {ProductId = dbPvModuleViewModel.ID};
             Products_PVModule entity = repository.GetBySpec(spec).FirstOrDefault();
 
-            Mapper.CreateMap<DbPvModuleViewModel, Products_PVModule>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DbPvModuleViewModel, Products_PVModule>());
 
             // Only changes the tracked entity; nothing here saves the context.
             Mapper.Map(dbPvModuleViewModel, entity);

@@ -151,7 +151,7 @@ namespace QuareTix.PVSOL.Services
         {
             foreach (var item in list)
             {
-                Mapper.CreateMap<Tariff, DbDemandTarifEditViewModel>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Tariff, DbDemandTarifEditViewModel>());
                 var t = Mapper.Map<Tariff, DbDemandTarifEditViewModel>(item);
                 #region Properties have to set here because of the different id and name combination.
 
@@ -305,7 +305,7 @@ namespace QuareTix.PVSOL.Services
         {
             foreach (var item in list)
             {
-                Mapper.CreateMap<Tariff, ProductionTariffViewModel>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Tariff, ProductionTariffViewModel>());
                 var t = Mapper.Map<Tariff, ProductionTariffViewModel>(item);
 
                 #region Properties have to set here because of the different id and name combination.
@@ -355,7 +355,7 @@ namespace QuareTix.PVSOL.Services
                     // ranges do not appear in the view model.
                     switch ((ProductionTariffConcept)concept.Concept)
                     {
-                        case ProductionTariffConcept.FeedInTariff:
+                        case ProductionTariffConcept.FeedIn:
                             t.FeedInTariff.TariffUnit = GetLocalizedTariffUnit(concept.TariffUnit);
                             foreach (var range in rangeValues)
                             {
@@ -371,7 +371,7 @@ namespace QuareTix.PVSOL.Services
                             }
 
                             break;
-                        case ProductionTariffConcept.ConsumptionTariff:
+                        case ProductionTariffConcept.Consumption:
                             t.ConsumptionTariff.TariffUnit = GetLocalizedTariffUnit(concept.TariffUnit);
 
                             foreach (var range in rangeValues)
@@ -386,7 +386,7 @@ namespace QuareTix.PVSOL.Services
                             }
 
                             break;
-                        case ProductionTariffConcept.GenerationTariff:
+                        case ProductionTariffConcept.Generation:
                             t.GenerationTariff.TariffUnit = GetLocalizedTariffUnit(concept.TariffUnit);
                             foreach (var range in rangeValues)
                             {
@@ -458,7 +458,7 @@ namespace QuareTix.PVSOL.Services
         /// </summary>
         public K CopyViewModel<K>(K source) where K : IDbItem
         {
-            Mapper.CreateMap<K, K>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<K, K>());
             return Mapper.Map<K, K>(source);
         }
 
@@ -692,8 +692,9 @@ namespace QuareTix.PVSOL.Services
             var restrictedTypes = new List<string>();
             restrictedTypes.Add(OriginOfInformation.ImportedFromVitoControl1.ToString());
             // Keeps only countries that have at least one tariff of the current kind.
-            // restrictedTypes is passed on to the repository's GetAll.
-            var countries = countryRepo.GetAll(restrictedTypes).Where(a => a.Tariffs.Count > 0 && a.Tariffs.Any(b => b.IsDemandTariff == this.IsDemandTarif)).Select(a => a);
+            // restrictedTypes names no navigation path of Country (GetAll with a list takes the
+            // paths to include), so all countries are read; their tariffs load on demand.
+            var countries = countryRepo.GetAll().Where(a => a.Tariffs.Count > 0 && a.Tariffs.Any(b => b.IsDemandTariff == this.IsDemandTarif)).Select(a => a);
             // Sorted by name, so the dictionary keeps alphabetical insertion order.
             var targetList = countries.Distinct().OrderBy(c => c.Name);
 
@@ -841,7 +842,7 @@ namespace QuareTix.PVSOL.Services
                 tarif.IsUserDefined = demandTariffViewModel.IsUserDefined;
             }
 
-            Mapper.CreateMap<DbDemandTarifEditViewModel, Tariff>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DbDemandTarifEditViewModel, Tariff>());
             // Maps onto the existing instance, so the entity the context tracks is the one that
             // gets updated.
             tarif = Mapper.Map<DbDemandTarifEditViewModel, Tariff>(demandTariffViewModel, tarif);
@@ -896,7 +897,7 @@ namespace QuareTix.PVSOL.Services
                 tarif = context.NewProductionTarif(productionTariffViewModel.ID);
             }
 
-            Mapper.CreateMap<ProductionTariffViewModel, Tariff>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<ProductionTariffViewModel, Tariff>());
 
             var concepService = IoCFactory.Resolve<IRepository<TariffConcept>>();
 
@@ -911,7 +912,7 @@ namespace QuareTix.PVSOL.Services
                     a => a.ID.Equals(productionTariffViewModel.StateID)).FirstOrDefault();
             tarif.City = productionTariffViewModel.City;
             // Production tariffs are always stored with the private customer type.
-            tarif.TypeOfCustomer = (int)TypeOfCostumer.Privat;
+            tarif.TypeOfCustomer = (int)TypeOfCostumer.Residential;
 
             // ToArray takes a copy, so removing concepts does not change the collection being
             // enumerated. All existing concepts are replaced by new ones built from the view

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using QuareTix.Contracts.Model;
+using QuareTix.DB.PV;
+using QuareTix.DB.PV3;
+using Xunit;
+
+namespace QuareTix.Tests.DB
+{
+    [Collection("IoCFactory")]
+    public class ImportTests
+    {
+        /// <summary>A second database file whose catalogue has a new module and a changed battery.</summary>
+        private static (string path, Guid module, Guid battery) SecondFile(ProductDatabase db)
+        {
+            string path = db.CopyOfShippedFile("second.sdf");
+            using (var second = ProductDatabase.Open(path))
+            {
+                var company = second.NewCompany(Guid.NewGuid());
+                company.Name = "Luxor Solar GmbH";
+                var module = second.NewProductFromTemplate<Products_PVModule>();
+                module.Name = "LX-255P";
+                module.Company = company;
+                module.IsUserDefined = false;
+                module.UpdatedAt = DateTime.Now;
+                var battery = second.Products.OfType<Products_PVBattery>().First(b => b.Name == "OPzS solar.power 1500");
+                battery.Name = "OPzS solar.power 1500 (2014)";
+                battery.UpdatedAt = DateTime.Now;
+                second.SaveChanges();
+                return (path, module.ID, battery.ID);
+            }
+        }
+
+        [Fact]
+        public void The_new_products_of_a_second_database_file_are_merged_in()
+        {
+            using (var db = new ProductDatabase())
+            {
+                var (path, module, battery) = SecondFile(db);
+                var reported = new List<string>();
+
+                bool imported = EntitiesAdapter.Instance().Import(path, true, (sender, e) => reported.Add(string.Join("/", e.Messages)),
+                    new DbVersionChecker { Version = 3.5 });
+
+                Assert.True(imported);
+                Assert.Contains("PV modules/Luxor Solar GmbH/LX-255P", reported);
+                var merged = ProductDatabase.Open(db.FilePath);
+                Assert.Equal("Luxor Solar GmbH", merged.Products.OfType<Products_PVModule>().Include("Company").Single(p => p.ID == module).Company.Name);
+                Assert.Equal("OPzS solar.power 1500 (2014)", merged.Products.OfType<Products_PVBattery>().Single(p => p.ID == battery).Name);
+                Assert.Equal(5, merged.BatterieCapacityCurrentPoints.Count(p => p.ProductID == battery));
+                Assert.Equal(ProductDatabase.Open(path).Products.Count(), merged.Products.Count());
+            }
+        }
+
+        [Fact]
+        public void A_database_file_of_another_version_is_not_imported()
+        {
+            using (var db = new ProductDatabase())
+            {
+                var (path, module, _) = SecondFile(db);
+                using (var second = ProductDatabase.Open(path))
+                {
+                    second.DBVersion.Single().MinorVersion = 1;
+                    second.SaveChanges();
+                }
+
+                var error = Assert.Throws<Exception>(() => EntitiesAdapter.Instance().Import(path, true, null, new DbVersionChecker { Version = 3.5 }));
+
+                Assert.Equal("Wrong database version", error.Message);
+                Assert.False(ProductDatabase.Open(db.FilePath).HasProduct<Products_PVModule>(module));
+            }
+        }
+    }
+}
