@@ -1,4 +1,5 @@
 using System.Xml.Serialization;
+using resultType = QuareTix.Serialization.ResultType;
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]

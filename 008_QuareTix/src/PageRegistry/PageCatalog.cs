@@ -25,8 +25,8 @@ namespace PageRegistry
         private const string MainPagesPrefix = "QuareTix.PVexpress.MainPages.";
 
         /// <summary>
-        /// Keyed by "Home MainPage" plus the class name, for example "Home MainPageModul". It is
-        /// filled only once, on the first call to GetMainPages while it is empty.
+        /// Keyed by the page's class name, which is also its MainPagesEnum member, for example
+        /// "ucPvField". It is filled only once, on the first call to GetMainPages while it is empty.
         /// </summary>
         private static readonly Dictionary<string, MainPageItem> mainPages;
         /// <summary>
@@ -77,9 +77,9 @@ namespace PageRegistry
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static MainPageItem GetMainPageByName(string name)
         {
-            // Only the class name is passed in. For "Cluster" the lookup key is "Home
-            // MainPageCluster", and an unknown name gives null.
-            mainPages.TryGetValue("Home MainPage" + name, out MainPageItem found);
+            // Only the class name is passed in, and it is the lookup key; an unknown name gives
+            // null.
+            mainPages.TryGetValue(name, out MainPageItem found);
             MainPageItem result = found;
 
             return result;
@@ -90,7 +90,7 @@ namespace PageRegistry
         {
             // The enum member's name serves as the class name, so each member must spell a
             // ClassName used in FillMainPages or the result is null.
-            mainPages.TryGetValue("Home MainPage" + name.ToString(), out MainPageItem found);
+            mainPages.TryGetValue(name.ToString(), out MainPageItem found);
             MainPageItem result = found;
 
             return result;
@@ -99,7 +99,7 @@ namespace PageRegistry
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Page GetPage(string name)
         {
-            pageCache.TryGetValue("QuareTix.WFM." + name, out Page found);
+            pageCache.TryGetValue(name, out Page found);
             Page result = found;
 
             return result;
@@ -146,16 +146,20 @@ namespace PageRegistry
                 if (entry.Value.IsPageVisible)
                 {
                     // The type name is the namespace prefix plus ClassName, for example
-                    // "QuareTix.WFM.Modul". If no such type exists, pageType is null and the
-                    // next call fails.
-                    Type pageType = Type.GetType("QuareTix.WFM." + entry.Value.ClassName);
+                    // "QuareTix.PVexpress.MainPages.ucPvField".
+                    Type pageType = Type.GetType(MainPagesPrefix + entry.Value.ClassName);
+                    // Pages still left out of the build (see the csproj) get no control yet.
+                    if (pageType == null)
+                    {
+                        continue;
+                    }
                     // Every page class needs a public constructor with exactly this signature.
                     // Otherwise GetConstructor returns null and Invoke throws.
                     Type[] parameterTypes =
                         new Type[] { typeof(string), typeof(IUpdateStatus), typeof(IFeaturesManager) };
                     ConstructorInfo constructor = pageType.GetConstructor(parameterTypes);
-                    // The page receives the list identifier, such as "Home MainPageHome", as its
-                    // string argument.
+                    // The page receives the list identifier, such as "ucPvField", as its string
+                    // argument.
                     object[] arguments =
                         new object[] { entry.Value.Identifier, updateStatus, featuresManager };
                     Page page = (Page)constructor.Invoke(arguments);
@@ -216,208 +220,42 @@ namespace PageRegistry
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void FillMainPages()
         {
-            // Each entry uses pageName both as ClassName and as the suffix of its Identifier. This
-            // keeps the list key, the reflection type name and GetMainPageByName in step.
-            string pageName = "Home";
+            // The workflow's pages (QuareTix.PVexpress.MainPages.uc*) in workflow order. Each
+            // entry uses its MainPagesEnum member name as Identifier and ClassName, so the list
+            // key, the reflection type name and the lookups by name or enum stay in step.
+            AddMainPage(MainPagesEnum.ucWelcomePicture, resources => Resources.RS_Willkommen, true, false);
+            AddMainPage(MainPagesEnum.ucSystem, resources => Resources.RS_ArtDerAnlage, true, false);
+            AddMainPage(MainPagesEnum.ucProject, resources => Resources.RS_Projektdaten, true, false);
+            AddMainPage(MainPagesEnum.ucVerbrauch, resources => Resources.RS_Verbrauch, true, false);
+            AddMainPage(MainPagesEnum.ucPvField, resources => Resources.RS_PVModule, true, false);
+            AddMainPage(MainPagesEnum.ucInverters, resources => Resources.RS_WechselrichterPlural, true, false);
+            AddMainPage(MainPagesEnum.ucCable, resources => Resources.RS_Kabels, true, false);
+            AddMainPage(MainPagesEnum.ucZusatzgenerator, resources => Resources.RS_Zusatzgenerator, true, false);
+            AddMainPage(MainPagesEnum.ucClusters, resources => Resources.RS_Clusters, true, false);
+            // From this entry on, BeforeSimulation is false: moving to one of these pages runs the
+            // simulation first, so the order of the calls must keep them at the end.
+            AddMainPage(MainPagesEnum.ucSimulation, resources => Resources.RS_Simulation, false, false);
+            AddMainPage(MainPagesEnum.ucEconomy, resources => Resources.RS_Wirtschaftlichkeit, false, true);
+            AddMainPage(MainPagesEnum.ucEconomyNA, resources => Resources.RS_Wirtschaftlichkeit, false, true);
+            AddMainPage(MainPagesEnum.ucEconomyOffGrid, resources => Resources.RS_Wirtschaftlichkeit, false, true);
+            AddMainPage(MainPagesEnum.ucResults, resources => Resources.RS_Ergebnisse, false, false);
+        }
 
-            var homeItem =
+        private static void AddMainPage(MainPagesEnum page, Expression<Func<Resources, object>> caption, bool beforeSimulation, bool isEconomyPage)
+        {
+            string pageName = page.ToString();
+            var item =
                 new MainPageItem
                 {
-                    Identifier = "Home MainPage" + pageName,
+                    Identifier = pageName,
                     ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Willkommen,
-                    BeforeSimulation = true,
+                    CaptionMember = caption,
+                    BeforeSimulation = beforeSimulation,
+                    IsEconomyPage = isEconomyPage,
                 };
             // Dictionary.Add throws ArgumentException on a duplicate identifier, so every page
             // name must be unique.
-            mainPages.Add(homeItem.Identifier, homeItem);
-
-            // This entry shares the welcome caption with "Home", so the two are told apart only by
-            // class name.
-            pageName = "HomeKWK";
-
-            var homeKwkItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Willkommen,
-                    BeforeSimulation = true,
-                };
-            mainPages.Add(homeKwkItem.Identifier, homeKwkItem);
-
-            pageName = "ProjectDataBasic";
-
-            var projectDataItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Projektdaten,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(projectDataItem.Identifier, projectDataItem);
-
-            pageName = "ArtAnlage";
-
-            var plantTypeItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_ArtDerAnlage,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(plantTypeItem.Identifier, plantTypeItem);
-
-            pageName = "VerbrauchBasic";
-
-            var consumptionItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Verbrauch,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(consumptionItem.Identifier, consumptionItem);
-
-            pageName = "Modul";
-
-            var moduleItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_PVModule,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(moduleItem.Identifier, moduleItem);
-
-            pageName = "Wechselrichter";
-
-            var inverterItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_WechselrichterPlural,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(inverterItem.Identifier, inverterItem);
-
-            pageName = "KabelBasic";
-
-            var cableItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Kabels,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(cableItem.Identifier, cableItem);
-
-            pageName = "Zusatzgenerator";
-
-            var extraGeneratorItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Zusatzgenerator,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(extraGeneratorItem.Identifier, extraGeneratorItem);
-
-            pageName = "Cluster";
-
-            var clusterItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Clusters,
-                    BeforeSimulation = true,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(clusterItem.Identifier, clusterItem);
-
-            pageName = "WirtschaftlichkeitBefore";
-
-            var economyBeforeItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Wirtschaftlichkeit,
-                    BeforeSimulation = true,
-                    IsEconomyPage = true,
-                };
-            // Both economy pages before the simulation carry IsEconomyPage, which separates them
-            // from the technical design pages.
-            mainPages.Add(economyBeforeItem.Identifier, economyBeforeItem);
-
-            pageName = "WirtschaftlichkeitAfter";
-
-            var economyAfterItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Wirtschaftlichkeit,
-                    BeforeSimulation = true,
-                    IsEconomyPage = true,
-                };
-            mainPages.Add(economyAfterItem.Identifier, economyAfterItem);
-
-            // From this entry on, BeforeSimulation is false. Entries added after it belong to the
-            // part after simulation, so the order of the Add calls must keep them at the end.
-            pageName = "Simulation";
-
-            var simulationItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Simulation,
-                    BeforeSimulation = false,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(simulationItem.Identifier, simulationItem);
-
-            pageName = "EconomyBasicAfter";
-
-            var economyBasicAfterItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Wirtschaftlichkeit,
-                    BeforeSimulation = false,
-                    IsEconomyPage = true,
-                };
-            mainPages.Add(economyBasicAfterItem.Identifier, economyBasicAfterItem);
-
-            pageName = "ResultsBasic";
-
-            var resultsItem =
-                new MainPageItem
-                {
-                    Identifier = "Home MainPage" + pageName,
-                    ClassName = pageName,
-                    CaptionMember = (Resources resources) => resources.RS_Ergebnisse,
-                    BeforeSimulation = false,
-                    IsEconomyPage = false,
-                };
-            mainPages.Add(resultsItem.Identifier, resultsItem);
+            mainPages.Add(item.Identifier, item);
         }
     }
 }

@@ -132,17 +132,17 @@ namespace ProjectValidation
             {
                 // The replacement text is read at call time, so it reflects the most recent
                 // ReplaceMeteoData call.
-                result.Add(new ErrorObj(string.Format(ErrorMessages.MeteoDataErsetzt, _meteoDataReplacementText), ErrorType.WARNING));
+                result.Add(new ErrorObj(string.Format(ErrorMessages.MeteoDataErsetzt, _meteoDataReplacementText), ErrorType.Warnung));
             }
             if (IsProjectDataOutdated())
             {
                 // Outdated project data is reported as INFO, while the other two conditions are
                 // WARNING.
-                result.Add(new ErrorObj(ErrorMessages.AlteProjektDaten, ErrorType.INFO));
+                result.Add(new ErrorObj(ErrorMessages.AlteProjektDaten, ErrorType.Information));
             }
             if (IsTariffMissing())
             {
-                result.Add(new ErrorObj(string.Format(ErrorMessages.BitteEinspeisetarifAuswaehlen, GetTariffText()), ErrorType.WARNING));
+                result.Add(new ErrorObj(string.Format(ErrorMessages.BitteEinspeisetarifAuswaehlen, GetTariffText()), ErrorType.Warnung));
             }
             List<ErrorObj> result2 = result;
 

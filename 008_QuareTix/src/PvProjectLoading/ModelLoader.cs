@@ -153,7 +153,7 @@ using ( var zip = new Ionic.Zip.ZipFile ( ConfigInfo . DefaultValuesUserPath ) )
 {
 // Overwrites earlier extracted files, so the temp folder always matches the current archive before
 // reading.
-zip . ExtractAll ( ConfigInfo . DefaultTempDir, true );
+zip . ExtractAll(ConfigInfo . DefaultTempDir, ExtractExistingFileAction.OverwriteSilently);
 var xmlFilePath = ConfigInfo . DefaultProjectPath;
 using ( var reader = new StreamReader ( xmlFilePath ) )
 {
@@ -171,7 +171,7 @@ internal static void LoadOffGridData ( out QuareTix.Serialization.OffGridData t 
 // Unlike the PV data loader, this expects the user archive to exist already.
 using ( var zip = new ZipFile ( ConfigInfo . DefaultValuesUserPath ) )
 {
-zip . ExtractAll ( ConfigInfo . DefaultTempDir, true );
+zip . ExtractAll(ConfigInfo . DefaultTempDir, ExtractExistingFileAction.OverwriteSilently);
 var xmlFilePath = System . IO . Path . Combine ( ConfigInfo . DefaultTempDir, "OffGridDaten.xml" );
 using ( var reader = new StreamReader ( xmlFilePath ) )
 {

@@ -169,18 +169,18 @@ namespace PvSystemChecks
                                                        && !mppValidListe.First(mppValid => mppValid.Mpp.Equals(anMpp)).AbsMinReiheValid(anMpp.NumberInSeries)
                                                        && anMpp.NumberInSeries != 0))
             {
-                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, b), ErrorType.NotWorking));
+                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, b), ErrorType.Fehler));
             }
             else
             {
                 if (wrInVerschaltung.MppListe.Any(anMpp => !mppValidListe.First(mppValid => mppValid.Mpp.Equals(anMpp)).AbsMaxReiheValid(anMpp.NumberInSeries)))
                 {
-                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUeberschritten, Bezeichnung, b), ErrorType.Warning));
+                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUeberschritten, Bezeichnung, b), ErrorType.Warnung));
                 }
                 if (wrInVerschaltung.MppListe.Any(anMpp => !mppValidListe.First(mppValid => mppValid.Mpp.Equals(anMpp)).AbsMinReiheValid(anMpp.NumberInSeries)
                                                            && anMpp.NumberInSeries != 0))
                 {
-                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUnterschritten, Bezeichnung, b), ErrorType.Warning));
+                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUnterschritten, Bezeichnung, b), ErrorType.Warnung));
                 }
             }
 
@@ -188,41 +188,41 @@ namespace PvSystemChecks
             // skipped and a NotWorking error is reported instead.
             if (wrInVerschaltung.MppListe.Any(anMpp => mppValidListe.First(mppValid => mppValid.Mpp.Equals(anMpp)).KeineStringsValid()))
             {
-                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, b), ErrorType.NotWorking));
+                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, b), ErrorType.Fehler));
             }
             else
             {
                 if (wrInVerschaltung.MppListe.Any(anMpp => !mppValidListe.First(mppValid => mppValid.Mpp.Equals(anMpp)).AbsMaxStringsValid(anMpp.Strings)))
                 {
-                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlMPPUeberschritten, Bezeichnung, b), ErrorType.Warning));
+                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlMPPUeberschritten, Bezeichnung, b), ErrorType.Warnung));
                 }
 
                 if (validWr.AbsMaxStromVerletzt)
                 {
-                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlWRUeberschritten, Bezeichnung, b), ErrorType.Warning));
+                    gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlWRUeberschritten, Bezeichnung, b), ErrorType.Warnung));
                 }
             }
 
             if (wrInVerschaltung.MppListe.Any(anMpp => mppValidListe.First(mppValid => mppValid.Mpp.Equals(anMpp)).LeistungValid()))
             {
-                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlMPPTrackerUeberschritten, Bezeichnung, b), ErrorType.Warning));
+                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlMPPTrackerUeberschritten, Bezeichnung, b), ErrorType.Warnung));
             }
 
             if (validWr.AbsMaxLeistungsGrenzeVerletzt)
             {
-                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUeberschritten, Bezeichnung, b), ErrorType.Warning));
+                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUeberschritten, Bezeichnung, b), ErrorType.Warnung));
             }
 
             if (validWr.AbsMinLeistungsGrenzeVerletzt)
             {
-                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUnterschritten, Bezeichnung, b), ErrorType.Warning));
+                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUnterschritten, Bezeichnung, b), ErrorType.Warnung));
             }
 
             // An inverter still belonging to the default company is reported with type Unknown,
             // and its name is used instead of the inverter number.
             if (wrInVerschaltung.Inverter.DbInverter.Company.ID == DBQuareTixDefaults.Company)
             {
-                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.WechselrichterNichtBearbeitet, Bezeichnung, wrInVerschaltung.Inverter.DbInverter.Name), ErrorType.Unknown));
+                gruppenFehler.Add(new ErrorObj(string.Format(ErrorMessages.WechselrichterNichtBearbeitet, Bezeichnung, wrInVerschaltung.Inverter.DbInverter.Name), ErrorType.Warnung));
             }
             return gruppenFehler;
         }

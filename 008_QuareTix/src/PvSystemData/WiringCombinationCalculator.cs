@@ -318,7 +318,7 @@ namespace PvSystemData
         private void CollectModuleNumbers()
         {
             PvSystemSummary summary = new PvSystemSummary(InverterWiringController.GetInstance().Verschaltung);
-            foreach (Products_PVInvGridConn inverter in InverterSelector.GetInstance().GetFilteredProducts())
+            foreach (Products_PVInvGridConn inverter in InverterSelector.Instance.GetFilteredProducts())
             {
                 foreach (ModuleArea area in summary.ModuleAreas())
                 {
@@ -354,7 +354,7 @@ namespace PvSystemData
             PvSystemSummary summary = new PvSystemSummary(InverterWiringController.GetInstance().Verschaltung);
             this.Versch2 = new PvSystemSummary(new PvSystem());
             this.Versch = new List<AutomaticPvSystem>();
-            foreach (Products_PVInvGridConn inverter in InverterSelector.GetInstance().GetFilteredProducts())
+            foreach (Products_PVInvGridConn inverter in InverterSelector.Instance.GetFilteredProducts())
             {
                 // Tracker count comes from InvMPP here, whereas CollectModuleNumbers uses
                 // Anzahl_MPP_Tracker.

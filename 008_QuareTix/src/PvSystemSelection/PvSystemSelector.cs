@@ -62,7 +62,7 @@ namespace PvSystemSelection {
         /// type limit is applied before the unbalanced load filter and the sort.
         /// </summary>
         public void LoadFilteredSystems(SetLabel setLabel, IsFiltering isFiltering) {
-            InverterSelection.InverterSelector.GetInstance().RebuildFilteredProducts();
+            InverterSelection.InverterSelector.Instance.RebuildFilteredProducts();
             allSystems = serviceBerechnung.BuildAutomaticSystems(setLabel);
             FilterByInverterTypes();
             ApplyFilter(isFiltering);

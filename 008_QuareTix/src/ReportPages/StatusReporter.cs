@@ -109,7 +109,7 @@ namespace ReportPages
 
         private void GetSystemdefinition()
         {
-            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucMeteo.ToString());
+            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucSystem.ToString());
 
             if (mainPageItem == null)
                 return;
@@ -121,7 +121,7 @@ namespace ReportPages
                                   {
                                       new Row(mainPageItem.CaptionName, string.Empty), //Überschrift
                                       new Row(_projectData.GetMeteoValueClass.ShortCaption, _projectData.MeteoName),
-                                      new Row(Resources.RS_Anlagenart,  new ProjectCatalog().GetAnlagenart()
+                                      new Row(Resources.RS_Anlagenart,  new ProjectCatalog().GetActProjectType()
                                                                                      .DisplayName)
                                   };
 
@@ -130,7 +130,7 @@ namespace ReportPages
 
         private void GetModulefields()
         {
-            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucInput.ToString());
+            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucPvField.ToString());
 
             if (mainPageItem == null)
                 return;
@@ -165,7 +165,7 @@ namespace ReportPages
 
         private void GetCables()
         {
-            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucKabel.ToString());
+            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucCable.ToString());
 
             if (mainPageItem == null)
                 return;
@@ -188,7 +188,7 @@ namespace ReportPages
 
         private void GetZusatzgenerator()
         {
-            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucWindAndGenerator.ToString());
+            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucZusatzgenerator.ToString());
 
             if (mainPageItem == null)
                 return;
@@ -208,7 +208,7 @@ namespace ReportPages
 
         private void GetVerbraucher()
         {
-            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucConsumption.ToString());
+            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucVerbrauch.ToString());
 
             if (mainPageItem == null)
                 return;
@@ -234,7 +234,7 @@ namespace ReportPages
 
         private void GetCluster()
         {
-            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucCluster.ToString());
+            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucClusters.ToString());
 
             if (mainPageItem == null)
                 return;
@@ -277,7 +277,7 @@ namespace ReportPages
 
         private void GetInverter()
         {
-            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucInverter.ToString());
+            var mainPageItem = PageCatalog.GetMainPageByName(MainPagesEnum.ucInverters.ToString());
 
             if (mainPageItem == null)
                 return;

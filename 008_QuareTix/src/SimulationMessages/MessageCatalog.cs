@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using QuareTix.Properties;
 using QuareTix.TelriLor;
-using QuareTix.PVexpress.Deklarationen.SimulationResults;
+using static QuareTix.PVexpress.Deklarationen.SimulationResults;
 
 namespace SimulationMessages
 {
@@ -17,20 +17,20 @@ namespace SimulationMessages
         public MessageCatalog()
         {
             Messages = new List<Meldung>();
-            MM = new Meldung("MeldungMaxACStrom", Resources.RS_MeldungMaxACStrom, ErrorType.Error);
+            MM = new Meldung("MeldungMaxACStrom", Resources.RS_MeldungMaxACStrom, ErrorType.Fehler);
             Messages.Add(MM);
-            MM = new Meldung("MeldungBatterieLeer", Resources.RS_MeldungBatterieLeer, ErrorType.Error);
+            MM = new Meldung("MeldungBatterieLeer", Resources.RS_MeldungBatterieLeer, ErrorType.Fehler);
             Messages.Add(MM);
-            MM = new Meldung("MeldungClusterDeckt", Resources.RS_Meldung_ClustersDeckenVerbrauchNicht, ErrorType.Error);
+            MM = new Meldung("MeldungClusterDeckt", Resources.RS_Meldung_ClustersDeckenVerbrauchNicht, ErrorType.Fehler);
             Messages.Add(MM);
-            MM = new Meldung("MeldungBatterieUeberlastet", Resources.RS_MeldungBatterieUeberlastet, ErrorType.Error);
+            MM = new Meldung("MeldungBatterieUeberlastet", Resources.RS_MeldungBatterieUeberlastet, ErrorType.Fehler);
             Messages.Add(MM);
-            MM = new Meldung("MeldungSimulationabgebrochen", Resources.RS_MeldungSimulationabgebrochen, ErrorType.Error);
+            MM = new Meldung("MeldungSimulationabgebrochen", Resources.RS_MeldungSimulationabgebrochen, ErrorType.Fehler);
             Messages.Add(MM);
             // This key pairs with the message text for battery protection mode level 3.
-            MM = new Meldung("MeldungVakuumbatterietauschInfo", Resources.RS_Meldung_BatterieschonbetriebStufe3, ErrorType.Error);
+            MM = new Meldung("MeldungVakuumbatterietauschInfo", Resources.RS_Meldung_BatterieschonbetriebStufe3, ErrorType.Fehler);
             Messages.Add(MM);
-            Messages.Add(new Meldung("MeldungBatterietausch", Resources.RS_Batterietausch, ErrorType.Event));
+            Messages.Add(new Meldung("MeldungBatterietausch", Resources.RS_Batterietausch, ErrorType.Information));
         }
     }
 }

@@ -116,7 +116,7 @@ namespace QuareTix.Common
         public int ReadWebFile()
         {
             int returnValue = 1;
-            bool connected = IsConnectedToInternet();
+            bool connected = IsConnectedToInternet(new Uri(XMLStatusURL).Host);
             if (!connected) return 3;
             if (this.IsStartUp) 
             {
@@ -211,12 +211,13 @@ namespace QuareTix.Common
         {
         }
 
-        public static bool IsConnectedToInternet()
+        /// <summary>Whether the update server's host (that of the status URL setting) can be looked up.</summary>
+        public static bool IsConnectedToInternet(string host)
         {
             bool isConnected = true;
             try
             {
-                IPHostEntry ipEntrys = Dns.GetHostEntry("www.updates.example");
+                IPHostEntry ipEntrys = Dns.GetHostEntry(host);
             }
             catch
             {

@@ -440,13 +440,12 @@ namespace QuareTix.Common
         }
 
         /// <summary>
-        /// The language is read from an attribute whose name differs from the one SaveSprache
-        /// writes. Only attributes with the page language name are taken, and the last one wins.
+        /// The language is read from the attribute SaveSprache writes; the last one wins.
         /// </summary>
         private void LoadSprache(XElement unterelem)
         {
             var attSprache = from a in unterelem.Attributes()
-                             where a.Name == Common.XmlSelectedPageLanguage
+                             where a.Name == Common.XmlSelectedLanguage
                              select a;
 
             foreach (var att in attSprache)

@@ -72,7 +72,7 @@ namespace QuareTix.Common
                 }
 
                 // extract files from zip to target directory
-                zip1.ExtractAll(directoryName, true);
+                zip1.ExtractAll(directoryName, ExtractExistingFileAction.OverwriteSilently);
             }
             catch (Exception ex)
             {

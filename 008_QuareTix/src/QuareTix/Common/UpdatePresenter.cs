@@ -76,6 +76,25 @@ namespace QuareTix.Common
         }
 
         /// <summary>
+        /// Asks the update server for a newer release or database and, when one is offered, lets
+        /// the updater show its dialogs, download it and import a database into the user database.
+        /// </summary>
+        public void UpdateReleaseAndDB()
+        {
+            if (IsAlreadyUptodate())
+            {
+                return;
+            }
+            showHelp = ShowInternetUpdateHelp;
+            updater.FormUpdateDialog = new FormUpdateDialog { OnShowHelp = showHelp };
+            updater.IVESDataBase = dataBase;
+            updater.iIDBUpdateProgress = iDBUpdateProgress;
+            updater.UpdateProgressEvent = OnUpdateItem;
+            updater.ProgramName = ProgramName;
+            updater.DoUpdate();
+        }
+
+        /// <summary>
         /// Errors thrown by the import are swallowed, so UpdateTerminated is called whether or not
         /// the import succeeded.
         /// </summary>

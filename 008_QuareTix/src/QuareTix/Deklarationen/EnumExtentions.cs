@@ -15,7 +15,7 @@ namespace QuareTix.Deklarationen
             string HintOnly = string.Format(Properties.Resources.RS_RegionalHintFor, LocalizedTitel(template)) + StringTable.StringTable.GetString2(8074);
             switch (template)
             {
-                case RegionalTemplate.Deutschland:
+                case RegionalTemplate.DEU:
                     // The grid limit is appended after the hint prefix, so the format item in
                     // RS_VorgabeSchieflast receives 4.6, the same value as for Österreich.
                     result = HintOnly + string.Format(Properties.Resources.RS_VorgabeSchieflast, 4.6);
@@ -25,13 +25,13 @@ namespace QuareTix.Deklarationen
                     // unbalanced load.
                     result = HintOnly + string.Format(Properties.Resources.RS_VorgabeSystemspannung, 600);
                     break;
-                case RegionalTemplate.UK:
+                case RegionalTemplate.GBR:
                     result = HintOnly + string.Format(Properties.Resources.RS_VorgabeSchieflast, 3.68);
                     break;
-                case RegionalTemplate.Italy:
+                case RegionalTemplate.ITA:
                     result = HintOnly + string.Format(Properties.Resources.RS_VorgabeSchieflast, 6);
                     break;
-                case RegionalTemplate.Österreich:
+                case RegionalTemplate.AUT:
                     result = HintOnly + string.Format(Properties.Resources.RS_VorgabeSchieflast, 4.6);
                     break;
             }
@@ -45,19 +45,19 @@ namespace QuareTix.Deklarationen
             string result = Properties.Resources.RS_RegionalTextGeneral;
             switch (template)
             {
-                case RegionalTemplate.Deutschland:
+                case RegionalTemplate.DEU:
                     result = Properties.Resources.RS_RegionalTextDeutschland;
                     break;
                 case RegionalTemplate.USA:
                     result = Properties.Resources.RS_RegionalTextUSA;
                     break;
-                case RegionalTemplate.UK:
+                case RegionalTemplate.GBR:
                     result = Properties.Resources.RS_RegionalTextUK;
                     break;
-                case RegionalTemplate.Italy:
+                case RegionalTemplate.ITA:
                     result = Properties.Resources.RS_RegionalTextItaly;
                     break;
-                case RegionalTemplate.Österreich:
+                case RegionalTemplate.AUT:
                     result = Properties.Resources.RS_RegionalTextÖsterreich;
                     break;
             }

@@ -9,15 +9,15 @@ namespace QuareTix.WorkflowManager
     /// </summary>
     public static string TypAusgabe(this ErrorType anType)
     {
-      if (anType == ErrorType.information)
+      if (anType == ErrorType.Information)
         return QuareTix.Properties.Resources.RS_Information;
-      else if (anType == ErrorType.warnung)
+      else if (anType == ErrorType.Warnung)
         return QuareTix.Properties.Resources.RS_Warnung;
-      else if (anType == ErrorType.keineSimulation)
+      else if (anType == ErrorType.KeineSimulation)
         return QuareTix.Properties.Resources.RS_KeineSimulation;
-      else if (anType == ErrorType.fehler)
+      else if (anType == ErrorType.Fehler)
         return QuareTix.Properties.Resources.RS_Fehler;
-      else if (anType == ErrorType.ergebnis)
+      else if (anType == ErrorType.KeineErgebnisse)
         return QuareTix.Properties.Resources.RS_Ergebnisse;
       else
         return QuareTix.Properties.Resources.RS_Information;

@@ -18,11 +18,11 @@ namespace QuareTix.WorkflowManager
       List<ErrorObj> TempList = new List<ErrorObj>(this);
 
       this.Clear();
-      this.AddRange(TempList.Where(l => l.Typ == ErrorType.fehler));
-      this.AddRange(TempList.Where(l => l.Typ == ErrorType.ergebnis));
-      this.AddRange(TempList.Where(l => l.Typ == ErrorType.keineSimulation));
-      this.AddRange(TempList.Where(l => l.Typ == ErrorType.warnung));
-      this.AddRange(TempList.Where(l => l.Typ == ErrorType.information));
+      this.AddRange(TempList.Where(l => l.Typ == ErrorType.Fehler));
+      this.AddRange(TempList.Where(l => l.Typ == ErrorType.KeineErgebnisse));
+      this.AddRange(TempList.Where(l => l.Typ == ErrorType.KeineSimulation));
+      this.AddRange(TempList.Where(l => l.Typ == ErrorType.Warnung));
+      this.AddRange(TempList.Where(l => l.Typ == ErrorType.Information));
 
     }
   }

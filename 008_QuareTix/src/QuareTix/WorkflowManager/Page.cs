@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using QuareTix.Common;
 using QuareTix.Common.Forms;
 
-using Registry;
+using PageRegistry;
 using QuareTix.TelriLor;
 using QuareTix.Deklarationen;
 

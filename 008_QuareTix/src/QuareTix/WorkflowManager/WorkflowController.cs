@@ -145,7 +145,7 @@ namespace QuareTix.WorkflowManager
             var pages = export.GetSystemPageList(ModelClass.Instance.SystemData.ID);
             if (ModelClass.Instance.SystemData.WithFinancialAnalysis)
             {
-                pages.Add(export.GetFinancialAnalysisTypeFromID(ModelClass.Instance.SystemData.EcononmyID));
+                pages.Add(export.GetElectricalFinancialAnalysisTypePage(ModelClass.Instance.SystemData.EcononmyID));
             }
 
             // Pages are compared by their enum member name, so enabled names must match the

@@ -387,7 +387,7 @@ namespace QuareTix.DB.PV {
         public void LoadDemandTarifViewInfo(DemandTariffModel demandTariffModel) {
             // CreateMap is called on every call; the static AutoMapper configuration is set up
             // again each time before it is used.
-            Mapper.CreateMap<DemandTariffModel, DbDemandTarifEditViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DemandTariffModel, DbDemandTarifEditViewModel>());
             DbDemandTarifEditViewModel viewModel = Mapper.Map<DemandTariffModel, DbDemandTarifEditViewModel>(demandTariffModel);
 
             if (viewModel == null) {
@@ -444,7 +444,7 @@ namespace QuareTix.DB.PV {
                 }
 
                 DbDemandTarifEditViewModel viewModel = selectionService.GetViewModelById(presenter.SelectedItemId) as DbDemandTarifEditViewModel;
-                Mapper.CreateMap<DbDemandTarifEditViewModel, DemandTariffModel>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DbDemandTarifEditViewModel, DemandTariffModel>());
                 return Mapper.Map<DbDemandTarifEditViewModel, DemandTariffModel>(viewModel);
             } else {
                 return null;
@@ -574,7 +574,7 @@ namespace QuareTix.DB.PV {
                     return new List<GeneratorDb2Calc>();
                 }
 
-                Mapper.CreateMap<Products_Generator, GeneratorDb2Calc>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_Generator, GeneratorDb2Calc>());
 
                 foreach (IProduct iproduct in iproducts) {
                     Products_Generator generator = iproduct as Products_Generator;
@@ -668,7 +668,7 @@ namespace QuareTix.DB.PV {
             List<IProduct> iproducts = LoadInvBatterieView2(readOnly, selectedProductIDs, ref ok, enhancedConstraints);
 
             if (ok) {
-                Mapper.CreateMap<Products_PVInvBidirectional, BatterieInvDb2Calc>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVInvBidirectional, BatterieInvDb2Calc>());
                 foreach (IProduct iproduct in iproducts) {
                     Products_PVInvBidirectional invBidirectional = iproduct as Products_PVInvBidirectional;
                     BatterieInvDb2Calc batterieInv = Mapper.Map<Products_PVInvBidirectional, BatterieInvDb2Calc>(invBidirectional);
@@ -917,7 +917,7 @@ namespace QuareTix.DB.PV {
                 }
 
                 ProductionTariffViewModel viewModel = selectionService.GetViewModelById(presenter.SelectedItemId) as ProductionTariffViewModel;
-                Mapper.CreateMap<ProductionTariffViewModel, ProductionTariffModel>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<ProductionTariffViewModel, ProductionTariffModel>());
                 return Mapper.Map<ProductionTariffViewModel, ProductionTariffModel>(viewModel);
             } else {
                 return null;
@@ -925,7 +925,7 @@ namespace QuareTix.DB.PV {
         }
 
         public void LoadProductionTariffEditViewInfo(ProductionTariffModel productionTariffModel) {
-            Mapper.CreateMap<ProductionTariffModel, ProductionTariffViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<ProductionTariffModel, ProductionTariffViewModel>());
             ProductionTariffViewModel viewModel = Mapper.Map<ProductionTariffModel, ProductionTariffViewModel>(productionTariffModel);
 
             if (viewModel == null) {
@@ -1010,7 +1010,7 @@ namespace QuareTix.DB.PV {
 
             dbImportPresenter.SetView(dbImportView);
 
-            dbImportPresenter.Intialize();
+            dbImportPresenter.InitializeDialog();
 
             dbImportView.ShowDialog();
         }
@@ -1029,6 +1029,21 @@ namespace QuareTix.DB.PV {
 
             DbConvert31To35Presenter conversion = new DbConvert31To35Presenter(ConfigInfo.DbUserPath, ConfigInfo.DbUserPath31, null);
             conversion.ConvertDataSets();
+        }
+
+        /// <summary>
+        /// Checks the update server for a newer program or database (at start only when the ini
+        /// asks for the daily check) and carries out the update the user accepts; messages are
+        /// shown in a message box.
+        /// </summary>
+        public void UpdateProgramAndDB(bool isStartUp) {
+            UpdatePresenter updatePresenter = new UpdatePresenter((s, e) => MessageBox.Show(string.Join("\n", e.Messages), ProgramInfo.ProgrammNameVersionRelease),
+                                                                  EntitiesAdapter.Instance(), GetConstraintManager(), FeaturesManager, isStartUp);
+            updatePresenter.ProgramName = ProgramInfo.ProductName;
+            updatePresenter.DBVersion = ProgramInfo.DbVersion;
+            updatePresenter.TempDir = ConfigInfo.TempDir + System.IO.Path.DirectorySeparatorChar;
+            updatePresenter.iDBUpdateProgress = InitializeEditingView();
+            updatePresenter.UpdateReleaseAndDB();
         }
 
         /// <summary>

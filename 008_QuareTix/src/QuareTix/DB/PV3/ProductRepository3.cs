@@ -187,8 +187,8 @@ namespace QuareTix.DB.PV3
             var invs = Context.Products.OfType<Products_PVInvGridConn>();
 
             invs = invs.Include(p => p.InvMPP).Include(p => p.Company).Include(p => p.InvEfficiencyPoints);
-            invs = invs.Where(p => p.ID.Equals(productID));
-            return invs.FirstOrDefault();
+            IQueryable<Products_PVInvGridConn> found = invs.Where(p => p.ID.Equals(productID));
+            return found.FirstOrDefault();
         }
 
         public Products_PVModule GetModFromId(Guid productID)
@@ -196,8 +196,8 @@ namespace QuareTix.DB.PV3
             var mods = Context.Products.OfType<Products_PVModule>();
 
             mods = mods.Include(p => p.PV_CellType).Include(p => p.Company);
-            mods = mods.Where(p => p.ID.Equals(productID));
-            return mods.FirstOrDefault();
+            IQueryable<Products_PVModule> found = mods.Where(p => p.ID.Equals(productID));
+            return found.FirstOrDefault();
         }
 
         /// <summary>
@@ -289,6 +289,26 @@ namespace QuareTix.DB.PV3
             copy.CreatedAt = DateTime.Now;
             copy.ID = Guid.NewGuid();
             Context.CompanySet.AddObject(copy);
+            SaveAllChanges();
+            return copy;
+        }
+
+        /// <summary>
+        /// Same as CopyCompany for a product: a user-defined copy under a new ID, of the same
+        /// company, named as a copy.
+        /// </summary>
+        public IProduct CopyProduct(IProduct source)
+        {
+            TEntity original = source.GetObject() as TEntity;
+            Company company = original.Company;
+            TEntity copy = DataContractSerialization(original);
+            copy.Name += Resources.ns_Copy + Resources.RS_Kopie + Resources.t_comma;
+            copy.IsUserDefined = true;
+            copy.UpdatedAt = DateTime.Now;
+            copy.CreatedAt = DateTime.Now;
+            copy.ID = Guid.NewGuid();
+            copy.Company = company;
+            Context.Products.AddObject(copy);
             SaveAllChanges();
             return copy;
         }

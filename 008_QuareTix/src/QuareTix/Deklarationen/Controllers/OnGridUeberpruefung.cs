@@ -39,7 +39,7 @@ namespace QuareTix.Deklarationen.Controllers
                 liError.AddRange(PruefeVerbrauch(ModelClass.Instance.VerbrauchData));
 
             if (!ModelClass.Instance.Result.ReportConfig.ReportAvailable)
-                liError.Add(new ErrorObj(ErrorMessages.PraesentationNichtErzeugt, ErrorType.Hint));
+                liError.Add(new ErrorObj(ErrorMessages.PraesentationNichtErzeugt, ErrorType.Information));
 
             // PVSOLEconomy checks:
             if (ModelClass.Instance.SystemData.WithPVSOLEconomy)
@@ -55,7 +55,7 @@ namespace QuareTix.Deklarationen.Controllers
             if (meteoReader.Country != null)
             {
                 if (ModelClass.Instance.ProjectData.AnlagenStandort.Country.Value != meteoReader.Country)
-                    liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieKlimadaten, ErrorType.Hint));
+                    liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieKlimadaten, ErrorType.Information));
             }
 
             return liError;
@@ -70,7 +70,7 @@ namespace QuareTix.Deklarationen.Controllers
         {
             List<ErrorObj> liError = new List<ErrorObj>();
             if (modelVerbrauch.Verbrauch.Jahreswert == 0)
-                liError.Add(new ErrorObj(ErrorMessages.KeinVerbrauch, ErrorType.Warning));
+                liError.Add(new ErrorObj(ErrorMessages.KeinVerbrauch, ErrorType.Warnung));
 
             return liError;
         }
@@ -87,18 +87,18 @@ namespace QuareTix.Deklarationen.Controllers
             {
                 if (ca_Modulfeld.IsRoof )
                     if (ca_Modulfeld.IsWarning )
-                        liError.Add(new ErrorObj(String.Format(ErrorMessages.DachflaechePruefen, ca_Modulfeld.ModulflaechenName), ErrorType.Error));
+                        liError.Add(new ErrorObj(String.Format(ErrorMessages.DachflaechePruefen, ca_Modulfeld.ModulflaechenName), ErrorType.Fehler));
 
                 // This check does not depend on the looped field and compares PhotoPlan with the
                 // selected field, so it can add the same hint once per module field.
                 if (PhotoPlan.HasValidResultFile)
                     if (((PhotoPlan.NumberOfModules != ModelClass.Instance.PVModule.ModulfeldSelected.UsedModulAnzahl) || (PhotoPlan.ModulesTilt != ModelClass.Instance.PVModule.ModulfeldSelected.UsedModulneigung)))
-                        liError.Add(new ErrorObj(ErrorMessages.PhotoplanNichtMehrKonsistent, ErrorType.Hint));
+                        liError.Add(new ErrorObj(ErrorMessages.PhotoplanNichtMehrKonsistent, ErrorType.Information));
 
                 // A failed CheckData is reported as an error because the degradation table then
                 // falls back to a single 100 % point.
                 if (!ca_Modulfeld.CheckData())
-                    liError.Add(new ErrorObj(ErrorMessages.KeineExponentialFunktion, ErrorType.Error));
+                    liError.Add(new ErrorObj(ErrorMessages.KeineExponentialFunktion, ErrorType.Fehler));
 
                 //Hinweis, falls Modul zuletzt mit PVSOL bearbeitet wurde
                if (ca_Modulfeld.Modul.Company.ID == DBQuareTixDefaults.Company)
@@ -118,17 +118,17 @@ namespace QuareTix.Deklarationen.Controllers
             List<ErrorObj> liError = new List<ErrorObj>();
 
             if (ModelClass.Instance.ProjectData.AnlagenStandort.Country.Value != ModelClass.Instance.ProductionTariffModel.CountryIso)
-                liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieDenEinspeisetarif, ErrorType.Hint));
+                liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieDenEinspeisetarif, ErrorType.Information));
 
             // The demand tariff country is only compared when the system has consumption.
             if (ModelClass.Instance.SystemData.HasConsumption && ModelClass.Instance.ProjectData.AnlagenStandort.Country.Value != ModelClass.Instance.DemandTariffModel.CountryIso)
-                liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieDenBezugstarif, ErrorType.Hint));
+                liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieDenBezugstarif, ErrorType.Information));
 
             DateTime inbetriebnahmeDatum = ModelClass.Instance.ProjectData.InbetriebnahmeDatum.Value;
 
             // A commissioning date before the tariff's start of validity only produces a hint.
             if (inbetriebnahmeDatum.CompareTo(ModelClass.Instance.ProductionTariffModel.ValidFrom) < 0)
-                liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieInbetriebnahme, ErrorType.Hint));
+                liError.Add(new ErrorObj(ErrorMessages.BittePruefenSieInbetriebnahme, ErrorType.Information));
 
             return liError;
         }
@@ -145,7 +145,7 @@ namespace QuareTix.Deklarationen.Controllers
             // An invalid ZIP code is reported as a hint, not an error, so the check does not block
             // the economy result.
             if (!msd.EconomyNAModel.IsZipCodeOk(msd.ProjectData.AnlagenStandort.ZIPCode.Value))
-                liError.Add(new ErrorObj(Resources.RS_keine_gültige_Postleitzahl, ErrorType.Hint));
+                liError.Add(new ErrorObj(Resources.RS_keine_gültige_Postleitzahl, ErrorType.Information));
 
 
             return liError;

@@ -31,7 +31,7 @@ namespace QuareTix.Deklarationen.Entities
             CityName = "Berlin";
             StateId = new Guid("2B20D927-DDBD-49BA-9DF4-6E9FFD9CDF12");
             Name = "Berlin"; //Name of Tariff
-            TypeOfCostumer = TypeOfCostumer.Private;
+            TypeOfCostumer = TypeOfCostumer.Residential;
             StateName = "Berlin";
             UtilityCompanyId = new Guid("12105E59-C423-46E3-B45C-857A1FA9B522");
             UtilityCompanyName = "RWE Vertrieb AG";

@@ -36,7 +36,7 @@ namespace QuareTix.Deklarationen.Entities
             this.FeedInTariff = new TariffVm()
             {
                 ProductionTariffConceptId = Guid.NewGuid(),
-                TariffConcept = ProductionTariffConcept.Feedin,
+                TariffConcept = ProductionTariffConcept.FeedIn,
                 TariffUnit = "Einheit Währung/ kWh",
                 RangeValues = new List<ProductionTariffRangeValues>
                 {

@@ -352,7 +352,7 @@ namespace QuareTix.MainPages.UserControls
 			// 
 			// buttonBatterie
 			// 
-			this.buttonBatterie.Image = global::QuareTix.Properties.Images.batterie_16;
+			this.buttonBatterie.Image = global::QuareTix.Images.batterie_16;
 			resources.ApplyResources(this.buttonBatterie, "buttonBatterie");
 			this.buttonBatterie.Name = "buttonBatterie";
 			this.buttonBatterie.UseVisualStyleBackColor = true;

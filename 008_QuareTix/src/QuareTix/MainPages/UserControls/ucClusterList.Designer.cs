@@ -286,7 +286,7 @@ namespace QuareTix.MainPages.UserControls
             // 
             // m_pbClusterInfos
             // 
-            this.m_pbClusterInfos.Image = global::QuareTix.Properties.Images.meldungen_info;
+            this.m_pbClusterInfos.Image = global::QuareTix.Images.meldungen_info;
             resources.ApplyResources(this.m_pbClusterInfos, "m_pbClusterInfos");
             this.m_pbClusterInfos.Name = "m_pbClusterInfos";
             this.m_pbClusterInfos.TabStop = false;
@@ -582,7 +582,7 @@ namespace QuareTix.MainPages.UserControls
 
         private void m_pbClusterInfos_EnabledChanged(object sender, System.EventArgs e)
         {
-            m_pbClusterInfos.Image = m_pbClusterInfos.Enabled ? Properties.Images.meldungen_info : Properties.Images.meldungen_infoDisabled;
+            m_pbClusterInfos.Image = m_pbClusterInfos.Enabled ? global::QuareTix.Images.meldungen_info : global::QuareTix.Images.meldungen_infoDisabled;
         }
 
         # endregion

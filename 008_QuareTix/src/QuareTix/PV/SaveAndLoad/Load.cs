@@ -14,6 +14,7 @@ namespace QuareTix.PV.SaveAndLoad
     using global::InverterSelection;
     using global::OffGridConfiguration;
     using global::ProjectValidation;
+    using LoadingStatusSource = global::ProjectValidation;
     using global::RoofLayout;
     using QuareTix.Common;
     using QuareTix.Contracts.Model;
@@ -410,7 +411,7 @@ namespace QuareTix.PV.SaveAndLoad
                     wr.MppListe.Clear();
                     wr.Haeufigkeit = tg.AnzahlWR.ToInt();
 
-                    Products_PVInvGridConn newInverter = InverterSelector.GetInstance().FindInverterById(new Guid(tg.WR_Datei));
+                    Products_PVInvGridConn newInverter = InverterSelector.Instance.FindInverterById(new Guid(tg.WR_Datei));
                     if (newInverter != null)
                     {
                         newInverter.CompanyReference.Load();
@@ -848,7 +849,7 @@ namespace QuareTix.PV.SaveAndLoad
                     AddProductToContext(invgc, synchroniser);
                     // The inverter is read back through InverterSelector, and its MPP and
                     // efficiency collections are loaded for later wiring.
-                    invgc = InverterSelector.GetInstance().FindInverterById(invgc.ID);
+                    invgc = InverterSelector.Instance.FindInverterById(invgc.ID);
                     invgc.InvMPP.Load();
                     invgc.InvEfficiencyPoints.Load();
 
@@ -1021,7 +1022,7 @@ namespace QuareTix.PV.SaveAndLoad
             using (DBEntitySerializer3 synchronizer = new DBEntitySerializer3())
             {
                 XElement xmlData = LoadXmlSafely(fileName);
-                xmlData = synchronizer.TestIfDb_3_5(xmlData, ref testDb);
+                xmlData = synchronizer.TestIfDb_3_5(xmlData, out testDb);
 
                 if (testDb)
                 {
@@ -1326,8 +1327,8 @@ namespace QuareTix.PV.SaveAndLoad
 
             #endregion
 
-            // A project read from the older structure is marked as saved.
-            LoadingStatusSource.ValidationState.GetInstance().SetSaved(true);
+            // A project read from the older structure is marked as holding outdated project data.
+            LoadingStatusSource.ValidationState.GetInstance().SetProjectDataOutdated(true);
         }
 
         #region From PVSOL 3
@@ -1363,7 +1364,7 @@ namespace QuareTix.PV.SaveAndLoad
             // The commissioning date is optional and read in invariant format.
             if (data.InbetriebnahmeDatum != null)
             {
-                model.InbetriebnahmeDatum.Value = data.InbetriebnahmeDatum.Value.ToInvariantDate();
+                model.InbetriebnahmeDatum.Value = data.InbetriebnahmeDatum.Value.ToString().ToInvariantDate();
             }
 
             var imageconverter = new XmlHelper();

@@ -363,7 +363,9 @@ namespace QuareTix.PVSOL.Configuration
                 File.Copy(path2, path2 + "." + Resources.RS_Datenbankcorrupt, true);
             }
             // This is reached both when no database exists and when it has the wrong version, so
-            // the user database is always restored from the shipped copy under config\DB.
+            // the user database is always restored from the shipped copy under config\DB, into a
+            // folder made on the first start.
+            Directory.CreateDirectory(aAllUsersDbDir);
             File.Copy(ConfigInfo.DbConfigPath, path2, true);
             return path2;
         }
@@ -401,6 +403,7 @@ namespace QuareTix.PVSOL.Configuration
             // Loading the freshly copied ini would replace the language chosen for this session,
             // so it is saved first and restored afterwards.
             var sprache = IniObj.Instance.Sprache;
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ConfigInfo.IniPath));
             File.Copy(ConfigInfo.IniDefaultPath, ConfigInfo.IniPath);
             IniObj.Instance.Load();
             IniObj.Instance.Sprache = sprache;

@@ -16,6 +16,13 @@ namespace QuareTix.PVSOL.Configuration
     /// </summary>
     public static class ConfigInfo
     {
+        /// <summary>Separator between a value and its unit.</summary>
+        public const string Blank = " ";
+
+        /// <summary>File-name suffixes of a button picture's hovered and pressed variants.</summary>
+        public const string SUFFIX_HOVERED_IMAGE = "_hover";
+        public const string SUFFIX_PRESSED_IMAGE = "_pressed";
+
         private static string _adressFormatePath;
         private static string _appConfigPath;
         private static string _colorsFswPath;

@@ -13,6 +13,9 @@ namespace QuareTix.PVSOL.Configuration
     /// </summary>
     public static class ProgramInfo
     {
+        /// <summary>Folder of the user's projects under the user directory.</summary>
+        public const string PROJEKTE_DIR = "Projekte";
+
         private static bool _buyNowButtonVisible;
         private static CompanyInfo _companyInfo1;
         private static CompanyInfo _companyInfo2;

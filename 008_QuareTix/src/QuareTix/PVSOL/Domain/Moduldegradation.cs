@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Data;
 using QuareTix.Properties;
+using Strings = QuareTix.Properties.Resources;
 
 namespace QuareTix.PVSOL.Domain
 {

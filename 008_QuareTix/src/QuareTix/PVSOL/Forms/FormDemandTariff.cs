@@ -130,7 +130,7 @@ namespace QuareTix.PVSOL.Forms
             
             // Country
             cbCountry.DataSource = new System.Windows.Forms.BindingSource(BasicTarifEditViewModel.CountryDict, null);
-            cbCountry.DisplayMember = "Name";
+            cbCountry.DisplayMember = "Value";
             cbCountry.ValueMember = "Key";
             cbCountry.SelectedValue = ViewModel.CountryId;
 
@@ -220,7 +220,7 @@ namespace QuareTix.PVSOL.Forms
         private void OnLoadState()
         {
             cbState.DataSource = new BindingSource(BasicTarifEditViewModel.StateDict, null);
-            cbState.DisplayMember = "Name";
+            cbState.DisplayMember = "Value";
             cbState.ValueMember = "Key";
 
             cbState.SelectedValue = ViewModel.StateId;
@@ -233,7 +233,7 @@ namespace QuareTix.PVSOL.Forms
             if (ViewModel.UtilityCompanyDict != null && ViewModel.UtilityCompanyDict.Count > 0)
             {
                 cbUtilityCompany.DataSource = new BindingSource(ViewModel.UtilityCompanyDict, null);
-                cbUtilityCompany.DisplayMember = "Name";
+                cbUtilityCompany.DisplayMember = "Value";
                 cbUtilityCompany.ValueMember = "Key";
 
                 cbUtilityCompany.SelectedValue = ViewModel.UtilityCompanyId;

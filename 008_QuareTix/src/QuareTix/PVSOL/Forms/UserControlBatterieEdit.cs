@@ -245,26 +245,26 @@ namespace QuareTix.PVSOL.Forms
 			// SelectedValue can only be matched against the ID member once ValueMember is set.
 			this.cboBatterieTyp.DataSource =
 				new BindingSource(this.ViewModel.AvailableTypes, null);
-			this.cboBatterieTyp.DisplayMember = "Description";
-			this.cboBatterieTyp.ValueMember = "ID";
+			this.cboBatterieTyp.DisplayMember = "Value";
+			this.cboBatterieTyp.ValueMember = "Key";
 			this.cboBatterieTyp.SelectedValue =
 						this.ViewModel.SelBatterieTypeID;
 			this.cboBauart.DataSource =
 				new BindingSource(this.ViewModel.AvailableConstructions, null);
-			this.cboBauart.DisplayMember = "Description";
-			this.cboBauart.ValueMember = "ID";
+			this.cboBauart.DisplayMember = "Value";
+			this.cboBauart.ValueMember = "Key";
 			this.cboBauart.SelectedValue =
 						this.ViewModel.SelConstructionID;
 			this.cboAnwendung.DataSource =
 				new BindingSource(this.ViewModel.AvailableApplications, null);
-			this.cboAnwendung.DisplayMember = "Description";
-			this.cboAnwendung.ValueMember = "ID";
+			this.cboAnwendung.DisplayMember = "Value";
+			this.cboAnwendung.ValueMember = "Key";
 			this.cboAnwendung.SelectedValue =
 						this.ViewModel.SelApplicationID;
 			this.cboGitterbauart.DataSource =
 				new BindingSource(this.ViewModel.AvailableFenceConstruction, null);
-			this.cboGitterbauart.DisplayMember = "Description";
-			this.cboGitterbauart.ValueMember = "ID";
+			this.cboGitterbauart.DisplayMember = "Value";
+			this.cboGitterbauart.ValueMember = "Key";
 			this.cboGitterbauart.SelectedValue = this.ViewModel.SelFenceConstructionID;
 			// 1e. Biding options, please don't change the order
 

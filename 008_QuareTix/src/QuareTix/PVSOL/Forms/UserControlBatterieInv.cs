@@ -262,8 +262,8 @@ namespace QuareTix.PVSOL.Forms
             // The header captions assume the grid shows at least two columns once the data source
             // is assigned. Column 0 is load and column 1 is efficiency, and the chart uses the
             // same order.
-            ultraGrid1.DisplayLayout.Bands[0].Columns[0].Header.Caption = Properties.Resources.RS_Auslastung + " in %";
-            ultraGrid1.DisplayLayout.Bands[0].Columns[1].Header.Caption = Properties.Resources.RS_Wirkungsgrad + " in %";
+            ultraGrid1.DisplayLayout.Bands[0].Columns[0].Header.Caption = QuareTix.Properties.Resources.RS_Auslastung + " in %";
+            ultraGrid1.DisplayLayout.Bands[0].Columns[1].Header.Caption = QuareTix.Properties.Resources.RS_Wirkungsgrad + " in %";
 
             // The radio buttons are set once from the view model here and are not data-bound. The
             // pairs in each panel are opposite to each other, so exactly one of each pair is

@@ -37,8 +37,8 @@ namespace QuareTix.PVSOL.Forms
             ElectricalDataComboBox.DataSource = null;
             BindingSource cellsSource = new BindingSource(ViewModel.AvailableCellTypes, null);
             ElectricalDataComboBox.DataSource = cellsSource;
-            ElectricalDataComboBox.DisplayMember = "Name";
-            ElectricalDataComboBox.ValueMember = "Id";
+            ElectricalDataComboBox.DisplayMember = "Value";
+            ElectricalDataComboBox.ValueMember = "Key";
             // Set after DisplayMember and ValueMember so the id can be matched against the new
             // list.
             ElectricalDataComboBox.SelectedValue = ViewModel.PV_CellTypeID;
@@ -182,7 +182,7 @@ namespace QuareTix.PVSOL.Forms
 
         private void OnTransformerInverterChanged(object sender, EventArgs e)
         {
-            ViewModel.OnlyTransformerInverter = mRr75CESF1.Checked;
+            ViewModel.OnlyTransformerInverter = ElectricalDataCheckBox.Checked;
 
         }
         private void OnPartLoadFocusChanged(object sender, EventArgs e)
@@ -234,7 +234,7 @@ namespace QuareTix.PVSOL.Forms
 
         private void OnUocdTProzChanged(object sender, EventArgs e)
         {
-            ViewModel.IsUocdTProz = CsvPofX9cL.Checked;
+            ViewModel.IsUocdTProz = TemperatureRadioButton1.Checked;
             UpdateCoefficientEnablement();
         }
 

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 
 namespace QuareTix.PVSOL.Forms
 {
+  using StringTable;
   public partial class UserControlPVModuleEdit : System.Windows.Forms.UserControl, IDbEditView<DbPvModuleViewModel>
   {
     /// <summary>
@@ -168,7 +169,7 @@ namespace QuareTix.PVSOL.Forms
       PartLoadCheckBox = new System.Windows.Forms.CheckBox();
       StcLabel1 = new Infragistics.Win.Misc.UltraLabel();
       StcMppVoltageLabel = new Infragistics.Win.Misc.UltraLabel();
-      StcLabel2 = new Infragistics.Win.Misc.UltraLabel();
+      StcOpenCircuitVoltageLabel = new Infragistics.Win.Misc.UltraLabel();
       StcFillFactorValueLabel = new Infragistics.Win.Misc.UltraLabel();
       StcMppCurrentLabel = new Infragistics.Win.Misc.UltraLabel();
       StcShortCircuitCurrentLabel = new Infragistics.Win.Misc.UltraLabel();
@@ -767,7 +768,7 @@ namespace QuareTix.PVSOL.Forms
       PartLoadLayout.Controls.Add(PartLoadCheckBox, 3, 6);
       PartLoadLayout.Controls.Add(StcLabel1, 4, 7);
       PartLoadLayout.Controls.Add(StcMppVoltageLabel, 2, 2);
-      PartLoadLayout.Controls.Add(StcLabel2, 2, 3);
+      PartLoadLayout.Controls.Add(StcOpenCircuitVoltageLabel, 2, 3);
       PartLoadLayout.Controls.Add(StcFillFactorValueLabel, 2, 4);
       PartLoadLayout.Controls.Add(StcMppCurrentLabel, 4, 2);
       PartLoadLayout.Controls.Add(StcShortCircuitCurrentLabel, 4, 3);
@@ -961,10 +962,10 @@ namespace QuareTix.PVSOL.Forms
       resources.ApplyResources(StcMppVoltageLabel, StringTable.GetString2(38184));
       StcMppVoltageLabel.Name = StringTable.GetString2(38222);
       //
-      // StcLabel2
+      // StcOpenCircuitVoltageLabel
       //
-      resources.ApplyResources(StcLabel2, StringTable.GetString2(38260));
-      StcLabel2.Name = StringTable.GetString2(38298);
+      resources.ApplyResources(StcOpenCircuitVoltageLabel, StringTable.GetString2(38260));
+      StcOpenCircuitVoltageLabel.Name = StringTable.GetString2(38298);
       //
       // StcFillFactorValueLabel
       //

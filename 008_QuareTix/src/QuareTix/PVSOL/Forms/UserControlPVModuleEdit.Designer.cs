@@ -85,6 +85,8 @@ namespace QuareTix.PVSOL.Forms
         private UltraLabel CellDataLabel7;
         private UltraLabel CellDataLabel8;
         private TableLayoutPanel PartLoadLayout;
+        private Infragistics.Win.Misc.UltraLabel PartLoadTitleLabel;
+        private TableLayoutPanel CharacteristicsPageLayout;
         private UltraNumericEditor PartLoadNumeric1;
         private UltraNumericEditor PartLoadNumeric2;
         private UltraNumericEditor PartLoadNumeric3;
@@ -112,7 +114,6 @@ namespace QuareTix.PVSOL.Forms
         private UltraLabel StcMppCurrentLabel;
         private UltraLabel StcShortCircuitCurrentLabel;
         private UltraLabel StcEta1000Label;
-        private UltraLabel StcLabel2;
         private UltraLabel StcLabel3;
         private UltraLabel StcLabel4;
         private UltraLabel StcLabel5;

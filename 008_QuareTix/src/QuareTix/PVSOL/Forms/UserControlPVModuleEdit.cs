@@ -41,7 +41,7 @@ namespace QuareTix.PVSOL.Forms
             ElectricalDataRadioButton1.Checked = ViewModel.StandardCellConnection;
             ElectricalDataRadioButton2.Checked = !ViewModel.StandardCellConnection;
 
-            TransformerCheckBox.Checked = ViewModel.OnlyTransformerInverter;
+            ElectricalDataCheckBox.Checked = ViewModel.OnlyTransformerInverter;
             GraphCheckBox.Checked = ViewModel.Framed;
 
             fieldName = ViewModel.FieldName(p => p.Width);

@@ -143,8 +143,8 @@ namespace QuareTix.PVexpress.Deklarationen
             copiedCluster.Batterie.ULade2.Value = ClusterToCopy.Batterie.ULade2.Value;
             copiedCluster.Batterie.ULade3.Value = ClusterToCopy.Batterie.ULade3.Value;
             copiedCluster.Batterie.ULadeFloat.Value = ClusterToCopy.Batterie.ULadeFloat.Value;
-            copiedCluster.Batterie.Zyklus2.Value = ClusterToCopy.Batterie.Zyklus2.Value;
-            copiedCluster.Batterie.Zyklus3.Value = ClusterToCopy.Batterie.Zyklus3.Value;
+            copiedCluster.Batterie.Cycle2.Value = ClusterToCopy.Batterie.Cycle2.Value;
+            copiedCluster.Batterie.Cycle3.Value = ClusterToCopy.Batterie.Cycle3.Value;
 
             // The battery type ID is copied, so both clusters keep pointing at the same battery
             // type.

@@ -98,17 +98,17 @@ namespace QuareTix.PVexpress.Deklarationen
 
             // Only the first entry of the most severe type is shown, checked in the order Error,
             // Warning, MissingData.
-            if (list.Any(b => b.Typ == ErrorType.Error))
+            if (list.Any(b => b.Typ == ErrorType.Fehler))
             {
-                msg = Resources.RS_SeitenwechselNichtErlaubt + " " + errorDetails + " " + list.First(b => b.Typ == ErrorType.Error).ErrorText;
+                msg = Resources.RS_SeitenwechselNichtErlaubt + " " + errorDetails + " " + list.First(b => b.Typ == ErrorType.Fehler).ErrorText;
             }
-            else if (list.Any(b => b.Typ == ErrorType.Warning))
+            else if (list.Any(b => b.Typ == ErrorType.Warnung))
             {
-                msg = Resources.RS_SeitenwechselNichtErlaubt + " " + errorDetails + " " + list.First(b => b.Typ == ErrorType.Warning).ErrorText;
+                msg = Resources.RS_SeitenwechselNichtErlaubt + " " + errorDetails + " " + list.First(b => b.Typ == ErrorType.Warnung).ErrorText;
             }
-            else if (list.Any(b => b.Typ == ErrorType.MissingData))
+            else if (list.Any(b => b.Typ == ErrorType.KeineSimulation))
             {
-                msg = Resources.RS_SimulationNichtErlaubt + " " + errorDetails + " " + list.First(b => b.Typ == ErrorType.MissingData).ErrorText;
+                msg = Resources.RS_SimulationNichtErlaubt + " " + errorDetails + " " + list.First(b => b.Typ == ErrorType.KeineSimulation).ErrorText;
             }
 
             MessageBoxDoNotShowAgain frmMessageBoxWithCheckBox = new MessageBoxDoNotShowAgain(msg);
@@ -146,9 +146,9 @@ namespace QuareTix.PVexpress.Deklarationen
 		    // Errors always block; warnings and missing data block only when isBeforeSimulation is
 		    // false. An empty list allows the change.
 		    return errors.All(
-		        e => e.Typ != ErrorType.Error &&
-                (e.Typ != ErrorType.MissingData || isBeforeSimulation) &&
-                (e.Typ != ErrorType.Warning || isBeforeSimulation)
+		        e => e.Typ != ErrorType.Fehler &&
+                (e.Typ != ErrorType.KeineSimulation || isBeforeSimulation) &&
+                (e.Typ != ErrorType.Warnung || isBeforeSimulation)
                 );
 		}
 
@@ -160,7 +160,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			List<ErrorObj> errors = this.RetrieveErrorList();
             // Warnings and missing data do not count here; only entries of type Error do.
-            bool ret = errors.All(e => e.Typ != ErrorType.Error);
+            bool ret = errors.All(e => e.Typ != ErrorType.Fehler);
 
             if (!ret)
             {

@@ -29,14 +29,14 @@ namespace QuareTix.PVexpress.Deklarationen
             SimulationCache.GetInstance().SetInverterId(anArea.ModulId);
 
             VerschaltungsGrenzen tVerschaltung = ModelClass.Instance.InverterData.Verschaltungsgrenzen;
-            SimulationCache.GetInstance().SetTLeerU(tVerschaltung.TLeerU.Value);
-            SimulationCache.GetInstance().SetGLeerU(tVerschaltung.GLeerU.Value);
+            SimulationCache.GetInstance().SetTemperature(tVerschaltung.TLeerU.Value);
+            SimulationCache.GetInstance().SetIrradiance(tVerschaltung.GLeerU.Value);
             SimulationCache.GetInstance().SetVoltage(tVerschaltung.TMaxMPP_U.Value);
             SimulationCache.GetInstance().SetCurrent(tVerschaltung.GMaxMPP_U.Value);
             SimulationCache.GetInstance().SetDiodeCurrent(tVerschaltung.GMinMPP_U.Value);
             SimulationCache.GetInstance().SetDiodeVoltage(tVerschaltung.TMinMPP_U.Value);
             mULeer = SimulationCache.GetInstance().GetU0();
-            mNennLeistung = SimulationCache.GetInstance().GetNennLeistung();
+            mNennLeistung = SimulationCache.GetInstance().GetUmpp();
             mUmppMin = SimulationCache.GetInstance().GetUmppDiode();
 
             _mInverter = inverter;

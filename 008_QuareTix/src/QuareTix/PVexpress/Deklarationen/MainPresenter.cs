@@ -130,12 +130,12 @@ namespace QuareTix.PVexpress.Deklarationen
             if (ret == -1)
             {
                 FehlerController.Instance.SendErrors(new ErrorObj(ErrorMessages.DatensaetzeNichtImportiert,
-                                                                  ErrorType.Titel));
+                                                                  ErrorType.Information));
             }
 
             if (ret == -2)
             {
-                FehlerController.Instance.SendErrors(new ErrorObj(ErrorMessages.ProjektNichtImportiert, ErrorType.Titel));
+                FehlerController.Instance.SendErrors(new ErrorObj(ErrorMessages.ProjektNichtImportiert, ErrorType.Information));
             }
         }
 
@@ -524,13 +524,13 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             // GoToSelectedItem must be set before navigation is used; it is called without a null
             // check.
-            GoToSelectedItem(typeof(ProjektDataEingabePresenter).Name);
+            GoToSelectedItem(MainPagesEnum.ucProject.ToString());
         }
 
         internal void GoToCurrentView()
         {
-            // The page key is the presenter name followed by the current view name.
-            GoToSelectedItem(nameof(ProjektDataEingabePresenter) + m_mainView.M_CurrentView.Name);
+            // The page key is the name of the current page's class.
+            GoToSelectedItem(m_mainView.M_CurrentView.GetType().Name);
         }
 
         public GoToFixPageEvent GoToNextPage { get; set; }

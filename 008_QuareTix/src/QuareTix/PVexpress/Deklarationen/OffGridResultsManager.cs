@@ -236,13 +236,13 @@ namespace QuareTix.PVexpress.Deklarationen
                 // gets a fresh Guid as its id, so unlike the catalog messages these are not
                 // de-duplicated and are added again on every call.
                 string stundenBSM1 = string.Format(QuareTix.Properties.Resources.RS_Stunden_des_Jahres_in_Batterieschonbetrieb, batSchonbetriebYearHours, 1);
-                SimulationResults.Meldung m3 = new SimulationResults.Meldung(Guid.NewGuid().ToString(), stundenBSM1, QuareTix.TelriLor.ErrorType.Hinweis);
+                SimulationResults.Meldung m3 = new SimulationResults.Meldung(Guid.NewGuid().ToString(), stundenBSM1, QuareTix.TelriLor.ErrorType.Information);
                 Results.Meldungen.Add(m3);
             }
             if (batSchonbetriebYearHoursReserve > 0)
             {
                 string stundenBSM2 = string.Format(QuareTix.Properties.Resources.RS_Stunden_des_Jahres_in_Batterieschonbetrieb, batSchonbetriebYearHoursReserve, 2);
-                SimulationResults.Meldung m4 = new SimulationResults.Meldung(Guid.NewGuid().ToString(), stundenBSM2, QuareTix.TelriLor.ErrorType.Hinweis);
+                SimulationResults.Meldung m4 = new SimulationResults.Meldung(Guid.NewGuid().ToString(), stundenBSM2, QuareTix.TelriLor.ErrorType.Information);
                 Results.Meldungen.Add(m4);
             }
             return this.Results.Meldungen;

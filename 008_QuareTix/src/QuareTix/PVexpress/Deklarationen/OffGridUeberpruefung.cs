@@ -66,7 +66,7 @@ namespace QuareTix.PVexpress.Deklarationen
       {
          if (verbrauchData.VerbrauchsleistungMax > clusterData.GesamtLeistung)
          {
-            errListOffGrid.Add(new ErrorObj(ErrorMessages.ClustersVerbrauch, ErrorType.WARNING));
+            errListOffGrid.Add(new ErrorObj(ErrorMessages.ClustersVerbrauch, ErrorType.Warnung));
          }
 
          foreach (ClusterModel cluster in clusterData.Clusters)
@@ -75,12 +75,12 @@ namespace QuareTix.PVexpress.Deklarationen
             // rated input voltage precisely.
             if (cluster.UBattGesamt_ist != cluster.BattWechselrichter.Parameter.Batt_RatedInputVoltage)
             {
-               errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.Batteriespannung, cluster.ClusterName), ErrorType.PROHIBITED));
+               errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.Batteriespannung, cluster.ClusterName), ErrorType.Fehler));
             }
 
             if (cluster.AnzahlBattStraenge > 3)
             {
-               errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.DreiBatterienParallel, cluster.ClusterName), ErrorType.PROHIBITED));
+               errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.DreiBatterienParallel, cluster.ClusterName), ErrorType.Fehler));
             }
 
          }
@@ -94,7 +94,7 @@ namespace QuareTix.PVexpress.Deklarationen
             double clusterMaxCurrent = cluster.MaxLadestrom;
             if (clusterMaxCurrent > currentMaxCount)
             {
-               errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.MaxLadeStrom, currentMaxCount, cluster.ClusterName), ErrorType.PROHIBITED));
+               errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.MaxLadeStrom, currentMaxCount, cluster.ClusterName), ErrorType.Fehler));
             }
          }
 
@@ -103,35 +103,35 @@ namespace QuareTix.PVexpress.Deklarationen
          // needs McBox12 and 400 kW needs McBox36.
          if (this.InstalledPvPower > 300 && clusterData.selectedMcBox.Id != ClusterkonfigurationModel.McBox36)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, clusterData.selectedMcBox.Name, 300), ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, clusterData.selectedMcBox.Name, 300), ErrorType.Fehler));
          }
          else if (this.InstalledPvPower > 110 && clusterData.selectedMcBox.Id != ClusterkonfigurationModel.McBox12)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, clusterData.selectedMcBox.Name,110), ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, clusterData.selectedMcBox.Name,110), ErrorType.Fehler));
          }
          else if (this.InstalledPvPower > 55 && clusterData.selectedMcBox.Id != ClusterkonfigurationModel.McBox6)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, clusterData.selectedMcBox.Name, 55), ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, clusterData.selectedMcBox.Name, 55), ErrorType.Fehler));
          }
 
          //Max PV power should not exceed double the inverter power
          if (this.InstalledPvPower/clusterData.GesamtLeistung > 2)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.PVZuSILeistungZuGross, 2), ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.PVZuSILeistungZuGross, 2), ErrorType.Fehler));
          }
 
          // This asks for at least 2 kWh of battery per kW of inverter power. For example, 15 kWh
          // on 10 kW gives 1.5 and only raises a warning.
          if (clusterData.GesamtBatterieenergieKwh / clusterData.GesamtLeistung < 2)
          {
-            errListOffGrid.Add(new ErrorObj(ErrorMessages.ProkWSI2kWhBatterie, ErrorType.WARNING));
+            errListOffGrid.Add(new ErrorObj(ErrorMessages.ProkWSI2kWhBatterie, ErrorType.Warnung));
          }
 
          // This asks for at least 4.8 kWh of battery per kW of PV power. For example, 20 kWh with
          // 5 kW of PV gives 4.0 and raises a warning.
          if (clusterData.GesamtBatterieenergieKwh / this.InstalledPvPower < 4.8)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.ProkWPVLeistung5kWhBatterieEnergie, 4.8), ErrorType.WARNING));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.ProkWPVLeistung5kWhBatterieEnergie, 4.8), ErrorType.Warnung));
          }
 
 
@@ -142,7 +142,7 @@ namespace QuareTix.PVexpress.Deklarationen
              verbrauchData.Prio1.Priolast.Jahreswert != 0 &&
              ModelClass.Instance.SystemData.HasBackUpGenerator)
          {
-            errListOffGrid.Add(new ErrorObj(ErrorMessages.onlyTwoExits, ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(ErrorMessages.onlyTwoExits, ErrorType.Fehler));
          }
 
          CheckCapacityDifferences(clusterData);
@@ -154,7 +154,7 @@ namespace QuareTix.PVexpress.Deklarationen
          // Inverters with more than one phase are rejected on any grid that is not three-phase.
          if (!ModelClass.Instance.KabelData.IsDreiPhasig && ModelClass.Instance.InverterData.HasInverterWithMoreThanOnePhase)
          {
-            errListOffGrid.Add(new ErrorObj(ErrorMessages.DreiPhasigerWRbeiEinphasgemNetz, ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(ErrorMessages.DreiPhasigerWRbeiEinphasgemNetz, ErrorType.Fehler));
          }                
       }
 
@@ -164,7 +164,7 @@ namespace QuareTix.PVexpress.Deklarationen
          // Any grid that is not three-phase allows only a single cluster.
          if (!ModelClass.Instance.KabelData.IsDreiPhasig && clusterData.Clusters.Count > 1)
          {
-            errListOffGrid.Add(new ErrorObj(ErrorMessages.MultiClusterSysteme, ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(ErrorMessages.MultiClusterSysteme, ErrorType.Fehler));
          }
 
          if (ModelClass.Instance.KabelData.IsEinPhasig)
@@ -173,19 +173,19 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                if (!cluster.BattWechselrichter.Parameter.Can1PhaseSystems)
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.FalschesNetzSI, cluster.ClusterName, "1"), ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.FalschesNetzSI, cluster.ClusterName, "1"), ErrorType.Fehler));
                }
                else
                {
                   int maxCount = (int)cluster.BattWechselrichter.Parameter.MaxNumberParallel1Phase;
                   if (maxCount < cluster.AnzahlWR)
                   {
-                     errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.EinPhasigeSysteme, "1", maxCount), ErrorType.PROHIBITED));
+                     errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.EinPhasigeSysteme, "1", maxCount), ErrorType.Fehler));
                   }
                }
                if (gridVoltage != cluster.BattWechselrichter.Parameter.AC_RatedVoltage)
                {
-                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung, ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung, ErrorType.Fehler));
                }
             }
          }
@@ -195,21 +195,21 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                if (!cluster.BattWechselrichter.Parameter.Can2PhaseSystems)
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.FalschesNetzSI, cluster.ClusterName, "2"), ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.FalschesNetzSI, cluster.ClusterName, "2"), ErrorType.Fehler));
                }
                else if (!(cluster.BattWechselrichter.Parameter.MaxNumberParallel2Phase * 2 >= cluster.AnzahlWR))
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.EinPhasigeSysteme, "2", cluster.BattWechselrichter.Parameter.MaxNumberParallel2Phase * 2), ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.EinPhasigeSysteme, "2", cluster.BattWechselrichter.Parameter.MaxNumberParallel2Phase * 2), ErrorType.Fehler));
                }
                else if (cluster.AnzahlWR.Value != 2 && cluster.AnzahlWR.Value != 4)
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.AnzahlSI2Phasig, cluster.ClusterName), ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.AnzahlSI2Phasig, cluster.ClusterName), ErrorType.Fehler));
                }
                // On a two-phase grid the inverter may be rated either for the grid voltage or for
                // twice that voltage.
                if (gridVoltage != cluster.BattWechselrichter.Parameter.AC_RatedVoltage && gridVoltage * 2 != cluster.BattWechselrichter.Parameter.AC_RatedVoltage)
                {
-                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung, ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung, ErrorType.Fehler));
                }
             }
          }
@@ -222,11 +222,11 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                if (!cluster.BattWechselrichter.Parameter.Can3PhaseSystems)
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.FalschesNetzSI, cluster.ClusterName, "3"), ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.FalschesNetzSI, cluster.ClusterName, "3"), ErrorType.Fehler));
                }
                if (cluster.AnzahlWR.Value != 3)
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.DreiPhasigeSysteme, cluster.ClusterName), ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.DreiPhasigeSysteme, cluster.ClusterName), ErrorType.Fehler));
                }
                var siName = cluster.BattWechselrichter.Parameter.Name;
                var maxPCluster = (int)cluster.BattWechselrichter.Parameter.MaxNumberParallel3Phase;
@@ -234,13 +234,13 @@ namespace QuareTix.PVexpress.Deklarationen
                // cluster's inverter type.
                if (clusterData.Clusters.Count > maxPCluster && !inverterIds.Contains(cluster.BattWechselrichter.Parameter.ID))
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.DreiPhasigeSystemeClusterAnzahl, siName, maxPCluster), ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.DreiPhasigeSystemeClusterAnzahl, siName, maxPCluster), ErrorType.Fehler));
                   inverterIds.Add(cluster.BattWechselrichter.Parameter.ID);
                }
 
                if (gridVoltage != cluster.BattWechselrichter.Parameter.AC_RatedVoltage)
                {
-                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung, ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung, ErrorType.Fehler));
                }
             }
          }
@@ -260,7 +260,7 @@ namespace QuareTix.PVexpress.Deklarationen
          {
             if (gridVoltage != Zusatzgenerator.Parameter.AC_RatedVoltage)
             {
-               errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung , ErrorType.PROHIBITED));
+               errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung , ErrorType.Fehler));
             }
          }
          else if (Kabeldaten.IsZweiPhasig)
@@ -270,27 +270,27 @@ namespace QuareTix.PVexpress.Deklarationen
             if (Zusatzgenerator.Parameter.NumberOfPhases == 1)
             {
                if (gridVoltage != Zusatzgenerator.Parameter.AC_RatedVoltage && gridVoltage * 2 != Zusatzgenerator.Parameter.AC_RatedVoltage)
-                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung, ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung, ErrorType.Fehler));
             }
             if (Zusatzgenerator.Parameter.NumberOfPhases == 2)
             {
                if (gridVoltage * 2 != Zusatzgenerator.Parameter.AC_RatedVoltage)
-                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung, ErrorType.PROHIBITED));
+                  errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung, ErrorType.Fehler));
             }
          }
 
          /// Zusatzgenerator anzahl Phase != Netz anzahl phase
          if (Zusatzgenerator.Parameter.NumberOfPhases != 3 && Kabeldaten.IsDreiPhasig)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.XphasenZusatzgenerator,3,3), ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.XphasenZusatzgenerator,3,3), ErrorType.Fehler));
          }
          else if (Zusatzgenerator.Parameter.NumberOfPhases != 1 && Kabeldaten.IsEinPhasig)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.XphasenZusatzgenerator, 1, 1), ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.XphasenZusatzgenerator, 1, 1), ErrorType.Fehler));
          }
          if (Zusatzgenerator.Parameter.NumberOfPhases == 3 && Kabeldaten.IsZweiPhasig)
          {
-            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.XphasenZusatzgenerator,2,2), ErrorType.PROHIBITED));
+            errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.XphasenZusatzgenerator,2,2), ErrorType.Fehler));
          }     
 
          // The lower current bound is compared after rounding to whole amperes and the upper bound
@@ -299,7 +299,7 @@ namespace QuareTix.PVexpress.Deklarationen
          if (Math.Round(Zusatzgenerator.Generatorstrom.Value) < Math.Round(zusatzgeneratorCtrl.MinStrom) ||
              Math.Round(Zusatzgenerator.Generatorstrom.Value,1) > Math.Round(zusatzgeneratorCtrl.MaxStrom,1))
          {
-            errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorStromnichtEmpfohlen, ErrorType.WARNING));
+            errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorStromnichtEmpfohlen, ErrorType.Warnung));
          }
 
          // The power range is checked only when consumption has been entered. The prohibited range
@@ -309,11 +309,11 @@ namespace QuareTix.PVexpress.Deklarationen
          {
             if (Zusatzgenerator.Dauerleistung_GesamtPhasen > zusatzgeneratorCtrl.MaxLeistung || Zusatzgenerator.Dauerleistung_GesamtPhasen < zusatzgeneratorCtrl.MinLeistung)
             {
-               errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtZulaessig, ErrorType.PROHIBITED));
+               errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtZulaessig, ErrorType.Fehler));
             }
             else if (Zusatzgenerator.Dauerleistung_GesamtPhasen > zusatzgeneratorCtrl.MaxEmpLeistung || Zusatzgenerator.Dauerleistung_GesamtPhasen < zusatzgeneratorCtrl.MinEmpLeistung)
             { 
-               errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtEmpfohlen, ErrorType.WARNING));
+               errListOffGrid.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtEmpfohlen, ErrorType.Warnung));
             }
          }
       }
@@ -338,7 +338,7 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                foreach (var cluster in tempListe)
                {
-                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.Kapazitaetsdifferenz, clustersWithDiffCapacity[0].ClusterName, cluster.ClusterName), ErrorType.WARNING));
+                  errListOffGrid.Add(new ErrorObj(string.Format(ErrorMessages.Kapazitaetsdifferenz, clustersWithDiffCapacity[0].ClusterName, cluster.ClusterName), ErrorType.Warnung));
                }
             }
             // Removing the reference after each pass means each pair is compared only once, from

@@ -188,9 +188,9 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public void ModulDialog()
         {
-            bool cancel = false;
-            IProduct oModul = new PVDBViewLoader().LoadPVModuleView(forNewProducts: true, productID: ModulField.ModulId, 
-                canceled: out cancel, fieldArea: true);
+            bool selected = false;
+            IProduct oModul = new PVDBViewLoader().LoadPVModuleView(false, ModulField.ModulId, ref selected, true);
+            bool cancel = !selected;
             // Cancelling either dialog leaves the module unchanged.
             if (cancel) return;
 

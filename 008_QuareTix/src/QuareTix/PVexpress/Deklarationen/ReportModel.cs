@@ -9,7 +9,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using QuareTix.DB.PV;
 using QuareTix.Properties;
-using QuareTix.Constants;
+using static QuareTix.Constants;
 using cpr.Helper;
 
 namespace QuareTix.PVexpress.Deklarationen

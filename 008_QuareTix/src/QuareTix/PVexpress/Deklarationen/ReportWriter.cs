@@ -11,7 +11,6 @@ using DecClassBinFile;
 using QuareTix.Contracts;
 using QuareTix.PVSOL.Configuration;
 using QuareTix.Report;
-using InvClassBinFile = QuareTix.Common.BinFiles.InvClassBinFile;
 using System.Drawing;
 using QuareTix.Properties;
 using QuareTix.Contracts.Infrastructure;
@@ -285,7 +284,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
             reportTable.ZweiSpalten(projectData.AnlagenStandort.City.ShortCaption, projectData.AnlagenStandort.City.Value);
             reportTable.ZweiSpalten(Resources.RS_Klimadaten, projectData.MeteoName);
-            reportTable.ZweiSpalten(Resources.RS_Anlagenart, catalog.GetSystemartAsEnumInfo().DisplayName);
+            reportTable.ZweiSpalten(Resources.RS_Anlagenart, catalog.GetActProjectType().DisplayName);
 
             if (!model.SystemData.HasConsumption)
                 return;
@@ -864,7 +863,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             reportTable.Zwischentitel(string.Format("{0} {1}", Resources.RS_Wechselrichter, currentInverter.Name));
             reportTable.ZweiSpalten(Resources.RS_Hersteller, currentInverter.Company);
-            reportTable.ZweiSpalten(GetInverterFieldDescription(ReflectionExtensions.FieldName<Invdb_basic, bool>(x => x.IsAvailable)), (currentInverter.IsAvailable).ToYesNoString());
+            reportTable.ZweiSpalten(GetInverterFieldDescription(ReflectionExtensions.FieldName<InverterWrapper, bool>(x => x.IsAvailable)), (currentInverter.IsAvailable).ToYesNoString());
         }
 
         /// <summary>
@@ -1051,9 +1050,9 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             reportTable.FettText(Resources.RS_MPPTracker);
 
-            WriteInverterField(ReflectionExtensions.FieldName<Invdb_basic, double>(x => x.MatchingEtaMpp20), Math.Round(currentInverter.MatchingEtaMpp20 * 100, 2));
-            WriteInverterField(ReflectionExtensions.FieldName<Invdb_basic, double>(x => x.MatchingEtaMpp100), Math.Round(currentInverter.MatchingEtaMpp100 * 100, 2));
-            WriteInverterField(ReflectionExtensions.FieldName<Invdb_basic, int>(x => x.NumberOfMpPs), currentInverter.NumberOfMpPs);
+            WriteInverterField(ReflectionExtensions.FieldName<InverterWrapper, double>(x => x.MatchingEtaMpp20), Math.Round(currentInverter.MatchingEtaMpp20 * 100, 2));
+            WriteInverterField(ReflectionExtensions.FieldName<InverterWrapper, double>(x => x.MatchingEtaMpp100), Math.Round(currentInverter.MatchingEtaMpp100 * 100, 2));
+            WriteInverterField(ReflectionExtensions.FieldName<InverterWrapper, int>(x => x.NumberOfMpPs), currentInverter.NumberOfMpPs);
 
             List<InvMPP> orderedInvMppList = currentInverter.DbInverter.InvMPP.OrderBy(b => b.Postion).Select(b => b).ToList();
 
@@ -1420,7 +1419,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
             reportTable.Umbruch();
 
-            ZusatzgeneratorData generatorData = ModelClass.Instance.ZusatzgeneratorData;
+            ZusatzgeneratorModel generatorData = ModelClass.Instance.ZusatzgeneratorData;
             GeneratorDb2Calc parameter = generatorData.Parameter;
             reportTable.Zwischentitel(string.Format("{0} {1}", Resources.RS_Zusatzgenerator, parameter.Name));
             reportTable.ZweiSpalten(Resources.RS_Hersteller, parameter.Company);

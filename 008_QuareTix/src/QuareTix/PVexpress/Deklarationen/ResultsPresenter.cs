@@ -4,6 +4,7 @@ using Infragistics.UltraChart.Shared.Styles;
 using System.Data;
 using QuareTix.PVSOL.Configuration;
 using System;
+using nint = System.IntPtr;
 using QuareTix.PVexpress.Forms;
 using QuareTix.PVexpress.MainPages;
 using PageRegistry;
@@ -237,7 +238,7 @@ namespace QuareTix.PVexpress.Deklarationen
     /// </summary>
     private void SaveCharts()
     {
-      var page = PageCatalog.GetPage(Properties.Resources.RS_PVSzenario1);
+      var page = PageCatalog.GetPage(MainPagesEnum.ucPvField.ToString());
       var fieldPage = page as ucPvField;
       fieldPage.SaveCharts();
     }

@@ -1060,8 +1060,8 @@ namespace QuareTix.PVexpress.Deklarationen
             Cluster.AddParameter(SimDict.pn_ULade3, ULade3.ToInvString());
             Cluster.AddParameter(SimDict.pn_ULadeFloat, ULadeFloat.ToInvString());
 
-            Cluster.AddParameter(SimDict.pn_Zyklus2, clusterModel.Batterie.Zyklus2.Value.ToInvString());
-            Cluster.AddParameter(SimDict.pn_Zyklus3, clusterModel.Batterie.Zyklus3.Value.ToInvString());
+            Cluster.AddParameter(SimDict.pn_Zyklus2, clusterModel.Batterie.Cycle2.Value.ToInvString());
+            Cluster.AddParameter(SimDict.pn_Zyklus3, clusterModel.Batterie.Cycle3.Value.ToInvString());
 
             Cluster.AddParameter(SimDict.pn_T1Stufe1, clusterModel.BattWechselrichter.T1Stufe1.ToInvString());
             Cluster.AddParameter(SimDict.pn_T2Stufe1, clusterModel.BattWechselrichter.T2Stufe1.ToInvString());

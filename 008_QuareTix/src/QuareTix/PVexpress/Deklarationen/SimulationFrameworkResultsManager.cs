@@ -233,7 +233,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             if (infoResultsDatatable.Columns.Contains(columnName))
             {
-                AddDataColumn(columnName + QuareTix.PVSOL.Resources.Resources.SIM_SignalsDoubleName);
+                AddDataColumn(columnName + QuareTix.Properties.Resources.SIM_SignalsDoubleName);
             }
             else
             {

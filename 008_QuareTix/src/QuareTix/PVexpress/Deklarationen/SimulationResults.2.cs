@@ -251,7 +251,7 @@ namespace QuareTix.PVexpress.Deklarationen
         /// <summary>
         /// creates a results type from the values given by the web service result.
         /// </summary>
-        public ResultsType FillResultsType(QuareTix.WebServices.Classes.Enumerations.resultType result)
+        public ResultsType FillResultsType(QuareTix.Serialization.ResultType result)
         {
             // The parameterless constructor leaves QuantityId as Guid.Empty, so the caller must
             // set it before any unit conversion of this result.
@@ -357,7 +357,7 @@ namespace QuareTix.PVexpress.Deklarationen
             /// </summary>
             public object[] MonthlyValuesInCurrentUnitSystem(int nachkommastellen)
             {
-                Guid unitGuid;
+                Guid unitGuid = Guid.Empty;
                 // One fixed quantity id skips unit conversion and rounding, so its twelve SI
                 // values come back unchanged. This branch reads indices 0 to 11 directly, so
                 // MonthlyValuesSI must hold at least twelve entries or it throws
@@ -375,7 +375,7 @@ namespace QuareTix.PVexpress.Deklarationen
                         valuesInCurrentSystem[i] = UnitExtension.Instance.Value(MonthlyValuesSI[i],
                                                                                               nachkommastellen, 
                                                                                               QuantityId,
-                                                                                              out unitGuid);
+                                                                                              ref unitGuid);
                     }
 
                     return valuesInCurrentSystem;
@@ -400,11 +400,11 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                 get
                 {
-                    Guid unitId;
+                    Guid unitId = Guid.Empty;
                     // The converted number is discarded. The call is made only to learn which unit
                     // the current unit system chooses for this quantity, and that unit comes from
                     // converting the yearly value.
-                    UnitExtension.Instance.Value(YearlyValueSI, 0, QuantityId, out unitId);
+                    UnitExtension.Instance.Value(YearlyValueSI, 0, QuantityId, ref unitId);
                     return UnitExtension.Instance.UnitSign(unitId);
                 }
 
@@ -422,8 +422,8 @@ namespace QuareTix.PVexpress.Deklarationen
             /// <returns>jahreswert in der benutzereinheit</returns>
             public double ValueInCurrentUnitSystem(int nachkommastellen)
             {
-                Guid unitGuid;
-                double value = UnitExtension.Instance.Value(YearlyValueSI, nachkommastellen, QuantityId, out unitGuid);
+                Guid unitGuid = Guid.Empty;
+                double value = UnitExtension.Instance.Value(YearlyValueSI, nachkommastellen, QuantityId, ref unitGuid);
                 return value;
             }
 
@@ -432,7 +432,7 @@ namespace QuareTix.PVexpress.Deklarationen
             /// </summary>
             /// <param name="nachkommastellen">anzahl der gerundeten nachkommastellen</param>
             /// <returns>jahreswert in der benutzereinheit</returns>
-            public string ValueAndUnitInCurrentUnitSystem(int nachkommastellen)
+            public string ValueAndUnitInCurrentUnitSystem(int nachkommastellen = 0)
             {
                 // An infinite yearly value, positive or negative, is shown as "n.d." rather than
                 // being passed to the unit formatter.
@@ -451,7 +451,7 @@ namespace QuareTix.PVexpress.Deklarationen
             /// </summary>
             /// <param name="nachkommastellen">anzahl der gerundeten nachkommastellen</param>
             /// <returns>jahreswert in der benutzereinheit</returns>
-            public string ValueAndUnitInCurrentUnitSystemPerYear(int nachkommastellen)
+            public string ValueAndUnitInCurrentUnitSystemPerYear(int nachkommastellen = 0)
             {
                 // The same infinity rule as ValueAndUnitInCurrentUnitSystem applies. Finite values
                 // get "/" and the localized year word appended, e.g. "1200 kWh/" followed by that

@@ -51,7 +51,7 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                 _econonmyId = value;
                 WithFinancialAnalysis = true;
-                _economPage = _populateDependenciesGenerator.FindEconomy(_econonmyId);
+                _economPage = _populateDependenciesGenerator.GetElectricalFinancialAnalysisTypePage(_econonmyId);
             }
         }
 

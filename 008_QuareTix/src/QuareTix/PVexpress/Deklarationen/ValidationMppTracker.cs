@@ -19,7 +19,7 @@ namespace QuareTix.PVexpress.Deklarationen
             Mpp = anMpp;
 
             _tresholdsCalculator = new MppStringSizer(Mpp);
-            _tresholds = _tresholdsCalculator.PvAnalagenAuslegungsgrenzen;
+            _tresholds = _tresholdsCalculator.Limits;
         }
         
         public MPPTracker Mpp { get; set; }

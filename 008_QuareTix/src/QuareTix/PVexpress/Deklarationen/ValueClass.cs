@@ -14,6 +14,21 @@ namespace QuareTix.PVexpress.Deklarationen {
         }
 
         /// <summary>
+        /// A value without a validator entry; callers also assign and read plain values, which the
+        /// conversions below wrap and unwrap.
+        /// </summary>
+        public ValueClass(T aValue) : this(aValue, null) {
+        }
+
+        public static implicit operator ValueClass<T>(T aValue) {
+            return new ValueClass<T>(aValue);
+        }
+
+        public static implicit operator T(ValueClass<T> aValueClass) {
+            return aValueClass.Value;
+        }
+
+        /// <summary>
         /// Write-only from outside; it only serves as the resource key that GreyString looks up.
         /// </summary>
         public string ResourceString { set; private get; }

@@ -1,5 +1,5 @@
 using QuareTix.Deklarationen;
-using SimulationFrameworkController = QuareTix.Simulation.SimulationFrameworkController;
+using SimulationFrameworkController = QuareTix.PVexpress.Deklarationen.SimulationFrameworkController;
 using System;
 using System.Linq;
 

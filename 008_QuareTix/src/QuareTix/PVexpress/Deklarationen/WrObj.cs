@@ -300,7 +300,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public void GetDescription()
         {
-            InverterSelector.GetInstance().GetDescription(Inverter.DbInverter);
+            InverterSelector.Instance.LoadEditViewInfo(Inverter.DbInverter);
         }
 
         public double GetMultipliedDimensionierungsfaktor()

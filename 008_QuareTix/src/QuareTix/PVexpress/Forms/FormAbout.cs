@@ -31,8 +31,26 @@ namespace QuareTix.PVexpress.Forms
         #region public const int Registration = 2;
         public const int Registration = 2;
         #endregion // public const int Registration = 2;
-        private readonly KsViewLoader m_KsViewLoader = new KsViewLoader();
+        private readonly KsViewLoader m_KsViewLoader = new KsViewLoader(ProgramInfo.DomainPv);
         private IMenuFeatureManager MenuFeatureManager { get; set; }
+
+        /// <summary>
+        /// The tab the box opens on; the values are the tab indices above.
+        /// </summary>
+        public enum AboutStart
+        {
+            ProgrammInfo = FormAbout.ProgrammInfo,
+            SystemInfo = FormAbout.SystemInfo,
+            Freischalten = FormAbout.Registration
+        }
+
+        public FormAbout(AboutStart start, IMenuFeatureManager menuFeatureManager)
+        {
+            InitializeComponent();
+            MenuFeatureManager = menuFeatureManager;
+            Init();
+            tabControl.SelectedTab = tabControl.Tabs[(int)start];
+        }
 
         #region private static void OnRegister(object o)
         private static void OnRegister(object o)

@@ -279,11 +279,11 @@ namespace QuareTix.PVexpress.Forms
 		private void Form1_HelpRequested(object eventSender, System.Windows.Forms.HelpEventArgs hevent)
 		{
 			BringToFront();
-			ConfigController.Current.ShowHelp(HelpIDs.BatterieSchonbetrieb);
+			new ConfigController().ShowHelp(HelpIDs.BatterieSchonbetrieb);
 		}
 		private void FormBatterieschonbetrieb_HelpButtonClicked(object sender, EventArgs e)
 		{
-			ConfigController.Current.ShowHelp(HelpIDs.BatterieSchonbetrieb);
+			new ConfigController().ShowHelp(HelpIDs.BatterieSchonbetrieb);
 		}
 		protected override void Dispose(bool disposing)
 		{

@@ -300,7 +300,7 @@ namespace QuareTix.PVexpress.Forms {
             // Hilfe
             // 
             resources.ApplyResources(Hilfe, "Hilfe");
-            Hilfe.Image = global::QuareTix.PVSOL.Properties.Images.help;
+            Hilfe.Image = global::QuareTix.Images.help;
             Hilfe.Name = "Hilfe";
             Hilfe.UseVisualStyleBackColor = true;
             Hilfe.Click += new System.EventHandler(this.HilfeA_Click);
@@ -333,7 +333,7 @@ namespace QuareTix.PVexpress.Forms {
             // 
             // Panel1
             // 
-            Panel1.BackgroundImage = QuareTix.PVSOL.Properties.Images.HeaderImage;
+            Panel1.BackgroundImage = global::QuareTix.Images.HeaderImage;
             Panel1.Controls.Add(WeiterB);
             Panel1.Controls.Add(ZurueckB);
             Panel1.Controls.Add(ZurueckA);
@@ -382,19 +382,19 @@ namespace QuareTix.PVexpress.Forms {
             ZurueckB.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
             ZurueckB.Click += new EventHandler(ucSchatten_und_Modul_Resize);
             ultraButton12_Appearance.BackColor = System.Drawing.Color.Transparent;
-            ultraButton12_Appearance.Image = global::QuareTix.PVSOL.Properties.Images.weiter;
+            ultraButton12_Appearance.Image = global::QuareTix.Images.weiter;
             ultraButton12_Appearance.ImageBackgroundStyle = Infragistics.Win.ImageBackgroundStyle.Stretched;
             ZurueckA.Appearance = ultraButton12_Appearance;
             ZurueckA.ButtonStyle = Infragistics.Win.UIElementButtonStyle.FlatBorderless;
             ZurueckA.Cursor = System.Windows.Forms.Cursors.Hand;
             ultraButton12_HotTrackAppearance.BorderColor = System.Drawing.Color.Transparent;
-            ultraButton12_HotTrackAppearance.Image = global::QuareTix.PVSOL.Properties.Images.weiter_ro;
+            ultraButton12_HotTrackAppearance.Image = global::QuareTix.Images.weiter_ro;
             ZurueckA.HotTrackAppearance = ultraButton12_HotTrackAppearance;
             ZurueckA.ImageSize = new System.Drawing.Size(23, 23);
             resources.ApplyResources(ZurueckA, "ZurueckA");
             ZurueckA.Name = "ZurueckA";
             ultraButton12_PressedAppearance.BorderColor = System.Drawing.Color.Transparent;
-            ultraButton12_PressedAppearance.Image = global::QuareTix.PVSOL.Properties.Images.weiter_ch;
+            ultraButton12_PressedAppearance.Image = global::QuareTix.Images.weiter_ch;
             ZurueckA.PressedAppearance = ultraButton12_PressedAppearance;
             ZurueckA.ShowFocusRect = false;
             ZurueckA.ShowOutline = false;
@@ -405,19 +405,19 @@ namespace QuareTix.PVexpress.Forms {
             ultraButton13_Appearance.BackColor = System.Drawing.Color.Transparent;
             ultraButton13_Appearance.BackColor2 = System.Drawing.Color.Transparent;
             ultraButton13_Appearance.BackColorAlpha = Infragistics.Win.Alpha.Transparent;
-            ultraButton13_Appearance.Image = global::QuareTix.PVSOL.Properties.Images.zurueck;
+            ultraButton13_Appearance.Image = global::QuareTix.Images.zurueck;
             ultraButton13_Appearance.ImageBackgroundStyle = Infragistics.Win.ImageBackgroundStyle.Stretched;
             WeiterA1.Appearance = ultraButton13_Appearance;
             WeiterA1.ButtonStyle = Infragistics.Win.UIElementButtonStyle.FlatBorderless;
             WeiterA1.Cursor = System.Windows.Forms.Cursors.Hand;
             ultraButton13_HotTrackAppearance.BorderColor = System.Drawing.Color.Transparent;
-            ultraButton13_HotTrackAppearance.Image = global::QuareTix.PVSOL.Properties.Images.zurueck_ro;
+            ultraButton13_HotTrackAppearance.Image = global::QuareTix.Images.zurueck_ro;
             WeiterA1.HotTrackAppearance = ultraButton13_HotTrackAppearance;
             WeiterA1.ImageSize = new System.Drawing.Size(23, 23);
             resources.ApplyResources(WeiterA1, "WeiterA1");
             WeiterA1.Name = "WeiterA1";
             ultraButton13_PressedAppearance.BorderColor = System.Drawing.Color.Transparent;
-            ultraButton13_PressedAppearance.Image = global::QuareTix.PVSOL.Properties.Images.zurueck_ch;
+            ultraButton13_PressedAppearance.Image = global::QuareTix.Images.zurueck_ch;
             WeiterA1.PressedAppearance = ultraButton13_PressedAppearance;
             WeiterA1.ShowFocusRect = false;
             WeiterA1.ShowOutline = false;

@@ -135,7 +135,7 @@ namespace QuareTix.PVexpress.Forms
             // addListableItemToFavoritesButton
             // 
             this.addListableItemToFavoritesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.addListableItemToFavoritesButton.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_hinzufuegen;
+            this.addListableItemToFavoritesButton.Image = global::QuareTix.Images.favoriten_hinzufuegen;
             resources.ApplyResources(this.addListableItemToFavoritesButton, "mXirNYZBIV");
             this.addListableItemToFavoritesButton.Name = "mXirNYZBIV";
             this.addListableItemToFavoritesButton.Click += new System.EventHandler(this.addListableItemToFavoritesButton_Click);
@@ -143,7 +143,7 @@ namespace QuareTix.PVexpress.Forms
             // removeListableItemFromFavoritesButton
             // 
             this.removeListableItemFromFavoritesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.removeListableItemFromFavoritesButton.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_loeschen;
+            this.removeListableItemFromFavoritesButton.Image = global::QuareTix.Images.favoriten_loeschen;
             resources.ApplyResources(this.removeListableItemFromFavoritesButton, "TX3rsJLg70");
             this.removeListableItemFromFavoritesButton.Name = "TX3rsJLg70";
             this.removeListableItemFromFavoritesButton.Click += new System.EventHandler(this.removeListableItemFromFavoritesButton_Click);
@@ -166,14 +166,14 @@ namespace QuareTix.PVexpress.Forms
             // 
             // addListableItemToFavoritesMenuItem
             // 
-            this.addListableItemToFavoritesMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_hinzufuegen;
+            this.addListableItemToFavoritesMenuItem.Image = global::QuareTix.Images.favoriten_hinzufuegen;
             this.addListableItemToFavoritesMenuItem.Name = "MoP9osLinr";
             resources.ApplyResources(this.addListableItemToFavoritesMenuItem, "MoP9osLinr");
             this.addListableItemToFavoritesMenuItem.Click += new System.EventHandler(this.addListableItemToFavoritesMenuItem_Click);
             // 
             // removeListableItemFromFavoritesMenuItem
             // 
-            this.removeListableItemFromFavoritesMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_loeschen;
+            this.removeListableItemFromFavoritesMenuItem.Image = global::QuareTix.Images.favoriten_loeschen;
             this.removeListableItemFromFavoritesMenuItem.Name = "Sfy9A8S6yn";
             resources.ApplyResources(this.removeListableItemFromFavoritesMenuItem, "Sfy9A8S6yn");
             this.removeListableItemFromFavoritesMenuItem.Click += new System.EventHandler(this.removeListableItemFromFavoritesMenuItem_Click);
@@ -304,42 +304,42 @@ namespace QuareTix.PVexpress.Forms
             // 
             // newItemMenuItem
             // 
-            this.newItemMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.neu;
+            this.newItemMenuItem.Image = global::QuareTix.Images.neu;
             this.newItemMenuItem.Name = "Xcgr2J3WAL";
             resources.ApplyResources(this.newItemMenuItem, "Xcgr2J3WAL");
             this.newItemMenuItem.Click += new System.EventHandler(this.newItemMenuItem_Click);
             // 
             // editItemMenuItem
             // 
-            this.editItemMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.bearbeiten;
+            this.editItemMenuItem.Image = global::QuareTix.Images.bearbeiten;
             this.editItemMenuItem.Name = "N2qr5sDS58";
             resources.ApplyResources(this.editItemMenuItem, "N2qr5sDS58");
             this.editItemMenuItem.Click += new System.EventHandler(this.editItemMenuItem_Click);
             // 
             // copyItemMenuItem
             // 
-            this.copyItemMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.kopieren;
+            this.copyItemMenuItem.Image = global::QuareTix.Images.kopieren;
             this.copyItemMenuItem.Name = "hfNrzr0SVe";
             resources.ApplyResources(this.copyItemMenuItem, "hfNrzr0SVe");
             this.copyItemMenuItem.Click += new System.EventHandler(this.copyItemMenuItem_Click);
             // 
             // deleteItemMenuItem
             // 
-            this.deleteItemMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.loeschen;
+            this.deleteItemMenuItem.Image = global::QuareTix.Images.loeschen;
             this.deleteItemMenuItem.Name = "YJx9tAh0Cs";
             resources.ApplyResources(this.deleteItemMenuItem, "YJx9tAh0Cs");
             this.deleteItemMenuItem.Click += new System.EventHandler(this.deleteItemMenuItem_Click);
             // 
             // addItemToFavoritesMenuItem
             // 
-            this.addItemToFavoritesMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_hinzufuegen;
+            this.addItemToFavoritesMenuItem.Image = global::QuareTix.Images.favoriten_hinzufuegen;
             this.addItemToFavoritesMenuItem.Name = "EX59dPofRY";
             resources.ApplyResources(this.addItemToFavoritesMenuItem, "EX59dPofRY");
             this.addItemToFavoritesMenuItem.Click += new System.EventHandler(this.addItemToFavoritesMenuItem_Click);
             // 
             // removeItemFromFavoritesMenuItem
             // 
-            this.removeItemFromFavoritesMenuItem.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_loeschen;
+            this.removeItemFromFavoritesMenuItem.Image = global::QuareTix.Images.favoriten_loeschen;
             this.removeItemFromFavoritesMenuItem.Name = "eyO9iPJNJN";
             resources.ApplyResources(this.removeItemFromFavoritesMenuItem, "eyO9iPJNJN");
             this.removeItemFromFavoritesMenuItem.Click += new System.EventHandler(this.removeItemFromFavoritesMenuItem_Click);
@@ -370,7 +370,7 @@ namespace QuareTix.PVexpress.Forms
             // newItemButton
             // 
             this.newItemButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.newItemButton.Image = global::QuareTix.PVexpress.Forms.Images.neu;
+            this.newItemButton.Image = global::QuareTix.Images.neu;
             resources.ApplyResources(this.newItemButton, "MbSrVZgfaM");
             this.newItemButton.Name = "MbSrVZgfaM";
             this.newItemButton.Tag = "Neue Standardwerte aufnehmen";
@@ -379,7 +379,7 @@ namespace QuareTix.PVexpress.Forms
             // editItemButton
             // 
             this.editItemButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.editItemButton.Image = global::QuareTix.PVexpress.Forms.Images.bearbeiten;
+            this.editItemButton.Image = global::QuareTix.Images.bearbeiten;
             resources.ApplyResources(this.editItemButton, "oGdrIUUrmr");
             this.editItemButton.Name = "oGdrIUUrmr";
             this.editItemButton.Click += new System.EventHandler(this.editItemButton_Click);
@@ -387,7 +387,7 @@ namespace QuareTix.PVexpress.Forms
             // copyItemButton
             // 
             this.copyItemButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.copyItemButton.Image = global::QuareTix.PVexpress.Forms.Images.kopieren;
+            this.copyItemButton.Image = global::QuareTix.Images.kopieren;
             resources.ApplyResources(this.copyItemButton, "f10rZKhHaS");
             this.copyItemButton.Name = "f10rZKhHaS";
             this.copyItemButton.Click += new System.EventHandler(this.copyItemButton_Click);
@@ -395,7 +395,7 @@ namespace QuareTix.PVexpress.Forms
             // deleteItemButton
             // 
             this.deleteItemButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.deleteItemButton.Image = global::QuareTix.PVexpress.Forms.Images.loeschen;
+            this.deleteItemButton.Image = global::QuareTix.Images.loeschen;
             resources.ApplyResources(this.deleteItemButton, "mI7rwIdupC");
             this.deleteItemButton.Name = "mI7rwIdupC";
             this.deleteItemButton.Click += new System.EventHandler(this.deleteItemButton_Click);
@@ -408,7 +408,7 @@ namespace QuareTix.PVexpress.Forms
             // chooseColumnsButton
             // 
             this.chooseColumnsButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.chooseColumnsButton.Image = global::QuareTix.PVexpress.Forms.Images.spalten_auswaehlen;
+            this.chooseColumnsButton.Image = global::QuareTix.Images.spalten_auswaehlen;
             resources.ApplyResources(this.chooseColumnsButton, "TTtr1jchDn");
             this.chooseColumnsButton.Name = "TTtr1jchDn";
             this.chooseColumnsButton.Click += new System.EventHandler(this.chooseColumnsButton_Click);
@@ -421,7 +421,7 @@ namespace QuareTix.PVexpress.Forms
             // addItemToFavoritesButton
             // 
             this.addItemToFavoritesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.addItemToFavoritesButton.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_hinzufuegen;
+            this.addItemToFavoritesButton.Image = global::QuareTix.Images.favoriten_hinzufuegen;
             resources.ApplyResources(this.addItemToFavoritesButton, "cyNrSZsDOO");
             this.addItemToFavoritesButton.Name = "cyNrSZsDOO";
             this.addItemToFavoritesButton.Click += new System.EventHandler(this.addItemToFavoritesButton_Click);
@@ -429,7 +429,7 @@ namespace QuareTix.PVexpress.Forms
             // removeItemFromFavoritesButton
             // 
             this.removeItemFromFavoritesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.removeItemFromFavoritesButton.Image = global::QuareTix.PVexpress.Forms.Images.favoriten_loeschen;
+            this.removeItemFromFavoritesButton.Image = global::QuareTix.Images.favoriten_loeschen;
             resources.ApplyResources(this.removeItemFromFavoritesButton, "tHOrlqyZ6R");
             this.removeItemFromFavoritesButton.Name = "tHOrlqyZ6R";
             this.removeItemFromFavoritesButton.Click += new System.EventHandler(this.removeItemFromFavoritesButton_Click);
@@ -488,7 +488,7 @@ namespace QuareTix.PVexpress.Forms
             // helpButton
             // 
             resources.ApplyResources(this.helpButton, "HjX9782ExC");
-            this.helpButton.Image = global::QuareTix.PVexpress.Forms.Images.help;
+            this.helpButton.Image = global::QuareTix.Images.help;
             this.helpButton.Name = "HjX9782ExC";
             this.helpButton.UseVisualStyleBackColor = true;
             this.helpButton.Click += new System.EventHandler(this.helpButton_Click);
@@ -511,7 +511,7 @@ namespace QuareTix.PVexpress.Forms
             // unselectAllButton
             // 
             resources.ApplyResources(this.unselectAllButton, "f5v9OAgI8t");
-            this.unselectAllButton.Image = global::QuareTix.PVexpress.Forms.Images.auswahl_loeschen;
+            this.unselectAllButton.Image = global::QuareTix.Images.auswahl_loeschen;
             this.unselectAllButton.Name = "f5v9OAgI8t";
             this.unselectAllButton.UseVisualStyleBackColor = true;
             this.unselectAllButton.Click += new System.EventHandler(this.unselectAllButton_Click);
@@ -519,7 +519,7 @@ namespace QuareTix.PVexpress.Forms
             // selectAllButton
             // 
             resources.ApplyResources(this.selectAllButton, "W3j9P8IOlS");
-            this.selectAllButton.Image = global::QuareTix.PVexpress.Forms.Images.auswahl_hinzufuegen;
+            this.selectAllButton.Image = global::QuareTix.Images.auswahl_hinzufuegen;
             this.selectAllButton.Name = "W3j9P8IOlS";
             this.selectAllButton.UseVisualStyleBackColor = true;
             this.selectAllButton.Click += new System.EventHandler(this.selectAllButton_Click);

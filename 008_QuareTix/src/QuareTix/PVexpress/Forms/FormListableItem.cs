@@ -142,7 +142,7 @@ namespace QuareTix.PVexpress.Forms
 		/// </summary>
 		public void SetGridColumnEditor(int columnIndex)
 		{
-			itemsGrid.DisplayLayout.Override.CellClickAction = CellClickAction.EditAndSelectText;
+			itemsGrid.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
 			itemsGrid.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.True;
 			itemsGrid.DisplayLayout.Bands[0].Columns[0].CellActivation = Activation.AllowEdit;
 			itemsGrid.DisplayLayout.Bands[0].Columns[columnIndex].CellDisplayStyle = CellDisplayStyle.Default;

@@ -56,8 +56,8 @@ namespace QuareTix.PVexpress.Forms
             // The credit field appears for both continued-financing and no-loan types. Its label
             // text is set here and then replaced below for continued financing, so these two
             // blocks must keep their order.
-            if ((loan.TypeEnum == LoanTypeEnum.Flag_Weiterfinanzierter_Kredit) ||
-                (loan.TypeEnum == LoanTypeEnum.Flag_Kein_Kredit))
+            if ((loan.TypeEnum == LoanTypeEnum.Refinance) ||
+                (loan.TypeEnum == LoanTypeEnum.NewHomeLoan))
             {
                 ultraCurrencyEditorLoanCredit.Enabled = true;
                 ultraCurrencyEditorLoanCredit.Visible = true;
@@ -71,7 +71,7 @@ namespace QuareTix.PVexpress.Forms
                 labelLoanCredit.Visible = false;
             }
             // Only continued financing shows the existing-loan rate and its years label.
-            if (loan.TypeEnum == LoanTypeEnum.Flag_Weiterfinanzierter_Kredit)
+            if (loan.TypeEnum == LoanTypeEnum.Refinance)
             {
                 ultraNumericEditorExistingLoanRate.Enabled = true;
                 ultraNumericEditorExistingLoanRate.Visible = true;
@@ -116,7 +116,7 @@ namespace QuareTix.PVexpress.Forms
             {
                 var loanTypes = new List<LoanType>();
                 // First throws if LoanDict holds no equity entry.
-                loanTypes.Add(LoanModel.LoanDict.Where(item => (item.TypeEnum == LoanTypeEnum.Flag_Eigenkapital)).First());
+                loanTypes.Add(LoanModel.LoanDict.Where(item => (item.TypeEnum == LoanTypeEnum.SecuredLoan)).First());
                 comboBoxLoanType.DataSource = loanTypes;
             }
         }

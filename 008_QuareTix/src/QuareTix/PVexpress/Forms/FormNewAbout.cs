@@ -30,7 +30,7 @@ namespace QuareTix.PVexpress.Forms
         public const int ProgrammInfo = 0;
         public const int Registration = 2;
         public const int SystemInfo = 1;
-        private readonly KsViewLoader _registerController = new KsViewLoader();
+        private readonly KsViewLoader _registerController = new KsViewLoader(ProgramInfo.DomainPv);
 
         private IContainer components;
         private TableLayoutPanel tableLayoutPanelMain;
@@ -566,7 +566,7 @@ namespace QuareTix.PVexpress.Forms
         /// </summary>
         private static void ShowRegistrationHelp(object obj)
         {
-            const HelpIDs helpId = HelpIDs.Registrierung;
+            string helpId = HelpIDs.Registrierung;
             new ConfigController().ShowHelp(helpId);
         }
     }

@@ -100,7 +100,7 @@ namespace QuareTix.PVexpress.Forms
 
             viewModel = new MppStringSizer(anMpp);
 
-            someGrenzen = viewModel.Grenzen;
+            someGrenzen = viewModel.Limits;
 
             this.validationMppTracker = new ValidationMppTracker(anMpp);
             InverterConstraints constraints = new InverterConstraints(anMpp);
@@ -157,10 +157,10 @@ namespace QuareTix.PVexpress.Forms
 
             // The figure in the cell is the total module count, series count times string count.
             // Example: 12 in series by 3 strings shows 36.
-            Int32 actually = viewModel.ToSeriesCount(e.ColumnIndex) * viewModel.GetVerticalIndex(e.RowIndex);
+            Int32 actually = viewModel.ToSeriesCount(e.ColumnIndex) * viewModel.ToStringCount(e.RowIndex);
             // The tolerance status is 2 for green, 1 for yellow and 0 for red. Any other value
             // leaves the cell in the plain background colour.
-            Int32 status = validationMppTracker.IsInTolerance(viewModel.ToSeriesCount(e.ColumnIndex), viewModel.GetVerticalIndex(e.RowIndex));
+            Int32 status = validationMppTracker.IsInTolerance(viewModel.ToSeriesCount(e.ColumnIndex), viewModel.ToStringCount(e.RowIndex));
 
             Rectangle location = e.CellBounds;
             // A selected cell has its coloured area inset by 3 px on each side, so a frame of
@@ -361,7 +361,7 @@ namespace QuareTix.PVexpress.Forms
         /// </summary>
         private bool detectLocation(int x, int y)
         {
-            int lastVisibleY = viewModel.GetVerticalIndex(gridBottom.FirstDisplayedScrollingRowIndex);
+            int lastVisibleY = viewModel.ToStringCount(gridBottom.FirstDisplayedScrollingRowIndex);
             // The visible string range runs downward from the value of the first displayed row,
             // because higher string counts sit in earlier rows. Example: if the first row shows 12
             // strings and imageLinks is 150 px high with 30 px rows, strings 8 to 12 are visible.
@@ -444,7 +444,7 @@ namespace QuareTix.PVexpress.Forms
             gridBottom.DefaultCellStyle.SelectionBackColor = Color.Transparent;
             gridBottom.CellBorderStyle = DataGridViewCellBorderStyle.Single;
 
-            // There is one row for each possible parallel string count. GetVerticalIndex maps a
+            // There is one row for each possible parallel string count. ToStringCount maps a
             // row index to its string count.
             gridBottom.RowCount = viewModel.GetMaxStrings();
 
@@ -572,7 +572,7 @@ namespace QuareTix.PVexpress.Forms
             using (Graphics drawSurface = Graphics.FromImage(surface))
             {
                 int rowHeight = gridBottom.RowTemplate.Height;
-                int verticalStartIndex = viewModel.GetVerticalIndex(gridBottom.FirstDisplayedScrollingRowIndex);
+                int verticalStartIndex = viewModel.ToStringCount(gridBottom.FirstDisplayedScrollingRowIndex);
                 // The first displayed row holds the largest visible string count, so the axis is
                 // drawn long enough for counts 1 up to that value.
                 int endPostion = rowHeight * verticalStartIndex;

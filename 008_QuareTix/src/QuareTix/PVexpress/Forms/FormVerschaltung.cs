@@ -153,7 +153,7 @@ namespace QuareTix.PVexpress.Forms
             // The search button is disabled while systems are created, so a second click cannot
             // start another run.
             buttonWrAuswaehlen.Enabled = false;
-            _controller.CreateStartPvSystems(Cursor);
+            _controller.LoadSystemsWithProgress(Cursor);
             _Settings();
             buttonWrAuswaehlen.Enabled = true;
         }
@@ -168,11 +168,11 @@ namespace QuareTix.PVexpress.Forms
             var view = new PVDBViewLoader();
             // The selection is copied before the view is loaded. Afterwards, both the selector's
             // list and the persisted LastWrid list are rebuilt from that copy.
-            var selectionIdList = new List<Guid>(InverterSelector.Instance().SelectedIds());
-            view.LoadGridConsWithSelectionList(selectionIdList, InverterSelector.Instance().GetDefaultFilter());
+            var selectionIdList = new List<Guid>(InverterSelector.Instance.SelectedInverterIds);
+            view.LoadGridConsWithSelectionList(selectionIdList, InverterSelector.Instance.GetDefaultFilter());
             IniObj.Instance.LastWrid.Clear();
-            InverterSelector.Instance().SelectedIds().Clear();
-            InverterSelector.Instance().SelectedIds().AddRange(selectionIdList);
+            InverterSelector.Instance.SelectedInverterIds.Clear();
+            InverterSelector.Instance.SelectedInverterIds.AddRange(selectionIdList);
             selectionIdList.ForEach(s => IniObj.Instance.LastWrid.Add(s.ToString()));
 
             // The selection is not reloaded here, only the count label is refreshed.
@@ -622,10 +622,10 @@ namespace QuareTix.PVexpress.Forms
         {
             if (reload)
             {
-                InverterSelector.Instance().Reload();
+                InverterSelector.Instance.LoadLastUsedInverters();
             }
 
-            int count = InverterSelector.Instance().SelectedIds().Count;
+            int count = InverterSelector.Instance.SelectedInverterIds.Count;
             string text = QuareTix.Properties.Resources.RS_WechselrichterPlural;
             // The singular word is used for zero or one selected inverter.
             if (count < 2)

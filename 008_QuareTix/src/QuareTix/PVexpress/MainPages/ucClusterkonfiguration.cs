@@ -103,7 +103,7 @@ namespace QuareTix.PVexpress.MainPages
             List<McBox> AvailableMCBoxes;
             AvailableMCBoxes = GetAvailableMCBoxInformation();
             this.cboMulticlusterbox.DataSource = AvailableMCBoxes;
-            this.cboMulticlusterbox.DisplayMember = RS_MulticlusterBox.Key;
+            this.cboMulticlusterbox.DisplayMember = nameof(McBox.Name);
             //Setze Wert vom Model in Combo
             if (AvailableMCBoxes.Contains(_model.selectedMcBox))
                 this.cboMulticlusterbox.SelectedIndex = AvailableMCBoxes.FindIndex(

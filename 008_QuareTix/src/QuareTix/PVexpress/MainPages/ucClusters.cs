@@ -247,7 +247,7 @@ namespace QuareTix.PVexpress.MainPages
                 inverterNode.Cells[0].Value = clusterkonfigurationData.Clusters[i].AnzahlWR.Value.ToString();
                 inverterNode.Cells[1].Value = StringTable.StringTable.GetString2(171566);
                 inverterNode.Cells[2].Value = clusterkonfigurationData.Clusters[i].BattWechselrichter.Parameter.Name;
-                inverterNode.Cells[2].Appearance.Image = QuareTix.Properties.Images.SI5048_16;
+                inverterNode.Cells[2].Appearance.Image = global::QuareTix.Images.SI5048_16;
                 inverterNode.Expanded = true;
 
                 key++;
@@ -262,7 +262,7 @@ namespace QuareTix.PVexpress.MainPages
                 batteryNode.Cells[0].Value = (clusterkonfigurationData.Clusters[i].AnzahlBatt.Value.ToInvString());
                 batteryNode.Cells[1].Value = StringTable.StringTable.GetString2(171604);
                 batteryNode.Cells[2].Value = clusterkonfigurationData.Clusters[i].Batterie.Parameter.Name;
-                batteryNode.Cells[2].Appearance.Image = QuareTix.Properties.Images.batterie_16;
+                batteryNode.Cells[2].Appearance.Image = global::QuareTix.Images.batterie_16;
                 key++;
             }
             GuiConfig.SizeUltraTree(ultraTree1);
@@ -570,7 +570,7 @@ namespace QuareTix.PVexpress.MainPages
             // toolStripButton4
             // 
             this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton4.Image = QuareTix.Properties.Images.loeschen;
+            this.toolStripButton4.Image = global::QuareTix.Images.loeschen;
             resources.ApplyResources(this.toolStripButton4, StringTable.StringTable.GetString2(171814));
             this.toolStripButton4.Name = StringTable.StringTable.GetString2(171850);
             // 
@@ -831,7 +831,7 @@ namespace QuareTix.PVexpress.MainPages
             // toolStripButton_Copy
             // 
             this.toolStripButton_Copy.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton_Copy.Image = QuareTix.Properties.Images.kopieren;
+            this.toolStripButton_Copy.Image = global::QuareTix.Images.kopieren;
             resources.ApplyResources(this.toolStripButton_Copy, StringTable.StringTable.GetString2(174040));
             this.toolStripButton_Copy.Name = StringTable.StringTable.GetString2(174056);
             this.toolStripButton_Copy.Click += new System.EventHandler(this.toolStripButton_Copy_Click);
@@ -839,7 +839,7 @@ namespace QuareTix.PVexpress.MainPages
             // toolStriButton1
             // 
             this.toolStriButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStriButton1.Image = QuareTix.Properties.Images.loeschen;
+            this.toolStriButton1.Image = global::QuareTix.Images.loeschen;
             resources.ApplyResources(this.toolStriButton1, StringTable.StringTable.GetString2(174072));
             this.toolStriButton1.Name = StringTable.StringTable.GetString2(174096);
             this.toolStriButton1.Click += new System.EventHandler(this.toolStriButton1_Click);

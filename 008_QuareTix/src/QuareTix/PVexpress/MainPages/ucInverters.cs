@@ -199,7 +199,7 @@ namespace QuareTix.PVexpress.MainPages
         private void CheckFeatures()
         {
             bool isMultipleAreasEnabled = FeaturesManager.MultipleAreas;
-            InverterSelector.GetInstance().SetApplyCompanyRules(FeaturesManager.InverterFilterSMA);
+            InverterSelector.Instance.SetApplyCompanyRules(FeaturesManager.InverterFilterSMA);
             this.lblFilter.Visible = isMultipleAreasEnabled;
             this.cbFilterCompany.Visible = isMultipleAreasEnabled;
             this.cbFilterEfficiency.Visible = isMultipleAreasEnabled;
@@ -284,12 +284,12 @@ namespace QuareTix.PVexpress.MainPages
             PVDBViewLoader loader = new PVDBViewLoader();
             Products_PVInvGridConn inverter =
                 loader.LoadInvGridView(true, inverterIds, ref hasSelection,
-                    InverterSelector.GetInstance().GetDefaultFilter()).First() as Products_PVInvGridConn;
+                    InverterSelector.Instance.GetDefaultFilter()).First() as Products_PVInvGridConn;
 
             if (hasSelection)
             {
                 inverterEditor.ReplaceInverter(inverter);
-                utrWechselrichter.SelectedNodes[0].Cells[2].Value = inverterEditor.GetInverterCaption();
+                utrWechselrichter.SelectedNodes[0].Cells[2].Value = inverterEditor.GetInverterName();
                 UpdateInverterView();
             }
         }
@@ -344,7 +344,7 @@ namespace QuareTix.PVexpress.MainPages
             PVDBViewLoader loader = new PVDBViewLoader();
             Products_PVInvGridConn inverter =
                 loader.LoadInvGridView(true, inverterIds, ref hasSelection,
-                    InverterSelector.GetInstance().GetFilterForSystems(selectedSystems.Count)).First() as Products_PVInvGridConn;
+                    InverterSelector.Instance.GetFilter(selectedSystems.Count)).First() as Products_PVInvGridConn;
 
             if (hasSelection)
             {

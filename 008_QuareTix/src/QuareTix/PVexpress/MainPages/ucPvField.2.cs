@@ -397,7 +397,7 @@ namespace QuareTix.PVexpress.MainPages
             // Index 1 is the user-defined degradation. Only then are the start year, the rate and
             // the unit fields shown. The index is also cast to Moduldegradation below.
             bool userDefined = degradationOptionSet.CheckedIndex == 1;
-            degradationStartLabel.Visible = userDefined;
+            lossRowLabel.Visible = userDefined;
             degradationPanel.Visible = userDefined;
             degradationRatePanel.Visible = userDefined;
             degradationUnitLabel.Visible = userDefined;

@@ -65,7 +65,7 @@ namespace QuareTix.PVexpress.MainPages
     private ToolStripButton deleteAreaButton;
     private Label generatorPowerTotalLabel;
     private Label headerCaptionLabel;
-    private UltraGroupBox areaGroupBox;
+    private UltraGroupBox mainGroupBox;
     private UltraTree areaTree;
     private Panel detailsPanel;
     private Panel childPanel;
@@ -79,7 +79,7 @@ namespace QuareTix.PVexpress.MainPages
     private UltraNumericEditor tiltEditor;
     private UltraNumericEditor orientationEditor;
     private UltraButton detailButton;
-    private Panel inputModePanel;
+    private Panel moduleHeaderPanel;
     private Label optionLabel;
     private UltraOptionSet inputModeOptionSet;
     private Label inputModeLabel;
@@ -88,14 +88,14 @@ namespace QuareTix.PVexpress.MainPages
     private Panel shadingPanel;
     private UltraButton cancelButton;
     private ToolTip toolTip;
-    private UltraButton placeFieldButton;
-    private LinkLabel detailsLinkLabel;
+    private UltraButton photoPlanButton;
+    private LinkLabel dimensioningLinkLabel;
     private Panel leftPanel;
     private Panel rightPanel;
     private UltraButton startRoofButton;
     private TableLayoutPanel valueLayout;
-    private Label shadingLabel;
-    private Panel shadingEditorPanel;
+    private Label shadingHeaderLabel;
+    private Panel shadingValuePanel;
     private Label shadingUnitLabel;
     private UltraNumericEditor shadingEditor;
     private Panel degradationRatePanel;
@@ -113,11 +113,11 @@ namespace QuareTix.PVexpress.MainPages
     private Panel lossPanel;
     private Label loss1UnitLabel;
     private UltraNumericEditor loss1Editor;
-    private Label year2Label;
+    private Label lossRowLabel;
     private UltraChart lossChart;
     private UltraPictureBox chartImageBox;
     private ToolStripSeparator toolStripSeparator;
-    private ToolStripButton startRoofToolButton;
+    private ToolStripButton backupAreaButton;
     private ToolStripButton moduleDialogToolButton;
     private Label degradationUnitLabel;
     private Label areaLabel;
@@ -128,18 +128,18 @@ namespace QuareTix.PVexpress.MainPages
     private ToolStripSeparator menuSeparator;
     private ToolStripMenuItem startRoofMenuItem;
     private ToolStripMenuItem moduleDialogMenuItem;
-    private TableLayoutPanel roofInfoLayout;
+    private TableLayoutPanel roofLayout;
     private UltraNumericEditor moduleCountEditor;
     private Label moduleCountLabel;
     private Label installationCaptionLabel;
-    private Label orientationCaptionLabel;
+    private Label roofCaptionLabel;
     private Label tiltCaptionLabel;
     private Label roofOrientationLabel;
     private Label mountAngleLabel;
     private Label usedModuleCountLabel;
     private Label installationValueLabel;
-    private Label orientationValueLabel;
-    private Label tiltValueLabel;
+    private Label generatorCaptionLabel;
+    private Label usedModuleCountCaptionLabel;
     private Label roofOrientationValueLabel;
     private Label mountAngleValueLabel;
     private Label azimuthHintLabel;
@@ -189,17 +189,17 @@ namespace QuareTix.PVexpress.MainPages
       // labels keep their previous text.
       if (!this.moduleArea.IsRoof)
         return;
-      this.roofImageBox.Image = (object) this.GetPresenter().GeneratePicture();
+      this.roofImageBox.Image = this.GetPresenter().GeneratePicture();
       this.moduleCountLabel.Text = this.moduleArea.Modulanzahl.Caption;
       this.usedModuleCountLabel.Text = this.moduleArea.UsedModulAnzahl.ToString();
       this.generatorLabel.Text = string.Format(StringTable.StringTable.GetString2(289282), (object) this.moduleArea.GeneratorleistungText);
       this.installationCaptionLabel.Text = this.moduleArea.Einbausituation.Caption;
       this.installationValueLabel.Text = this.moduleArea.GetEinbausituation();
-      this.orientationCaptionLabel.Text = this.moduleArea.Modulausrichtung.Caption;
-      this.orientationValueLabel.Text = string.Format(StringTable.StringTable.GetString2(289296), (object) this.moduleArea.UsedModulausrichtung, (object) this.moduleArea.Modulausrichtung.Unit);
+      this.roofCaptionLabel.Text = this.moduleArea.Modulausrichtung.Caption;
+      this.generatorCaptionLabel.Text = string.Format(StringTable.StringTable.GetString2(289296), (object) this.moduleArea.UsedModulausrichtung, (object) this.moduleArea.Modulausrichtung.Unit);
       this.azimuthHintLabel.Text = this.GetPresenter().AzimutHint();
       this.tiltCaptionLabel.Text = this.moduleArea.Modulneigung.Caption;
-      this.tiltValueLabel.Text = string.Format(StringTable.StringTable.GetString2(289314), (object) this.moduleArea.UsedModulneigung, (object) this.moduleArea.Modulneigung.Unit);
+      this.usedModuleCountCaptionLabel.Text = string.Format(StringTable.StringTable.GetString2(289314), (object) this.moduleArea.UsedModulneigung, (object) this.moduleArea.Modulneigung.Unit);
       // Roof orientation and mounting angle exist only for stand-mounted fields. They are hidden
       // first so that a switch away from stand mounting leaves no stale values visible.
       this.roofOrientationLabel.Visible = this.moduleArea.IsAufgestaendert;
@@ -233,10 +233,10 @@ namespace QuareTix.PVexpress.MainPages
       this.installationLabel.Text = this.moduleArea.Einbausituation.Caption;
       this.tiltUnitLabel.Text = this.moduleArea.Modulneigung.Unit;
       this.orientationUnitLabel.Text = this.moduleArea.Modulausrichtung.Unit;
-      this.shadingLabel.Text = this.moduleArea.Verschattung.Caption;
+      this.shadingHeaderLabel.Text = this.moduleArea.Verschattung.Caption;
       this.shadingUnitLabel.Text = this.moduleArea.Verschattung.Unit;
       this.year1Label.Text = this.moduleArea.Jahr1.Caption;
-      this.year2Label.Text = this.moduleArea.Jahr2.Caption;
+      this.lossRowLabel.Text = this.moduleArea.Jahr2.Caption;
       this.loss1UnitLabel.Text = this.moduleArea.Verlust1.Unit;
       this.loss2UnitLabel.Text = this.moduleArea.Verlust2.Unit;
       // LoadPage always passes true, so new, copy and delete depend only on the area count here.
@@ -335,7 +335,7 @@ namespace QuareTix.PVexpress.MainPages
 
     private void SetStartRoofEnabled(bool b)
     {
-      this.startRoofToolButton.Enabled = b;
+      this.backupAreaButton.Enabled = b;
       // Literal 4 is StartRoofMenuIndex. It must stay in line with the position of
       // startRoofMenuItem in areaContextMenu.
       this.areaContextMenu.Items[4].Enabled = b;
@@ -370,7 +370,7 @@ namespace QuareTix.PVexpress.MainPages
     /// Orientation feeds the wiring limits, so the dimensioning factor calculation is restarted on
     /// every change before the status is refreshed.
     /// </summary>
-    private void OnOrientationChanged(object b, EventArgs c)
+    private void OnOrientationValueChanged(object b, EventArgs c)
     {
       this.moduleArea.Modulausrichtung.Value = Convert.ToInt32(this.orientationEditor.Value);
       this.UpdateAzimuthHint();
@@ -458,7 +458,7 @@ namespace QuareTix.PVexpress.MainPages
         return;
       foreach (Control control in this.childPanel.Controls)
       {
-        if (control != this.shadingEditorPanel && control != this.shadingLabel)
+        if (control != this.shadingValuePanel && control != this.shadingHeaderLabel)
           control.Visible = false;
       }
     }

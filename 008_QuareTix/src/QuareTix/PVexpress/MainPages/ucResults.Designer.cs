@@ -258,7 +258,7 @@ namespace QuareTix.PVexpress.MainPages
             this.ultraTreeResults.NodeConnectorColor = System.Drawing.SystemColors.ControlDark;
             this.ultraTreeResults.NodeConnectorStyle = Infragistics.Win.UltraWinTree.NodeConnectorStyle.Dotted;
             ultraTreeNode6.AllowCellEdit = Infragistics.Win.UltraWinTree.AllowCellEdit.Disabled;
-            ultraTreeNode6.LeftImages.Add(global::QuareTix.PVexpress.Properties.Resources.tabelle);
+            ultraTreeNode6.LeftImages.Add(global::QuareTix.Images.tabelle);
             resources.ApplyResources(ultraTreeNode7, "ultraTreeNode7");
             ultraTreeNode7.ForceApplyResources = "";
             ultraTreeNode6.Nodes.AddRange(new Infragistics.Win.UltraWinTree.UltraTreeNode[] {

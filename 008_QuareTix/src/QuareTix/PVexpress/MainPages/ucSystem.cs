@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using QuareTix.Common;
 using System.IO;
-using Registry;
+using PageRegistry;
 using QuareTix.TelriLor;
 using QuareTix.WorkflowManager;
 using QuareTix.PVexpress.Deklarationen;
@@ -87,16 +87,16 @@ namespace QuareTix.PVexpress.MainPages
 
             // The current type is only preselected when the stored financial analysis setting
             // matches it; otherwise the combo keeps the first visible entry.
-            if (projectTyps.GetCurrentProjectType().WithFinancialAnalysis && PagesManager.FinancialAnalysis)
+            if (projectTyps.GetActProjectType().WithFinancialAnalysis && PagesManager.FinancialAnalysis)
             {
-                if (ModelClass.Instance.SystemData.WithFinancialAnalysis && projectTyps.GetCurrentProjectType().FinancialAnalysisType.ID == ModelClass.Instance.SystemData.EcononmyID)
+                if (ModelClass.Instance.SystemData.WithFinancialAnalysis && projectTyps.GetActProjectType().FinancialAnalysisType.ID == ModelClass.Instance.SystemData.EcononmyID)
                 {
-                    comboBoxSystemTyp.SelectedItem = projectTyps.GetCurrentProjectType();
+                    comboBoxSystemTyp.SelectedItem = projectTyps.GetActProjectType();
                 }
             }
             else
             {
-                if (!(ModelClass.Instance.SystemData.WithFinancialAnalysis)) comboBoxSystemTyp.SelectedItem = projectTyps.GetCurrentProjectType();
+                if (!(ModelClass.Instance.SystemData.WithFinancialAnalysis)) comboBoxSystemTyp.SelectedItem = projectTyps.GetActProjectType();
             }
 
             //Bild ändern

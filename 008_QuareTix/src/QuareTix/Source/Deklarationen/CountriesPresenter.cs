@@ -11,7 +11,7 @@ namespace QuareTix.Source.Deklarationen
 	{
 		public CountriesPresenter()
 		{
-			this.Countries = InverterSelector.GetInstance().GetCountries();
+			this.Countries = InverterSelector.Instance.GetCountries();
 		}
 
 		public List<ICountry> Countries { get; private set; }

@@ -164,7 +164,7 @@ namespace QuareTix.Source.Forms {
             this.BhKDIQj17b.Name = "BhKDIQj17b";
             // l6sVWiZORP
             resources.ApplyResources(this.l6sVWiZORP, "l6sVWiZORP");
-            this.l6sVWiZORP.Image = global::QuareTix.Source.Forms.Images.help;
+            this.l6sVWiZORP.Image = global::QuareTix.Images.help;
             this.l6sVWiZORP.Name = "l6sVWiZORP";
             this.l6sVWiZORP.UseVisualStyleBackColor = true;
             this.l6sVWiZORP.Click += new System.EventHandler(this.OnHelp_Click);

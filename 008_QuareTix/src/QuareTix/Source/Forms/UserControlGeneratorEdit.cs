@@ -189,8 +189,8 @@ namespace QuareTix.Source.Forms
             
             cbxSelectedFuel.DataSource =
                 new BindingSource(ViewModel.AvailableFuels, null);
-            cbxSelectedFuel.DisplayMember = "Name";
-            cbxSelectedFuel.ValueMember = "ID";
+            cbxSelectedFuel.DisplayMember = "Value";
+            cbxSelectedFuel.ValueMember = "Key";
             // The ValueMember and DisplayMember must be set before SelectedValue, so the ID lookup
             // finds the matching fuel.
             cbxSelectedFuel.SelectedValue = ViewModel.SelectedFuelID;
@@ -215,8 +215,8 @@ namespace QuareTix.Source.Forms
             SetLableText(lblNumberOfPhases, fieldName);
             cbxNumberOfPhases.Tag = fieldName;
             cbxNumberOfPhases.DataSource = new BindingSource(ViewModel.AvailablePhases, null);
-            cbxNumberOfPhases.DisplayMember = "Name";
-            cbxNumberOfPhases.ValueMember = "Value";
+            cbxNumberOfPhases.DisplayMember = "Value";
+            cbxNumberOfPhases.ValueMember = "Key";
             cbxNumberOfPhases.SelectedValue = ViewModel.NumberOfPhases;
             
             GraphFuelConsumptionGenerator.ColorModel.CustomPalette = ColorsPV.CustomChartPalette;

@@ -81,7 +81,7 @@ namespace QuareTix.TelriLor.Registration
             return ret;
         }
 
-        public void CloseRegDialog()
+        public void SHD()
         {
             if (View != null)
             {

@@ -106,7 +106,7 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
             // picConnectSymbol2
             // 
             this.picConnectSymbol2.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.picConnectSymbol2.Image = global::QuareTix.GarroTix.Images.mal;
+            this.picConnectSymbol2.Image = global::QuareTix.Images.mal;
             this.picConnectSymbol2.Location = new System.Drawing.Point(50, 5);
             this.picConnectSymbol2.Name = "picConnectSymbol2";
             this.picConnectSymbol2.Size = new System.Drawing.Size(18, 16);
@@ -117,7 +117,7 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
             // 
             this.picWarn.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.picWarn.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.picWarn.Image = global::QuareTix.GarroTix.Images.meldungen_info;
+            this.picWarn.Image = global::QuareTix.Images.meldungen_info;
             this.picWarn.Location = new System.Drawing.Point(79, 4);
             this.picWarn.Name = "picWarn";
             this.picWarn.Size = new System.Drawing.Size(24, 18);
@@ -130,7 +130,7 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
             // picConnectSymbol1
             // 
             this.picConnectSymbol1.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.picConnectSymbol1.Image = global::QuareTix.GarroTix.Images.SI5048_16;
+            this.picConnectSymbol1.Image = global::QuareTix.Images.SI5048_16;
             this.picConnectSymbol1.Location = new System.Drawing.Point(119, 5);
             this.picConnectSymbol1.Name = "picConnectSymbol1";
             this.picConnectSymbol1.Size = new System.Drawing.Size(15, 16);
@@ -170,7 +170,7 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
             // picBatt1
             // 
             this.picBatt1.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.picBatt1.Image = global::QuareTix.GarroTix.Images.mal;
+            this.picBatt1.Image = global::QuareTix.Images.mal;
             this.picBatt1.Location = new System.Drawing.Point(83, 5);
             this.picBatt1.Name = "picBatt1";
             this.picBatt1.Size = new System.Drawing.Size(18, 16);
@@ -200,7 +200,7 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
             // picBarRow1
             // 
             this.picBarRow1.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.picBarRow1.Image = global::QuareTix.GarroTix.Images.batterie_16;
+            this.picBarRow1.Image = global::QuareTix.Images.batterie_16;
             this.picBarRow1.Location = new System.Drawing.Point(134, 5);
             this.picBarRow1.Name = "picBarRow1";
             this.picBarRow1.Size = new System.Drawing.Size(16, 16);
@@ -211,7 +211,7 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
             // 
             this.picBarRow0.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.picBarRow0.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.picBarRow0.Image = global::QuareTix.GarroTix.Images.meldungen_info;
+            this.picBarRow0.Image = global::QuareTix.Images.meldungen_info;
             this.picBarRow0.Location = new System.Drawing.Point(110, 4);
             this.picBarRow0.Name = "picBarRow0";
             this.picBarRow0.Size = new System.Drawing.Size(16, 18);
