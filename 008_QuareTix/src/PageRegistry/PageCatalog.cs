@@ -222,7 +222,11 @@ namespace PageRegistry
         {
             // The workflow's pages (QuareTix.PVexpress.MainPages.uc*) in workflow order. Each
             // entry uses its MainPagesEnum member name as Identifier and ClassName, so the list
-            // key, the reflection type name and the lookups by name or enum stay in step.
+            // key, the reflection type name, the lookups by name or enum and the tag of the page's
+            // button in UcBtnPanel stay in step.
+            // Two welcome pages, each with its button (UcBtnPanel: btnStart, btnWelcome); ucWelcome
+            // has no page class in the program, so it is never shown.
+            AddMainPage(MainPagesEnum.ucWelcome, resources => Resources.RS_Willkommen, true, false);
             AddMainPage(MainPagesEnum.ucWelcomePicture, resources => Resources.RS_Willkommen, true, false);
             AddMainPage(MainPagesEnum.ucSystem, resources => Resources.RS_ArtDerAnlage, true, false);
             AddMainPage(MainPagesEnum.ucProject, resources => Resources.RS_Projektdaten, true, false);

@@ -281,11 +281,10 @@ namespace PvExpressCatalog
 
         public List<MainPagesEnum> GetSystemPageList(string systemType)
         {
-            // FirstOrDefault returns null for an unknown ID, so reading PageList then throws
-            // NullReferenceException rather than the InvalidOperationException raised by the other
-            // lookups.
+            // An unknown ID (also the empty ID a new SystemTypeInfo starts with) has no pages:
+            // an empty list.
             var pagesList =
-                _systemTypes.FirstOrDefault(s => s.ID == systemType).PageList;
+                _systemTypes.FirstOrDefault(s => s.ID == systemType)?.PageList ?? new List<MainPagesEnum>();
             return pagesList;
         }
 

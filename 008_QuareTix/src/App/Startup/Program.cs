@@ -59,6 +59,7 @@ namespace App.Startup
 
             //Programmstart nur einmalig zulassen
             _mutex = new Mutex(true, ProgramInfo.MutexName, out bool start);
+            start = start && LockInstanceFile();
             // If the named mutex already exists, another copy of the program owns it and this one
             // stops.
             if (!start)

@@ -34,7 +34,7 @@ namespace QuareTix.Common
 
                 // The last segment of PhotoplanDir becomes the search pattern for the matching
                 // subfolder of the project.
-                filenames = QuareTix.PVSOL.Configuration.ConfigInfo.PhotoplanDir.Split('\\');
+                filenames = QuareTix.PVSOL.Configuration.ConfigInfo.PhotoplanDir.Split('\\', Path.DirectorySeparatorChar);
                 // delete directory photoplan
                 directories = Directory.GetDirectories(directoryName, filenames[filenames.Length - 1]);
                 for (int i = 0; i < directories.Length; i++)

@@ -22,8 +22,9 @@ namespace QuareTix.Report
 
         public void AddValue(string name, object value)
         {
-            // Dictionary.Add throws when the same name is added twice to one line.
-            NameWert.Add(TabellenName + StringTable.StringTable.GetString2(258106) + name, value);
+            // A name added twice to one line keeps the later value (the text replaces the line's
+            // field-name entry).
+            NameWert[TabellenName + StringTable.StringTable.GetString2(258106) + name] = value;
         }
     }
 }

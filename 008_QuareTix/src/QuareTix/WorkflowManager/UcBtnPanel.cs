@@ -8,6 +8,7 @@ using System.IO;
 using System.Text;
 using QuareTix.Common;
 using Infragistics.Win.Misc;
+using QuareTix.PVexpress;
 using Configuration = QuareTix.PVSOL.Configuration;
 
 namespace QuareTix.WorkflowManager
@@ -89,24 +90,25 @@ namespace QuareTix.WorkflowManager
 
             //Zentrale Vergabe der Order (wichtig! Verwendung in der Forms-Darstellung von Schaltflächen)
             btnNext.Tag = "btnNext";
-            // Tags equal the field names and serve as ids for the dictionary, ActivateButton and
-            // GoToSelectedItem.
+            // The step buttons' tags are the names of their workflow pages (MainPagesEnum, the keys
+            // of PageCatalog's page list) and serve as ids for the dictionary, ActivateButton and
+            // GoToSelectedItem. btnNext and btnBack keep their own names.
             btnBack.Tag = "btnBack";
-            btnStart.Tag = "btnStart";
-            btnWelcome.Tag = "btnWelcome";
-            btnProject.Tag = "btnProject";
-            btnProjectData.Tag = "btnProjectData";
-            btnConsumption.Tag = "btnConsumption";
-            btnExtraGenerator.Tag = "btnExtraGenerator";
-            btnCluster.Tag = "btnCluster";
-            btnModules.Tag = "btnModules";
-            btnInverters.Tag = "btnInverters";
-            btnCable.Tag = "btnCable";
-            btnEconomyPageOne.Tag = "btnEconomyPageOne";
-            btnEconomyPageTwo.Tag = "btnEconomyPageTwo";
-            btnEconomyPageThree.Tag = "btnEconomyPageThree";
-            btnSimulation.Tag = "btnSimulation";
-            btnResults.Tag = "btnResults";
+            btnStart.Tag = MainPagesEnum.ucWelcome.ToString();
+            btnWelcome.Tag = MainPagesEnum.ucWelcomePicture.ToString();
+            btnProject.Tag = MainPagesEnum.ucSystem.ToString();
+            btnProjectData.Tag = MainPagesEnum.ucProject.ToString();
+            btnConsumption.Tag = MainPagesEnum.ucVerbrauch.ToString();
+            btnExtraGenerator.Tag = MainPagesEnum.ucZusatzgenerator.ToString();
+            btnCluster.Tag = MainPagesEnum.ucClusters.ToString();
+            btnModules.Tag = MainPagesEnum.ucPvField.ToString();
+            btnInverters.Tag = MainPagesEnum.ucInverters.ToString();
+            btnCable.Tag = MainPagesEnum.ucCable.ToString();
+            btnEconomyPageOne.Tag = MainPagesEnum.ucEconomy.ToString();
+            btnEconomyPageTwo.Tag = MainPagesEnum.ucEconomyNA.ToString();
+            btnEconomyPageThree.Tag = MainPagesEnum.ucEconomyOffGrid.ToString();
+            btnSimulation.Tag = MainPagesEnum.ucSimulation.ToString();
+            btnResults.Tag = MainPagesEnum.ucResults.ToString();
 
             // Insertion order is the display order used by ArrangeButtons. For example,
             // btnProjectData comes before btnProject, and btnEconomyPageThree after btnSimulation.

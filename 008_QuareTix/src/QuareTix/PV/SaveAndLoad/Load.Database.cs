@@ -14,7 +14,7 @@ namespace QuareTix.PV.SaveAndLoad
         /// <summary>
         /// A project without a database export names its products only by id: they are taken
         /// from the product database into the lists the project's module areas and inverters are
-        /// looked up in, and into the products saved with the project.
+        /// looked up in.
         /// </summary>
         private static void PVSolWriteDatabase(PVData data)
         {
@@ -29,7 +29,6 @@ namespace QuareTix.PV.SaveAndLoad
                 Products_PVModule module = context.Products.OfType<Products_PVModule>().First(p => p.ID == id);
                 module.CompanyReference.Load();
                 module.PV_CellTypeReference.Load();
-                Save.AddDbEntryToSaveXmlList(module.ID, module);
                 XmlPvModules.Add(module);
             }
             var wiring = data.Wechselrichter == null ? null : data.Wechselrichter.Verschaltung;
@@ -44,7 +43,6 @@ namespace QuareTix.PV.SaveAndLoad
                 inverter.CompanyReference.Load();
                 inverter.InvMPP.Load();
                 inverter.InvEfficiencyPoints.Load();
-                Save.AddDbEntryToSaveXmlList(inverter.ID, inverter);
                 XmlInverters.Add(inverter);
             }
         }

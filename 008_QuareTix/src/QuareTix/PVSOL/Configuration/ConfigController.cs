@@ -164,19 +164,21 @@ namespace QuareTix.PVSOL.Configuration
             ConfigInfo.DefaultProjectPath = System.IO.Path.Combine(ConfigInfo.DefaultTempDir, "Anlage.wbproj");
             ConfigInfo.RoofTempPath = System.IO.Path.Combine(tempDir, "schraege_Dachtemplate.xml");
             ConfigInfo.SimulationOldInputPath = System.IO.Path.Combine(tempDir, "Simulation", "SimInput_all.zip");
-            ConfigInfo.EconomyZipPath = System.IO.Path.Combine(tempDir, "Wirtschaftlichkeit", "Wirtschaftlichkeit.zip");
-            ConfigInfo.DbZipPath = System.IO.Path.Combine(tempDir, "DB", "db.zip");
+            // The files a project file holds lie flat in the temp folder: ProjectZipper stores them in
+            // the archive's root and extracts them there.
+            ConfigInfo.EconomyZipPath = System.IO.Path.Combine(tempDir, "Wirtschaftlichkeit.zip");
+            ConfigInfo.DbZipPath = System.IO.Path.Combine(tempDir, "db.zip");
             ConfigInfo.DbDefaultsPath = System.IO.Path.Combine(startupPath, "DB", "DbDefaults.zip");
-            ConfigInfo.EconomyNaZipPath = System.IO.Path.Combine(tempDir, "Wirtschaftlichkeit", "WirtschaftlichkeitNA.zip");
-            ConfigInfo.OffGridXmlPath = System.IO.Path.Combine(tempDir, "Simulation", "ausgabeOffgrid.xml");
-            ConfigInfo.SimResultsXmlPath = System.IO.Path.Combine(tempDir, "Simulation", "resultsSim.xml");
+            ConfigInfo.EconomyNaZipPath = System.IO.Path.Combine(tempDir, "WirtschaftlichkeitNA.zip");
+            ConfigInfo.OffGridXmlPath = System.IO.Path.Combine(tempDir, "ausgabeOffgrid.xml");
+            ConfigInfo.SimResultsXmlPath = System.IO.Path.Combine(tempDir, "resultsSim.xml");
             ConfigInfo.VerbrauchEinzelPrio1Path = System.IO.Path.Combine(tempDir, "Einzelverbrauch.csv");
             ConfigInfo.VerbrauchLastPrio1Path = System.IO.Path.Combine(tempDir, "Verbrauchsverteilung.csv");
             ConfigInfo.VerbrauchEinzelPrio2Path = System.IO.Path.Combine(tempDir, "Einzelverbrauch_mLa.csv");
             ConfigInfo.VerbrauchLastPrio2Path = System.IO.Path.Combine(tempDir, "Verbrauchsverteilung_mLa.csv");
             ConfigInfo.VerbrauchEinzelKeinLastabwurfPath = System.IO.Path.Combine(tempDir, "Einzelverbrauch_oLa.csv");
             ConfigInfo.VerbrauchLastKeinLastabwurfPath = System.IO.Path.Combine(tempDir, "Verbrauchsverteilung_oLa.csv");
-            ConfigInfo.EconomyNaResultsPath = System.IO.Path.Combine(tempDir, "Wirtschaftlichkeit", "results.xml");
+            ConfigInfo.EconomyNaResultsPath = System.IO.Path.Combine(tempDir, "results.xml");
             ConfigInfo.PhotoplanDir = System.IO.Path.Combine(tempDir, "Photoplan");
             ConfigInfo.ProjectPath = System.IO.Path.Combine(tempDir, "Projekt.wbproj");
             ConfigInfo.RoofPath = System.IO.Path.Combine(tempDir, "schraege_dachtemplate.xml");

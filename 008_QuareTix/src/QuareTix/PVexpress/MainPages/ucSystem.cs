@@ -104,8 +104,9 @@ namespace QuareTix.PVexpress.MainPages
 
             //Binding
             this.labelLocation.Text = this.PVexpressData.ProjectData.MeteoName;
-            // Rebinding on each load replaces the binding to the previous project's meteo object.
-            this.SetOrResetDataBinding(labelTemperature, new Binding("Text", this.PVexpressData.ProjectData.GetMeteoValueClass, "TAmbMean"));
+            // Rebinding on each load replaces the binding to the previous project's meteo object:
+            // the mean ambient temperature (Tm) in the header of the project's weather file.
+            this.SetOrResetDataBinding(labelTemperature, new Binding("Text", new WbvHeaderReader(this.PVexpressData.ProjectData.GetMeteoFile), "Tm"));
 
 
             // Must run last; an exception before this leaves the change handler disabled.

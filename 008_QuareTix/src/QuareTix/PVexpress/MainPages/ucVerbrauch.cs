@@ -71,7 +71,7 @@ public class ucVerbrauch : Page, IVerbrauchOffGridView
     this.rbLeistungBerechnen.Checked = !this.verbrauchModel.LeistungEingebenStattBerechnen.Value;
 
     this.RefreshBerechneteLeistung();
-    this.lblZeitEingegeben.Text = string.Format("am {0:t}", this.verbrauchModel.VerbrauchMaxLeistungZeitEingegeben);
+    this.lblZeitEingegeben.Text = string.Format("am {0}", this.verbrauchModel.VerbrauchMaxLeistungZeitEingegeben);
     
     this.BuildVerbraucherTree();
 
@@ -141,7 +141,7 @@ public class ucVerbrauch : Page, IVerbrauchOffGridView
   private void RefreshBerechneteLeistung()
   {
     this.lblLeistungBerechnet.Text = Math.Round(this.verbrauchModel.VerbrauchsleistungBerechnetMax, 1).ToString();
-    this.lblZeitBerechnet.Text = string.Format("am {0:t}", this.verbrauchModel.VerbrauchMaxLeistungZeitBerechnet);
+    this.lblZeitBerechnet.Text = string.Format("am {0}", this.verbrauchModel.VerbrauchMaxLeistungZeitBerechnet);
   }
 
   /// <summary>
