@@ -3,8 +3,9 @@ using System;
 namespace QuareTix.Simulation.MathHelpers
 {
     /// <summary>
-    /// Natural cubic spline through points (x[i], y[i]); x must rise strictly. Outside the points
-    /// the curve goes on as a straight line with the slope at the end point.
+    /// Natural cubic spline through points (x[i], y[i]); x must rise or fall strictly (falling
+    /// points are taken in reverse order). Outside the points the curve goes on as a straight line
+    /// with the slope at the end point.
     /// </summary>
     public class Spline
     {
@@ -22,11 +23,18 @@ namespace QuareTix.Simulation.MathHelpers
             {
                 throw new ArgumentException("Spline needs as many x as y values, at least one.");
             }
+            if (x.Length > 1 && x[1] < x[0])
+            {
+                x = (double[])x.Clone();
+                y = (double[])y.Clone();
+                Array.Reverse(x);
+                Array.Reverse(y);
+            }
             for (int i = 1; i < x.Length; i++)
             {
                 if (x[i] <= x[i - 1])
                 {
-                    throw new ArgumentException("Spline needs strictly rising x values.");
+                    throw new ArgumentException("Spline needs strictly rising or strictly falling x values.");
                 }
             }
             this.x = (double[])x.Clone();
