@@ -46,14 +46,6 @@ namespace QuareTix.PVexpress.MainPages
             cPriceincrease.DataBindings.Add("Value", economyOffGridModel.Preissteigerung, "Value");
             cCablecost.DataBindings.Add("Value", economyOffGridModel.Kabelkosten, "Value");
             cOtherexpenses.DataBindings.Add("Value", economyOffGridModel.SonstigeKosten, "Value");
-            
-            nPrice.DataBindings.Add("Value", economyOffGridModel.Arbeitskosten, "Value");
-            spYear.DataBindings.Add("Value", economyOffGridModel.Betrachtungszeitraum, "Value");
-            cPricefuel.DataBindings.Add("Value", economyOffGridModel.Brennstoffkosten, "Value");
-            cCapitalinterest.DataBindings.Add("Value", economyOffGridModel.Kapitalzins, "Value");
-            cPriceincrease.DataBindings.Add("Value", economyOffGridModel.Preissteigerung, "Value");
-            cCablecost.DataBindings.Add("Value", economyOffGridModel.Kabelkosten, "Value");
-            cOtherexpenses.DataBindings.Add("Value", economyOffGridModel.SonstigeKosten, "Value");
 
             lblFuelPriceUnit.Text = QuareTix.Properties.Resources.RS_Jahr + QuareTix.Properties.Resources.RS_duration_usage;
             

@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuareTix.Common;
+using QuareTix.PV.Economy;
+using QuareTix.PVexpress.Deklarationen;
+using QuareTix.PVexpress.MainPages;
+using Xunit;
+
+namespace QuareTix.Tests.MainProgram.Economy
+{
+    /// <summary>
+    /// The feed-in economy of a planned project: the economy page shows the tariffs the project
+    /// took from the product database; after the simulation (whose yearly results the test gives
+    /// the model, as SimulationFrameworkController leaves them) SimulationController computes the
+    /// tariff payments and EconomyController runs the core DLL's economy (its stand-in,
+    /// stubs/Pvsoldll) and reads the results back; EconomyMapping shows them.
+    /// </summary>
+    [Collection("008 economy, report, settings")]
+    public class EconomyTests
+    {
+        private readonly ProgramSession _session;
+
+        public EconomyTests(ProgramSession session)
+        {
+            _session = session;
+        }
+
+        [Fact]
+        public void FeedInEconomyOfAPlannedProjectIsComputedAndShown()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            // The project type "full feed-in" (as the system page sets it).
+            model.SystemData.EcononmyID = "8";
+            Assert.True(model.SystemData.WithPVSOLEconomy);
+
+            var page = new ucEconomy("ucEconomy", new StatusCounter(), _session.Features);
+            page.LoadPage(model);
+            Assert.Contains(model.ProductionTariffModel.FullName, DialogAnswerer.Find<Label>(page, "lblProductionTariff").Text);
+
+            // The simulation's results: 300 kWh fed in each month, 900 kWh per kWp in the year.
+            var results = model.Result.SimulationResults;
+            for (int month = 0; month < 12; month++)
+            {
+                results.Netzeinspeisung.MonthlyValuesSI[month] = 300 * 3.6e6;
+                results.PVGeneratorenergieAC.MonthlyValuesSI[month] = 300 * 3.6e6;
+                results.SpezJahresErtrag.MonthlyValuesSI[month] = 75 * 3.6e6;
+            }
+            results.Netzeinspeisung.YearlyValueSI = results.PVGeneratorenergieAC.YearlyValueSI = 3600 * 3.6e6;
+            results.SpezJahresErtrag.YearlyValueSI = 900 * 3.6e6;
+
+            new SimulationController().CalculateTariffs();
+            var payments = model.EconomyModel.MonatlicheVerguetung;
+            Assert.Equal(model.EconomyModel.Betrachtungszeitraum * 12, payments.Count);
+            Assert.True(payments[0] > 0);
+            // The modules degrade: every month pays a little less than the one before.
+            Assert.True(payments.Zip(payments.Skip(1), (a, b) => b < a).All(x => x));
+
+            new EconomyController().CalculateResults();
+            var economy = model.EconomyModel.EconomyResult;
+            Assert.Equal(model.EconomyModel.Betrachtungszeitraum, economy.Zahlungsfolgen.Count);
+            Assert.Equal(economy.Zahlungsfolgen.Last(), economy.Kapitalwert, 2);
+            Assert.True(economy.Stromgestehungskosten > 0);
+
+            var shown = new EconomyMapping(new EconomyWrapper(), economy).MapData();
+            Assert.Equal(AlsavexExtensionMethods.ToCurrencyString(economy.Kapitalwert), shown.KumulierterCashFlow.Wert);
+            // Not paid back within the period: the page says "more than 20 years".
+            Assert.True(economy.Amortisationszeit > model.EconomyModel.Betrachtungszeitraum);
+            Assert.Equal(string.Format(QuareTix.Properties.Resources.RS_MehrAlsXJahre, model.EconomyModel.Betrachtungszeitraum), shown.Amortisationsdauer.Wert);
+        }
+
+        /// <summary>
+        /// The off-grid economy: ProductCostBuilder lists the plant's products (merging equal ones)
+        /// after the simulation, and the page (ucEconomyOffGrid through EconomyOffGridPresenter)
+        /// shows each with its cost over the period; a price typed into the grid goes back to the
+        /// model and the row's period cost follows.
+        /// </summary>
+        [Fact]
+        public void OffGridEconomyListsThePlantsProductsWithTheirCostsOverThePeriod()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            var offGrid = model.EconomyOffGridModel;
+            // The page exists from the program's start on (the workflow makes it).
+            var page = new ucEconomyOffGrid("ucEconomyOffGrid", new StatusCounter(), _session.Features);
+            // What SimulationController does after an off-grid simulation (the builder is internal).
+            var builderType = typeof(ucEconomyOffGrid).Assembly.GetType("OffGridProductCosts.ProductCostBuilder");
+            builderType.GetMethod("BuildProductPrices").Invoke(Activator.CreateInstance(builderType, true), new object[] { offGrid });
+            var modules = offGrid.ProdukteMitPreis.Single(p => p.TypeOfProduct == TypeOfProduct.PVModule);
+            Assert.Equal(model.PVModule.ModulfeldSelected.Modul.Name, modules.ProductName);
+            Assert.Equal(model.PVModule.Modulfelder.Sum(f => f.UsedModulAnzahl), modules.InstalledElements);
+
+            page.LoadPage(model);
+            var grid = DialogAnswerer.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(page, "ultraGrid1");
+            var table = (System.Data.DataTable)grid.DataSource;
+            Assert.Equal(offGrid.ProdukteMitPreis.Count, table.Rows.Count);
+            int row = offGrid.ProdukteMitPreis.IndexOf(modules);
+            Assert.Equal(modules.ProductName, table.Rows[row][1]);
+
+            // A module price of 250 with a 25-year life over the period.
+            modules.Lebensdauer = 25;
+            grid.Rows[row].Cells[3].Value = 250.0;
+            page.ultraGrid1_Cellchanged(grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(grid.Rows[row].Cells[3]));
+            Assert.Equal(250.0, modules.Kosten);
+            int years = offGrid.Betrachtungszeitraum.Value;
+            Assert.Equal(modules.InstalledElements * Math.Ceiling(years / 25.0) * 250.0, (double)table.Rows[row][7]);
+        }
+    }
+}

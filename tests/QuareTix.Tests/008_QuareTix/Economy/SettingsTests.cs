@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using QuareTix.Common;
+using QuareTix.PVexpress;
+using QuareTix.PVexpress.Forms;
+using Xunit;
+
+namespace QuareTix.Tests.MainProgram.Economy
+{
+    /// <summary>
+    /// Settings ▸ options: FormSettings writes the user data, the update choice and (through
+    /// ucRegionalSettings) the unit system and country of new projects into the user ini; the next
+    /// start reads them back from there (IniObj.Load).
+    /// </summary>
+    [Collection("008 economy, report, settings")]
+    public class SettingsTests
+    {
+        private readonly ProgramSession _session;
+
+        public SettingsTests(ProgramSession session)
+        {
+            _session = session;
+        }
+
+        [Fact]
+        public void ChangedSettingsAreReadBackAtTheNextStart()
+        {
+            Assert.True(_session.Features.UnitsSelection);
+            string unitSystem;
+            using (var settings = new FormSettings(SettingsGroup.UserData, _session.Features, _session.Features))
+            {
+                settings.Show();
+                Application.DoEvents();
+                DialogAnswerer.Find<UltraTextEditor>(settings, "tbCompany").Text = "Solarteur Muster";
+                DialogAnswerer.Find<UltraTextEditor>(settings, "tbEmail").Text = "info@solarteur.example";
+                var autoUpdate = DialogAnswerer.Find<CheckBox>(settings, "cbAutoUpdate");
+                autoUpdate.Checked = !autoUpdate.Checked;
+                var regional = DialogAnswerer.Find<ucRegionalSettings>(settings, "_ucRegionalSettings");
+                var units = DialogAnswerer.Find<ComboBox>(regional, "cmb_Units");
+                units.SelectedIndex = units.Items.Count - 1;
+                unitSystem = ((UnitSystem)units.SelectedItem).ID.ToString();
+                bool updateChoice = autoUpdate.Checked;
+
+                DialogAnswerer.Find<Button>(settings, "btnOk").PerformClick();
+
+                // The next start: the user ini is read again.
+                IniObj.Instance.Load();
+                Assert.Equal("Solarteur Muster", IniObj.Instance.UserData.Unternehmen);
+                Assert.Equal("info@solarteur.example", IniObj.Instance.UserData.EMail);
+                Assert.Equal(updateChoice, IniObj.Instance.Update.IsOnceADay);
+                Assert.Equal(unitSystem, IniObj.Instance.UserUnitSystem);
+            }
+        }
+    }
+}
