@@ -135,8 +135,8 @@ namespace QuareTix.MainPages.UserControls
             // Both editors bind to the model objects, so user edits flow back into ClusterModel;
             // the combo index maps 0 to the year, 1 to the worst month and 2 to 13 to January
             // through December.
-            Ned_Autonomiezeit.DataBindings.Add("Value", ClusterModel.Soll_AutonomieZeit, "Soll_AutonomieZeit");
-            cbo_SchlechtesterMonat.DataBindings.Add("SelectedIndex", ClusterModel.Auslegungsfenster, "Auslegungsfenster");
+            Ned_Autonomiezeit.DataBindings.Add("Value", ClusterModel.Soll_AutonomieZeit, "Value");
+            cbo_SchlechtesterMonat.DataBindings.Add("SelectedIndex", ClusterModel.Auslegungsfenster, "Value");
 
             // The designer range of 0 to 100 is replaced by the model's limits, rounded to two
             // decimals to match the 99.99 input mask.

@@ -199,9 +199,6 @@ namespace QuareTix.PVexpress.Forms
 			UltraNumericEditorValue2.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe1, "Value"));
 			UltraNumericEditorValue3.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe2, "Value"));
 			UltraNumericEditorValue4.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe3, "Value"));
-			UltraNumericEditorValue2.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe1, "Value"));
-			UltraNumericEditorValue3.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe2, "Value"));
-			UltraNumericEditorValue4.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe3, "Value"));
 		}
 		/// <summary>
 		/// Sets the controls directly and then caches the four times as minutes. Those cached

@@ -149,20 +149,6 @@ namespace QuareTix.PVexpress.Forms
 			U_Lade_1.DataBindings.Add(new Binding("Value", data.Batterie.ULade1, "Value"));
 			U_Lade_2.DataBindings.Add(new Binding("Value", data.Batterie.ULade2, "Value"));
 			U_Lade_3.DataBindings.Add(new Binding("Value", data.Batterie.ULade3, "Value"));
-			T_Lade_1.DataBindings.Add(new Binding("Value", data.Batterie.TLade1, "Value"));
-			T_Lade_2.DataBindings.Add(new Binding("Value", data.Batterie.TLade2, "Value"));
-			T_Lade_3.DataBindings.Add(new Binding("Value", data.Batterie.TLade3, "Value"));
-			Zyklus_2.DataBindings.Add(new Binding("Value", data.Batterie.Cycle2, "Value"));
-			Zyklus_3.DataBindings.Add(new Binding("Value", data.Batterie.Cycle3, "Value"));
-
-            // simulation mode values
-			U_Lade.DataBindings.Add(new Binding("Value", data.Batterie.ULadeFloat, "Value"));
-			U_Lade_1.DataBindings.Add(new Binding("Value", data.Batterie.ULade1, "Value"));
-			U_Lade_2.DataBindings.Add(new Binding("Value", data.Batterie.ULade2, "Value"));
-			U_Lade_3.DataBindings.Add(new Binding("Value", data.Batterie.ULade3, "Value"));
-			T_Lade_1.DataBindings.Add(new Binding("Value", data.Batterie.TLade1, "Value"));
-			T_Lade_2.DataBindings.Add(new Binding("Value", data.Batterie.TLade2, "Value"));
-			T_Lade_3.DataBindings.Add(new Binding("Value", data.Batterie.TLade3, "Value"));
 			Zyklus_2.DataBindings.Add(new Binding("Value", data.Batterie.Cycle2, "Value"));
 			Zyklus_3.DataBindings.Add(new Binding("Value", data.Batterie.Cycle3, "Value"));
         }
