@@ -203,13 +203,14 @@ def product(pid, table, company_key, product_type, name, updated=CATALOGUE_DATE,
 
 def module(pid, company_key, name, cell, p, voc, isc, vmpp, impp, height, width, weight, cells, updated=CATALOGUE_DATE, certs=()):
     # Low-irradiance point (G2 = 200 W/m²), temperature coefficients in mV/K and mA/K, fractions
-    # for efficiency, absorption, emission, incidence angle modifier and power coefficient per K.
+    # for efficiency, absorption, emission, the incidence-angle coefficient b0 (IAM: Reflektion's
+    # WinkelK in 1 - b0 (1/cos θ - 1)) and power coefficient per K.
     return product(pid, 'Products_PVModules', company_key, PT_MODULE, name, updated, certs,
                    CellTypeID=cell, SpecifiedOutputPower=p, ModuleEfficiency=round(p / (height * width / 1e6) / 1000, 4),
                    Height=height, Width=width, DepthOfPanel=46.0 if cell != CDTE else 6.8, WidthOfFrame=35.0 if cell != CDTE else 0.0,
                    ShortCircuitCurrent=isc, OpenCircuitVoltage=voc, VoltageCoefficient=round(-0.0032 * voc * 1000, 1),
                    CurrentCoefficient=round(0.0004 * isc * 1000, 2), MPP_Voltage=vmpp, MPP_Current=impp, MaxSysVoltage=1000.0,
-                   AlphaAbsorption=0.7, EpsilonEmisson=0.85, Weight=weight, ModCap=11.0, IAM=0.95, OutputpowerCoefficient=-0.0043,
+                   AlphaAbsorption=0.7, EpsilonEmisson=0.85, Weight=weight, ModCap=11.0, IAM=0.05, OutputpowerCoefficient=-0.0043,
                    Uoc2=round(voc * 0.94, 1), Isc2=round(isc * 0.2, 2), Umpp2=round(vmpp * 0.96, 1), Impp2=round(impp * 0.2, 2), G2=200.0,
                    StandardPartLoadOperation=True, NegTolerance=0.0, PosTolerance=3.0, OnlyTransformerInverter=False,
                    IncreaseU0=0.0, CellCount=cells, DiodeCount=3, StandardCellConnection=True,
