@@ -731,6 +731,8 @@ namespace QuareTix.PVSOL.Services
                             IsReadOnly = false,
                             Name = Resource.RS_Neuer_Tarif
                         };
+                var p = (ProductionTariffViewModel)vm;
+                p.FeedInTariff.TariffUnit = p.ConsumptionTariff.TariffUnit = p.GenerationTariff.TariffUnit = Resource.RS_Jahr;
             }
 
             return vm;

@@ -881,9 +881,11 @@ namespace ProductSelection
                
                 foreach (ProductFieldInfo fi in fieldInfos)
                 {
-                    // Each FieldName must be a public property of the product's underlying object,
-                    // or GetProperty returns null and this throws.
-                    object ob = prod.GetObject().GetType().GetProperty(fi.FieldName).GetValue(prod.GetObject(), null);
+                    // A field that is not a property of the product itself (a PV module's technology,
+                    // an inverter's MPP tracker fields) stays empty in its row.
+                    var property = prod.GetObject().GetType().GetProperty(fi.FieldName);
+                    if (property == null) continue;
+                    object ob = property.GetValue(prod.GetObject(), null);
                     // Round double values to the digits of the field mask.
                     if (fi.FieldType == typeof(double))
                     {

@@ -517,7 +517,7 @@ namespace Infragistics.Win.UltraWinEditors
         public new object Value
         {
             get { return base.Value; }
-            set { base.Value = value == null || value is DBNull ? DateTime.Today : System.Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
+            set { var d = value == null || value is DBNull ? DateTime.Today : System.Convert.ToDateTime(value, CultureInfo.CurrentCulture); base.Value = d < MinDate ? MinDate : d > MaxDate ? MaxDate : d; }
         }
 
         /// <summary>Input mask; the picker shows the date in the culture's short format.</summary>

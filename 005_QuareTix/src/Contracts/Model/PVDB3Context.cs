@@ -171,6 +171,21 @@ namespace QuareTix.Contracts.Model
             product.ID = Guid.NewGuid();
             product.CreatedAt = product.UpdatedAt = DateTime.Now;
             product.CreatedBy = Environment.UserName;
+            // The prototype's detail rows (curves, MPP trackers) are copied too, under new IDs.
+            foreach (var property in typeof(TEntity).GetProperties().Where(p => p.DeclaringType == typeof(TEntity) && p.PropertyType.IsGenericType
+                && p.PropertyType.GetGenericTypeDefinition() == typeof(EntityCollection<>)))
+            {
+                var source = (RelatedEnd)property.GetValue(template, null);
+                if (!source.IsLoaded) source.Load();
+                var target = property.GetValue(product, null);
+                foreach (EntityObject row in ((System.Collections.IEnumerable)source).Cast<EntityObject>().ToList())
+                {
+                    var copy = (EntityObject)Activator.CreateInstance(row.GetType());
+                    foreach (var field in row.GetType().GetProperties().Where(f => f.IsDefined(typeof(EdmScalarPropertyAttribute), true)))
+                        field.SetValue(copy, field.Name == "ID" ? Guid.NewGuid() : field.Name == "ProductID" ? (object)product.ID : field.GetValue(row, null), null);
+                    property.PropertyType.GetMethod("Add").Invoke(target, new object[] { copy });
+                }
+            }
             Products.AddObject(product);
             return product;
         }
@@ -183,6 +198,7 @@ namespace QuareTix.Contracts.Model
             foreach (int concept in new[] { 0, 1, 2 })
             {
                 var tariffConcept = TariffConcept.CreateTariffConcept(Guid.NewGuid(), id, concept);
+                tariffConcept.TariffUnit = concept == 2 ? "Year" : "Month";
                 tariffConcept.TariffRangeValues.Add(TariffRangeValue.CreateTariffRangeValue(Guid.NewGuid()));
                 tariff.TariffConcepts.Add(tariffConcept);
             }

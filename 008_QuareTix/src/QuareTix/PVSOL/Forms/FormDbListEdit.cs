@@ -55,8 +55,9 @@ namespace QuareTix.PVSOL.Forms
         /// <summary>Adds an entry under a new id and starts editing its name.</summary>
         public void AddItem()
         {
-            items.AddNew();
+            object added = items.AddNew();
             items.EndEdit();
+            items.Position = items.IndexOf(added);
             itemsGrid.CurrentCell = itemsGrid.Rows[items.Position].Cells[0];
             itemsGrid.BeginEdit(true);
         }

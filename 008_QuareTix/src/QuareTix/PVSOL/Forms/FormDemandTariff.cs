@@ -224,6 +224,8 @@ namespace QuareTix.PVSOL.Forms
             cbState.ValueMember = "Key";
 
             cbState.SelectedValue = ViewModel.StateId;
+            // The state row is hidden: a new tariff keeps the bound list's first state.
+            if (cbState.SelectedIndex < 0 && cbState.Items.Count > 0) cbState.SelectedIndex = 0;
         }
         private void OnLoadCountry()
         {

@@ -393,7 +393,7 @@ namespace QuareTix.PVSOL.Forms
             // ultraButton2
             // 
             resources.ApplyResources(this.ultraButton2, StringTable.StringTable.GetString2(21488));
-            this.ultraButton2.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.ultraButton2.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ultraButton2.Name = StringTable.StringTable.GetString2(21508);
             this.ultraButton2.UseVisualStyleBackColor = true;
             this.ultraButton2.Click += new System.EventHandler(this.btnClose_Click);
@@ -1099,9 +1099,10 @@ namespace QuareTix.PVSOL.Forms
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            // This button's DialogResult is OK, so the dialog closes after saving unless
-            // SaveViewModel sets DialogResult to None.
+            // The dialog closes with OK only when SaveViewModel took the input (Mono closes a modal
+            // form as soon as its DialogResult is set, so the button carries none of its own).
             SaveViewModel();
+            if (!fieldsNullOrEmpty()) DialogResult = DialogResult.OK;
         }
 
         private void ShowHelp()

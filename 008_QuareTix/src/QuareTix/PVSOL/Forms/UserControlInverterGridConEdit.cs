@@ -118,6 +118,7 @@ namespace QuareTix.PVSOL.Forms
                 ViewModel.EqualizeAllMppTrackerValues.Execute(null);
                 ShowMppTrackers();
             };
+            mppGrid.DataBindingComplete += (s, e) => HideMppTrackerIds();
             ShowMppTrackers();
 
             efficiencyGrid.DataSource = new BindingSource(ViewModel.EfficiencyPoints, null);
@@ -134,6 +135,11 @@ namespace QuareTix.PVSOL.Forms
         {
             mppGrid.DataSource = null;
             mppGrid.DataSource = new BindingSource(ViewModel.MppTracker, null);
+        }
+
+        /// <summary>The grid makes its columns when it binds (under Mono once its page is shown).</summary>
+        private void HideMppTrackerIds()
+        {
             foreach (string hidden in new[] { "ID", "Postion" })
             {
                 if (mppGrid.Columns.Contains(hidden)) mppGrid.Columns[hidden].Visible = false;
