@@ -192,7 +192,7 @@ namespace QuareTix.PVexpress.Deklarationen
         }
 
         /// <summary>
-        /// The returned value is converted to Wh/m².
+        /// The returned value is converted to the current unit system (kWh/m² in the metric one).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double SimulateRadiation(Guid modulFeldId)
