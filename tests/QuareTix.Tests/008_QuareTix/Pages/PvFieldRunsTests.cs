@@ -37,11 +37,11 @@ namespace QuareTix.Tests.Program.Pages
         /// The PV field page's "coverage" link (PvFieldPresenter.ModulAnzahlAusVerbrauchForm): the user
         /// enters 4000 kWh a year and 50 % coverage; the single-module run gives one module's yield E and
         /// the count is round(4000 · 0.5 / E). By hand: H ≈ 1000 kWh/m² on the horizontal; a 30° plane
-        /// gets at least its sky view (1 + cos 30°)/2 = 0.933 · H (all light diffuse) and at most 1.2 · H;
+        /// facing south at 52° N gets at least H (a north-facing one less) and at most 1.35 · H;
         /// the 0.25 kW module turns that into energy with a performance ratio of 0.70 (the run's fixed
         /// 6 % cable loss, heat, low light, reflection) to 0.94 (cable loss only). So
-        /// E ∈ [0.25 · 0.933 · H · 0.70, 0.25 · 1.2 · H · 0.94] ≈ [163, 282] kWh and the count lies in
-        /// [round(2000 / 282), round(2000 / 163)] = [7, 12].
+        /// E ∈ [0.25 · H · 0.70, 0.25 · 1.35 · H · 0.94] ≈ [175, 317] kWh and the count lies in
+        /// [round(2000 / 317), round(2000 / 175)] = [6, 11].
         /// </summary>
         [Fact]
         public void ModuleCountFromConsumptionAndCoverage()
@@ -73,7 +73,7 @@ namespace QuareTix.Tests.Program.Pages
 
             Assert.Equal(4000, area.OwnConsumtion.Value, 6);
             Assert.InRange(area.Modulanzahl.Value,
-                (int)Math.Round(2000 / (0.25 * 1.2 * h * 0.94)), (int)Math.Round(2000 / (0.25 * 0.933 * h * 0.70)));
+                (int)Math.Round(2000 / (0.25 * 1.35 * h * 0.94)), (int)Math.Round(2000 / (0.25 * h * 0.70)));
             host.Close();
         }
 
@@ -81,8 +81,8 @@ namespace QuareTix.Tests.Program.Pages
         /// Switching on the automatic sizing factor (VerschaltungsGrenzen.IstDimFaktorBerechnen, the
         /// wiring limits dialog's check box) runs the irradiance run per module area and derives the
         /// factors from the power-weighted irradiation in kWh/m². By hand, as above, the 30° plane gets
-        /// [0.933, 1.2] · H ≈ [933, 1200] kWh/m² (the run rounds to whole kWh/m²). CalculateDimFaktor's
-        /// polynomial, rounded to two places, falls over that range from 1.30 (933) to 1.14 (1200); the
+        /// [1.0, 1.35] · H ≈ [1000, 1350] kWh/m² (the run rounds to whole kWh/m²). CalculateDimFaktor's
+        /// polynomial, rounded to two places, falls over that range from 1.25 (1000) to 1.07 (1350); the
         /// relative minimum, the absolute maximum and minimum are the relative maximum − 0.4, + 0.2, − 0.6.
         /// </summary>
         [Fact]
@@ -96,8 +96,8 @@ namespace QuareTix.Tests.Program.Pages
             double irradiation = new SimulationFrameworkController().SimulateRadiation(area.ModulfeldId);
             limits.IstDimFaktorBerechnen = true;
 
-            Assert.InRange(irradiation, Math.Floor(0.933 * h), Math.Ceiling(1.2 * h));
-            Assert.InRange(limits.RelMaxDimFaktor.Value, 1.14, 1.30);
+            Assert.InRange(irradiation, Math.Floor(h), Math.Ceiling(1.35 * h));
+            Assert.InRange(limits.RelMaxDimFaktor.Value, 1.07, 1.25);
             Assert.Equal(limits.RelMaxDimFaktor.Value - 0.4, limits.RelMinDimFaktor.Value, 6);
             Assert.Equal(limits.RelMaxDimFaktor.Value + 0.2, limits.AbsMaxDimFaktor.Value, 6);
             Assert.Equal(limits.RelMaxDimFaktor.Value - 0.6, limits.AbsMinDimFaktor.Value, 6);

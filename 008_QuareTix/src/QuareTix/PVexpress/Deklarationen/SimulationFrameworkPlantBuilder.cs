@@ -727,8 +727,8 @@ namespace QuareTix.PVexpress.Deklarationen
 
             einstrahlungKomponente.AddParameter(SimDict.pn_Aufstellwinkel, aufst.ToInvString());
 
-            //Convert degrees to radians
-            double azi = (double)(feld.UsedModulausrichtung * Math.PI / 180.0);
+            //Convert degrees to radians; the irradiation component counts the azimuth from south
+            double azi = (double)((feld.UsedModulausrichtung - 180) * Math.PI / 180.0);
 
             einstrahlungKomponente.AddParameter(SimDict.pn_Azimut, azi.ToInvString());
 
