@@ -42,12 +42,13 @@ namespace QuareTix.Tests.UnitConversion
         [Fact]
         public void AutomaticUnitIsTheOneWithTheSmallestValueOfAtLeastOne()
         {
+            // Energies come in joules, as the simulation results hold them.
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             var converter = Open();
             converter.CurrentUnitSystem = SI;
 
-            Assert.Equal("950 kWh", converter.ValueAndUnit_Decimal_Automatic(950.0, Energie, 0));
-            Assert.Equal("9.50 MWh", converter.ValueAndUnit_Decimal_Automatic(9500.0, Energie, 2));
+            Assert.Equal("950 kWh", converter.ValueAndUnit_Decimal_Automatic(950 * 3.6e6, Energie, 0));
+            Assert.Equal("9.50 MWh", converter.ValueAndUnit_Decimal_Automatic(9500 * 3.6e6, Energie, 2));
         }
 
         [Fact]
