@@ -14,7 +14,7 @@ namespace Infragistics.UltraChart.Shared.Styles
 
     public enum AxisTickStyle { Smart, Percentage }
 
-    public enum PaintElementType { None }
+    public enum PaintElementType { SolidFill, None }
 
     public enum AxisRangeType { Automatic, Custom }
 
@@ -738,7 +738,8 @@ namespace Infragistics.Win.UltraWinChart
                 return;
             }
 
-            if (!Axis.BackColor.IsEmpty)
+            // An axis paint element of type None paints no background.
+            if (!Axis.BackColor.IsEmpty && Axis.PE.ElementType != PaintElementType.None)
             {
                 using (var axisBack = new SolidBrush(Axis.BackColor))
                 {
