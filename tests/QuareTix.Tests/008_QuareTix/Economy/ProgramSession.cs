@@ -27,22 +27,27 @@ namespace QuareTix.Tests.MainProgram.Economy
         {
             lock (Lock)
             {
-                if (_started) return;
-                var cntrl = new ConfigController();
-                cntrl.SetProgramValues();
-                cntrl.SetConfigValues();
-                PVDBViewLoader.FeaturesManager = FeatureSettings.ReadFeatures(ConfigInfo.GetConfigXml(ConfigInfo.FeaturesXml));
-                Assert.True(cntrl.CheckAllDocumentsExists());
-                // A private copy of the user database, so the tests' imports stay in this run.
-                var dbDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "008-tests-" + Guid.NewGuid());
-                System.IO.Directory.CreateDirectory(dbDir);
-                ConfigInfo.DbUserPath = System.IO.Path.Combine(dbDir, "WBPro.sdf");
-                System.IO.File.Copy(ConfigInfo.DbConfigPath, ConfigInfo.DbUserPath, true);
+                if (!_started) Start();
+                // Each collection starts the IoC container again: the 001 and 002 tests start their own.
                 var ioc = new QuareTix.Infrastructure.IoCFactoryConfiguration { SdfFilePath = ConfigInfo.DbUserPath, ExeName = "PVSOL" };
                 QuareTix.Infrastructure.IoCFactory.Initzialize(ioc);
                 QuareTix.DB.PV3.EntitiesAdapter.Instance().Context = QuareTix.Infrastructure.IoCFactory.Resolve<QuareTix.Contracts.Model.PVDB3Context>();
-                _started = true;
             }
+        }
+
+        private static void Start()
+        {
+            var cntrl = new ConfigController();
+            cntrl.SetProgramValues();
+            cntrl.SetConfigValues();
+            PVDBViewLoader.FeaturesManager = FeatureSettings.ReadFeatures(ConfigInfo.GetConfigXml(ConfigInfo.FeaturesXml));
+            Assert.True(cntrl.CheckAllDocumentsExists());
+            // A private copy of the user database, so the tests' imports stay in this run.
+            var dbDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "008-tests-" + Guid.NewGuid());
+            System.IO.Directory.CreateDirectory(dbDir);
+            ConfigInfo.DbUserPath = System.IO.Path.Combine(dbDir, "WBPro.sdf");
+            System.IO.File.Copy(ConfigInfo.DbConfigPath, ConfigInfo.DbUserPath, true);
+            _started = true;
         }
 
         public FeatureSettings Features => (FeatureSettings)PVDBViewLoader.FeaturesManager;
