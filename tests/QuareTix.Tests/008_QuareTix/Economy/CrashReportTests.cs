@@ -49,6 +49,9 @@ namespace QuareTix.Tests.MainProgram.Economy
             File.Copy(ConfigInfo.ProjectDefaultValuesPath, project);
             ModelClass.Instance.FileName = project;
             string shownText = null;
+            // FormError would install WinForms' synchronization context on this thread; Mono's HTTP
+            // client may post the reply's continuation to it while the thread waits for that reply.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             using (new DialogAnswerer(form =>
             {
                 if (!(form is FormError)) return false;
@@ -80,6 +83,7 @@ namespace QuareTix.Tests.MainProgram.Economy
             {
                 new ALSAVEX_Mantis(new Exception(), null).DeleteIssue(id);
                 MainPresenter.IsCrashed = false;
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 ModelClass.Instance.FileName = null;
                 File.Delete(project);
             }
