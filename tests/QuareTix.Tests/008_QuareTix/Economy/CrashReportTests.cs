@@ -63,7 +63,14 @@ namespace QuareTix.Tests.MainProgram.Economy
             {
                 var onThreadException = typeof(FormError).Assembly.GetType("App.Startup.Program")
                     .GetMethod("OnThreadException", BindingFlags.Static | BindingFlags.NonPublic);
-                onThreadException.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException(fault)) });
+                try
+                {
+                    onThreadException.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException(fault)) });
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
             }
 
             Assert.True(MainPresenter.IsCrashed);
@@ -83,7 +90,6 @@ namespace QuareTix.Tests.MainProgram.Economy
             {
                 new ALSAVEX_Mantis(new Exception(), null).DeleteIssue(id);
                 MainPresenter.IsCrashed = false;
-                WindowsFormsSynchronizationContext.AutoInstall = true;
                 ModelClass.Instance.FileName = null;
                 File.Delete(project);
             }
