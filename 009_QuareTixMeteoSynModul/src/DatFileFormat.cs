@@ -85,12 +85,12 @@ namespace QuareTix.MeteoSynModul
             hours = _hours;
             List<string> datFile = new List<string>();
             datFile.Add("\"" + location.Name + "\"");
-            // The longitude is written with its sign flipped, so east becomes negative; the time
-            // zone is written as given here.
+            // The longitude and the time zone are written with their signs flipped, so east
+            // becomes negative.
             datFile.Add(GeoHelper.GetDecimalToGradString(location.Lat) + ","
                 + GeoHelper.GetDecimalToGradString(-1 * location.Lon) + ","
                 + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0}", location.Alt) + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0}", location.TZone)
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0}", -1 * location.TZone)
                 + ",-30");
             datFile.Add(string.Empty);
             datFile.Add("Ta" + "\t" + "Gh" + "\t" + "FF" + "\t" + "RH");
@@ -121,8 +121,6 @@ namespace QuareTix.MeteoSynModul
         /// </summary>
         public static List<string> GetDatFileFormat(ILocation location, MeteoTestHours hours)
         {
-            // Unlike the instance overload, this one writes the time zone with its sign flipped in
-            // the header.
             List<string> datFile = CreateHeader(location);
             for (int i = 0; i < 8760; i++)
             {

@@ -19,10 +19,13 @@ namespace QuareTix.MeteoSynModul
         double TZone { get; set; }
         string PCode { get; set; }
         string DSource { get; set; }
+        int TStart { get; set; }
+        int TEnd { get; set; }
         int GStart { get; set; }
         int GEnd { get; set; }
         double Gm { get; set; }
         double Tm { get; set; }
+        double Fm { get; set; }
         string FileName { get; set; }
     }
 

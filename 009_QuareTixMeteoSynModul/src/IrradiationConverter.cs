@@ -52,16 +52,13 @@ namespace QuareTix.MeteoSynModul
             return daysInMonth;
         }
 
-        /// <summary>
-        /// W/m² mean power times 24 h gives daily energy, e.g. 200 W/m² to 4800.
-        /// </summary>
         private static double W_m2ToBase(double input)
         {
-            return input * 24;
+            return input;
         }
         private static double BaseToW_m2(double input)
         {
-            return input / 24;
+            return input;
         }
         private static double kWhd_m2ToBase(double input)
         {

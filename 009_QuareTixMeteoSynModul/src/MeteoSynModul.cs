@@ -560,7 +560,7 @@ namespace QuareTix.MeteoSynModul
                 if (!File.Exists(location.FileName))
                 {
                     Log.Debug("file not exist");
-                    if (location.WmoId != string.Empty)
+                    if (!string.IsNullOrEmpty(location.WmoId))
                     {
                         this.CreateWMOFile(location);
                     }

@@ -75,11 +75,10 @@ namespace QuareTix.MeteoSynModul
         public void ImportWbv(string[] wbv)
         {
             string databasePath = ConfigurationHelper.GetMeteoUserPath(_configObj.IniKey);
-            // Unlike ReCreateDatabase this does not return on an empty path, so each file is still
-            // passed to the model with an empty database path.
             if (databasePath.Length == 0)
             {
                 MessageBox.Show(Resources.MeteoSynModul_initializeApplication_Es_sind_keine_Klimadaten_installiert_);
+                return;
             }
 
             foreach (var file in wbv)

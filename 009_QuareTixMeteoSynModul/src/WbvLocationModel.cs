@@ -150,9 +150,7 @@ namespace QuareTix.MeteoSynModul
                 return false;
             }
             
-            // This tests the destination folder path, not the computed file name. File.Copy below
-            // overwrites an existing file of that name.
-            if (File.Exists(destinationPath))
+            if (File.Exists(destinationFileName))
             {
                 var occured = new ErrorOccured{Message = QuareTix.MeteoSynModul.Properties.Resources.WbvLocationModel_ImportWbv_Import_failed___File_allready_exists};
                 DomainEvents.Raise(occured);

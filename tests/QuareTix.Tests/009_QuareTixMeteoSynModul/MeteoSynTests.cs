@@ -49,6 +49,16 @@ namespace QuareTix.Tests.MeteoSynModul
         }
 
         [Fact]
+        public void AFilterThatMatchesNoStationShowsAnEmptyList()
+        {
+            var list = MeteoIoC.Resolve<ListPresenter>();
+            var view = MeteoIoC.Resolve<ListView>();
+
+            // What the filter's timer does once "xyz" is typed.
+            Assert.Null(Record.Exception(() => view.SetCities(list.FilterCities("xyz", null))));
+        }
+
+        [Fact]
         public void PostalCodeSearchFindsThePlaceAtTheGeoService()
         {
             var place = new PostalCodeSearch().SearchLocationFor("DE", "80331");
@@ -92,6 +102,20 @@ namespace QuareTix.Tests.MeteoSynModul
             // The same file again is refused: it is already in the weather folder.
             Assert.False(importer.Convert());
             Assert.Equal(QuareTix.MeteoSynModul.Infrastructure.Messages.FileExistiertSchon, importer.Message);
+        }
+
+        [Fact]
+        public void AWbvFileWhoseDestinationFileExistsIsRefused()
+        {
+            var file = Path.Combine(_fixture.WorkDir, "Doppelstadt.wbv");
+            new WBVFileWriter().Write(file, new WbvHeader { Version = 3, Name = "Doppelstadt", Country = "DEU", Lat = 51, Lon = -7, NMin = 1, NMax = 8760 }, new WbvContent());
+            var model = MeteoIoC.Resolve<WbvLocationModel>();
+            var destination = ConfigurationHelper.GetMeteoUserPath(new ConfigObj().IniKey);
+            Assert.True(model.ImportWbv(file, destination));
+
+            // Now destination\DEU\Doppelstadt.wbv exists.
+            Assert.False(model.ImportWbv(file, destination));
+            Assert.Equal(Texts.GetString("WbvLocationModel_ImportWbv_Import_failed___File_allready_exists"), model.LastMessage);
         }
 
         [Fact]
@@ -172,6 +196,16 @@ namespace QuareTix.Tests.MeteoSynModul
                 Assert.Equal(monthly.H[m], month.Average(h => h.H), 2);
             }
             Assert.True(hours.All(h => h.G >= 0));
+        }
+
+        [Fact]
+        public void IrradiationInWattPerSquareMetreIsTheMeanOfTheDay()
+        {
+            var converter = new IrradiationConverter();
+
+            // 200 W/m² for 24 h = 4800 Wh/m² a day, and back.
+            Assert.Equal(4800, converter.Convert(200, IrradiationUnit.W_m2, IrradiationUnit.Whd_m2), 6);
+            Assert.Equal(200, converter.Convert(4800, IrradiationUnit.Whd_m2, IrradiationUnit.W_m2), 6);
         }
 
         [Fact]
