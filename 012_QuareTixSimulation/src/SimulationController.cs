@@ -646,7 +646,7 @@ namespace QuareTix.Simulation
                 {
                     // Step means the iteration has not converged yet. Everything is rolled back to
                     // the saved snapshot and the loop runs again. With cIterationLimit set to 10,
-                    // the exception is thrown when counter reaches 9.
+                    // the exception is thrown when counter reaches 10.
                     case SimulationStatus.Step:
                         // reset components
                         int counter1 = 0;
@@ -668,7 +668,7 @@ namespace QuareTix.Simulation
                             p.PrepareConnectionForIteration();
                         }
 
-                        if (counter + 1 == cIterationLimit)
+                        if (counter == cIterationLimit)
                         {
                             SimulationException s = new SimulationException(sLogger, "Maximum number of Sim Iterations reached: " + cTimeControler.Time);
                             throw s;

@@ -27,14 +27,14 @@ namespace QuareTix.PV.Web
             Console.WriteLine("Webservervice: " + xmlInputFile);
             PvsolWsOutput pvsolWsOutput = new PvsolWsOutput();
 
-            // The module count goes into PvModuleArea, which is divided by PvModuleAreaDb when
+            // The modules' area goes into PvModuleArea, which is divided by PvModuleAreaDb when
             // scaling. PvAreaOutput goes into PvModuleEfficiency, which is divided by
             // PvModuleEfficiencyDb.
             WebPvsolCalculationController calculationController = new WebPvsolCalculationController(
                 new CalculationInput
                     {
                         MeteoLocationName = pvsolWsInput.Meteo,
-                        PvModuleArea = pvsolWsInput.NumberOfPvModules,
+                        PvModuleArea = pvsolWsInput.NumberOfPvModules * 0.825608,
                         PvModuleEfficiency = pvsolWsInput.PvAreaOutput,
                         PvModulesInclination = pvsolWsInput.PvModulesInclination,
                         PvModulesAzimut = pvsolWsInput.PvModulesAzimut,

@@ -180,8 +180,8 @@ namespace QuareTix.PV.Web
                     simulation.ReturnResult(netzElementXmlKey, thermalEnergyXmlKeyWest, ref value, ref stringValue);
                     value.ToList().ForEach(d => result1 += d);
                     double systemEfficientcy = 1;
-                    // A module count above zero takes precedence. Example: 20 modules / 0.825608 ≈
-                    // 24.22. When the count is zero, example: 1.0 / 0.1 = 10.
+                    // A module area above zero takes precedence. Example: 20 modules' 16.51216 m² /
+                    // 0.825608 = 20. When the area is zero, example: 1.0 / 0.1 = 10.
                     if (calculationInput.PvModuleArea > 0)
                     {
                         systemEfficientcy = calculationInput.PvModuleArea/calculationInput.PvModuleAreaDb;
@@ -194,11 +194,11 @@ namespace QuareTix.PV.Web
                     // plain template yield.
                     if (systemEfficientcy < 1)
                         systemEfficientcy = 1;
-                    // Example: a sum of 3.6e9 with factor 24.22 gives 3.6e9 × 24.22 / 3,600,000 ≈
-                    // 24,224.
+                    // Example: a sum of 3.6e9 with factor 20 gives 3.6e9 × 20 / 3,600,000 =
+                    // 20,000.
                     CalcultionOutput.AnualYield = Math.Round(systemEfficientcy*result1/3600000, 0);
                     // This is the same scaled yield times 0.886, so it always tracks AnualYield.
-                    // Example: 24,224 × 0.886 ≈ 21,462.
+                    // Example: 20,000 × 0.886 = 17,720.
                     CalcultionOutput.Co2Savings = Math.Round(systemEfficientcy*result1*0.886/3600000, 0);
                 }
             }

@@ -90,8 +90,8 @@ namespace QuareTix.SimulationElectricalSystems
                 // Spannung wird zuerst mit dem Widerstand der i-ten Leitung geruechnet
                 currentVoltages[i] = currentI + Leitungen[i].Rp.Value * currentCurrents[i];
 
-                // The body does not depend on j, so each line adds the series resistances up to
-                // min(i, j) summed over all j, multiplied by its own current only.
+                // Each line j's current also flows through the series resistances that lines i
+                // and j share, those of the first min(i, j) lines.
                 for (int j = 0; j < Leitungen.Count; j++)
                 {
                     // wieviele Widerstaende bis zur i-ten Leitung (bzw. bis zur groesseren der Anzahl der Leitungen) 
@@ -101,9 +101,7 @@ namespace QuareTix.SimulationElectricalSystems
                         tmp2 += Leitungen[k].Rs.Value;
                     }
 
-                    // Only line i's own current is used, not the currents of the other lines
-                    // sharing the series path.
-                    currentVoltages[i] += tmp2 * currentCurrents[i];
+                    currentVoltages[i] += tmp2 * currentCurrents[j];
                 }
             }
             // Aufsummieren der Stroeme um OutI0 auszurechnen

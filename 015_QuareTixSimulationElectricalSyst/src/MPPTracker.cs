@@ -261,17 +261,17 @@ namespace QuareTix.SimulationElectricalSystems
                             // by I_DC_max and by P_DC_max over the clamped voltage.
                             unterdrueckteLadereglerausgangsspannungdurchSTC = ganstromeinschraenkung(STCgenUminspannung, I_DC_max.Value, P_DC_max.Value, ausgangsstromdurchSTC);
 
-                            // W·s to kWh needs 3.6e6. For example, 48 V and 10 A give 480/3.6e6 ≈
-                            // 1.33e-4. No step size is applied here, unlike Ever.
-                            Ea.NewValue = STCgenUminspannung * unterdrueckteLadereglerausgangsspannungdurchSTC / 3.6e6;
+                            // W·s over the step, like Ever. For example, 48 V and 10 A over 3600 s
+                            // give 480 × 3600 = 1.728e6.
+                            Ea.NewValue = STCgenUminspannung * unterdrueckteLadereglerausgangsspannungdurchSTC * info.StepSize;
 
                             // Voltage after the internal resistance drop: 48 V - 0.5 Ω × 10 A = 43
                             // V.
                             DerzeitigeHoherSpannungwert = subtraktion(STCgenUminspannung, Rs.Value, unterdrueckteLadereglerausgangsspannungdurchSTC);
 
-                            // The operands cancel to -(Rs·I²), so this is zero or negative for a
-                            // non-negative Rs. With the numbers above it is (43 - 48) × 10 = -50.
-                            E_ging = multiplikation(DerzeitigeHoherSpannungwert, STCgenUminspannung, unterdrueckteLadereglerausgangsspannungdurchSTC);
+                            // The operands cancel to Rs·I², the loss in the internal resistance.
+                            // With the numbers above it is (48 - 43) × 10 = 50.
+                            E_ging = multiplikation(STCgenUminspannung, DerzeitigeHoherSpannungwert, unterdrueckteLadereglerausgangsspannungdurchSTC);
 
                             Ever.NewValue = E_ging * info.StepSize;
 
@@ -286,7 +286,7 @@ namespace QuareTix.SimulationElectricalSystems
                             // there is no division by zero.
                             eingangsstrombeiLeistungsnachfrage = Isreziproklestrom(DerzeitigeHoherSpannungwert, unterdrueckteLadereglerausgangsspannungdurchSTC, NeuesReferenzSpannung_fuer_UMpp, VerlustReglerKennlinieDarstellend, NeuesReferenzSpannung_fuer_Ugen, ReziprokleMittlereErwarteteUMpp);
 
-                            Eb.NewValue = NeuesReferenzSpannung_fuer_Ugen * eingangsstrombeiLeistungsnachfrage / 3.6e6;//eingang energie berechnung
+                            Eb.NewValue = NeuesReferenzSpannung_fuer_Ugen * eingangsstrombeiLeistungsnachfrage * info.StepSize;//eingang energie berechnung
                             I.NewValue = eingangsstrombeiLeistungsnachfrage;
 
 

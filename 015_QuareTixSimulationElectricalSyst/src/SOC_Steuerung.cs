@@ -52,9 +52,9 @@ namespace QuareTix.SimulationElectricalSystems
             SimTime = MyInfo.HourOfDay(MyInfo.SimulationTime)*3600 + 
                       MyInfo.MinuteOfHour(MyInfo.SimulationTime)*60; 
 
-            // Both bounds are exclusive. If Zeit1 >= Zeit2, a window crossing midnight never
+            // The window is [Zeit1, Zeit2). If Zeit1 >= Zeit2, a window crossing midnight never
             // matches and all times use the second pair.
-            if (SimTime > SoCTime[0] && SimTime  < SoCTime[1])
+            if (SimTime >= SoCTime[0] && SimTime  < SoCTime[1])
             {
                 // At or below the lower limit it switches on. Between the limits it stays on only
                 // if it was already on. Above the upper limit it switches off.

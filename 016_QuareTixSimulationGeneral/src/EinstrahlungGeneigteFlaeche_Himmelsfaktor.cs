@@ -130,8 +130,8 @@ namespace QuareTix.SimulationGeneral
 			// Anisotropieindex
 			double dRd = dEinstrahlungDir / (dEinstrahlungEx * Math.Sin(dHoehenWinkelSonne));
 
-			double dFac = Math.Cos(dAufstellwinkelKollektor);
-			// Horizon-brightening factor. It is 1 for a vertical collector or when there is no
+			double dFac = Math.Sin(dAufstellwinkelKollektor / 2);
+			// Horizon-brightening factor. It is 1 for a horizontal collector or when there is no
 			// direct beam, and it grows with the direct share.
 			double dF = 1 + (Math.Pow(dFac, 3) * Math.Sqrt(dEinstrahlungDir / (dEinstrahlungDif + dEinstrahlungDir)));
 			// Isotropic sky part, with the circumsolar share dRd taken out, times the view factor

@@ -64,10 +64,10 @@ namespace QuareTix.SimulationGeneral
             }
             else
             {
-                // Advances the index while the next breakpoint lies strictly before t, so a time
-                // equal to a breakpoint still uses the previous segment's thresholds. Example:
+                // Advances the index while the next breakpoint lies at or before t, so a time
+                // equal to a breakpoint already uses that breakpoint's thresholds. Example:
                 // ZeitReihe {0, 10, 20}, t = 15 moves the index from 0 to 1 and selects entry 1.
-                while (ZeitReihe[aktuellerIndex.Value + 1] < t)
+                while (ZeitReihe[aktuellerIndex.Value + 1] <= t)
                 {
                     // The index only moves forward, so the thresholds stay correct only while
                     // simulation time never goes backwards.

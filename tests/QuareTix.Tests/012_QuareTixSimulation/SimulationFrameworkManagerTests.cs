@@ -120,28 +120,42 @@ namespace QuareTix.Tests.Simulation
         static string Connection(string c1, string p1, string c2, string p2) =>
             "<Connection><Port component='" + c1 + "' name='" + p1 + "'/><Port component='" + c2 + "' name='" + p2 + "'/></Connection>";
 
-        [Fact]
-        public void InterfacePlantRunsAndItsXmlLoadsAgain()
+        /// <summary>
+        /// Weather, sun position and horizontal irradiation built as 008's plant builders do:
+        /// registered parameter and port names.
+        /// </summary>
+        static TestPlant WeatherPlant()
         {
-            // Built as 008's plant builders do: registered parameter and port names.
             TestPlant plant = new TestPlant();
             plant.Add("MeteoData", "MeteoData").AddParameter("ZeitReihe", Times).AddParameter("TemperaturTestreihe", Temperatures).AddParameter("StrahlungsleistungTestreihe", Radiation);
             plant.Add("SonnenStand", "SonnenStand_DIN5034").AddParameter("Breitengrad", Latitude).AddParameter("Längengrad", Longitude).AddParameter("Zeitzone", "1");
             plant.Add("EHorizontal", "EinstrahlungHorizontal_ReindlReduziert").AddParameter("Verluste durch spektrale Änderung", "0");
             plant.AddConnection("MeteoData", "EinstrahlungOut", "EHorizontal", "einstrahlungIn");
-            plant.AddConnection("SonnenStand", "hoehenWinkelSonneOut", "EHorizontal", "hoehenWinkelSonneIn");
-            plant.AddConnection("SonnenStand", "azimutSonneOut", "EHorizontal", "azimutSonneIn");
-            plant.AddConnection("SonnenStand", "einstrahlungExtrateristischOut", "EHorizontal", "einstrahlungExtrateristrischIn");
-            TestSimulationInfos infos = new TestSimulationInfos { logInterval = 3600, minimalTimeStep = 900, startTime = Start, stopTime = Stop };
+            return plant;
+        }
 
+        static SimulationFrameworkManager Run(TestPlant plant, params string[][] loggings)
+        {
             SimulationFrameworkManager manager = new SimulationFrameworkManager();
-            manager.LoadSystem(plant, infos);
-            foreach (string[] log in new[] { new[] { "SonnenStand", "hoehenWinkelSonneOut" }, new[] { "SonnenStand", "einstrahlungExtrateristischOut" },
-                                             new[] { "EHorizontal", "einstrahlungDiffusOut" }, new[] { "EHorizontal", "einstrahlungDirektOut" } })
+            manager.LoadSystem(plant, new TestSimulationInfos { logInterval = 3600, minimalTimeStep = 900, startTime = Start, stopTime = Stop });
+            foreach (string[] log in loggings)
             {
                 manager.SetLogging(log[0], log[1]);
             }
             manager.StartSimulation();
+            return manager;
+        }
+
+        [Fact]
+        public void InterfacePlantRunsAndItsXmlLoadsAgain()
+        {
+            TestPlant plant = WeatherPlant();
+            plant.AddConnection("SonnenStand", "hoehenWinkelSonneOut", "EHorizontal", "hoehenWinkelSonneIn");
+            plant.AddConnection("SonnenStand", "azimutSonneOut", "EHorizontal", "azimutSonneIn");
+            plant.AddConnection("SonnenStand", "einstrahlungExtrateristischOut", "EHorizontal", "einstrahlungExtrateristrischIn");
+
+            SimulationFrameworkManager manager = Run(plant, new[] { "SonnenStand", "hoehenWinkelSonneOut" }, new[] { "SonnenStand", "einstrahlungExtrateristischOut" },
+                                                     new[] { "EHorizontal", "einstrahlungDiffusOut" }, new[] { "EHorizontal", "einstrahlungDirektOut" });
             CheckHandComputedValues(manager);
 
             // 008 keys its results on the Plant node; 014 finds parameters by field name.
@@ -153,6 +167,64 @@ namespace QuareTix.Tests.Simulation
             again.LoadSystem(xml);
             again.StartSimulation();
             CheckHandComputedValues(again);
+        }
+
+        /// <summary>
+        /// The tilted plane (EGeneigt, Hay-Davies-Klucher-Reindl) laid flat by a fixed mounting
+        /// (OhneNachfuehrung) of 0°: cos θ = sin α, so Rb = 1; the sky view (1 + cos 0)/2 = 1, the
+        /// ground view (1 - cos 0)/2 = 0 and the horizon brightening sin³(0/2) = 0. Beam B · Rb,
+        /// circumsolar D · Ai · Rb and the rest of the sky D · (1 - Ai) add up to B + D = G, the
+        /// horizontal irradiance EHorizontal splits into D and B: the weather's 600 W/m² (at 11:00
+        /// too), capped at I0 sin α in the day's first and last hour, none at night.
+        /// </summary>
+        [Fact]
+        public void FlatPlaneGetsTheHorizontalIrradiance()
+        {
+            TestPlant plant = WeatherPlant();
+            plant.Add("OhneNachfuehrung", "Nachfuehrung").AddParameter("ArtNachfuehrung", "Festgestellt").AddParameter("Aufstellwinkel", "0").AddParameter("Azimut", "0");
+            plant.Add("EGeneigt", "EinstrahlungGeneigteFlaeche_Himmelsfaktor").AddParameter("Albedo", string.Join(";", Enumerable.Repeat("0.2", 12)));
+            plant.AddConnection("SonnenStand", "hoehenWinkelSonneOut", "EHorizontal", "hoehenWinkelSonneIn", "OhneNachfuehrung", "hoehenWinkelSonneIn", "EGeneigt", "hoehenWinkelSonneIn");
+            plant.AddConnection("SonnenStand", "azimutSonneOut", "EHorizontal", "azimutSonneIn", "OhneNachfuehrung", "azimutSonneIn", "EGeneigt", "azimutSonneIn");
+            plant.AddConnection("SonnenStand", "einstrahlungExtrateristischOut", "EHorizontal", "einstrahlungExtrateristrischIn", "EGeneigt", "einstrahlungExtrateristrischIn");
+            plant.AddConnection("EHorizontal", "einstrahlungDiffusOut", "EGeneigt", "einstrahlungDiffusHorizontalIn");
+            plant.AddConnection("EHorizontal", "einstrahlungDirektOut", "EGeneigt", "einstrahlungDirektHorizontalIn");
+            plant.AddConnection("OhneNachfuehrung", "aufstellWinkelKollektorOut", "EGeneigt", "SchraegAufstellungsWinkelIn");
+            plant.AddConnection("OhneNachfuehrung", "azimutKollektorOut", "EGeneigt", "KollektorAzimut_Uebernommen");
+
+            SimulationFrameworkManager manager = Run(plant, new[] { "EGeneigt", "EinStrahlungBruttoOut" }, new[] { "EHorizontal", "einstrahlungOut" });
+            double[] plane = Result(manager, "EGeneigt", "EinStrahlungBruttoOut");
+            double[] horizontal = Result(manager, "EHorizontal", "einstrahlungOut");
+
+            Assert.Equal(72, plane.Length);
+            for (int i = 0; i < 72; i++)
+            {
+                Assert.Equal(horizontal[i], plane[i], 6);
+            }
+            Assert.Equal(600, plane[11], 6);
+        }
+
+        /// <summary>
+        /// The on/off controller (008's SocControler) on the weather's temperature (288 to 311 K)
+        /// with thresholds from 21 June 0:00, 8:00 and 18:00 on: on below 0 K (never) and off above
+        /// 0 K, then on below 1000 K (always), then as first. Entry k applies from ZeitReihe[k] on,
+        /// so the controller is on in the ten hourly steps that start at 8:00 to 17:00.
+        /// </summary>
+        [Fact]
+        public void OnOffControllerSwitchesInTheFirstStepOfAWindow()
+        {
+            TestPlant plant = new TestPlant();
+            plant.Add("MeteoData", "MeteoData").AddParameter("ZeitReihe", Times).AddParameter("TemperaturTestreihe", Temperatures).AddParameter("StrahlungsleistungTestreihe", Radiation);
+            plant.Add("SocControler", "OnOffController").AddParameter("ZeitReihe", Inv(Start) + "; " + Inv(Start + 8 * 3600) + "; " + Inv(Start + 18 * 3600))
+                .AddParameter("UntereSchwelle", "0; 1000; 0").AddParameter("ObereSchwelle", "0; 1000; 0");
+            plant.AddConnection("MeteoData", "TemperaturOut", "SocControler", "Regelgroesse");
+
+            double[] on = Result(Run(plant, new[] { "SocControler", "OnOffOut" }), "SocControler", "OnOffOut");
+
+            Assert.Equal(72, on.Length);
+            for (int i = 0; i < 72; i++)
+            {
+                Assert.Equal(i >= 8 && i < 18 ? 1 : 0, on[i]);
+            }
         }
 
         /// <summary>
@@ -209,11 +281,15 @@ namespace QuareTix.Tests.Simulation
                 return c;
             }
 
-            public void AddConnection(string c1, string p1, string c2, string p2)
+            /// <summary>One connection of the ports given as component, port, component, port...</summary>
+            public void AddConnection(params string[] ends)
             {
                 TestConnection c = new TestConnection();
-                c.Components.AddRange(new[] { c1, c2 });
-                c.Ports.AddRange(new[] { p1, p2 });
+                for (int i = 0; i < ends.Length; i += 2)
+                {
+                    c.Components.Add(ends[i]);
+                    c.Ports.Add(ends[i + 1]);
+                }
                 ConnectionInterfaces.Add(c);
             }
         }

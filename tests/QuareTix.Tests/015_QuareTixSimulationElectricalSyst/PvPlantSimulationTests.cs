@@ -117,8 +117,14 @@ namespace QuareTix.Tests.SimulationElectricalSystems
                     lower += factors * g[t] * relTL * (1 + DEtaDT * (tModul - 25)) * 0.997;
                 }
             }
-            // The weather gives the modules some 1760 kWh/m² in the year.
-            Assert.InRange(g.Sum() / 1000, 1500, 2000);
+            // Horizontal: H = 365 · 450 W/m² · Σ sin((k + ½)π/12) · 1 h = 365 · 450 · 7.661 Wh/m²
+            // = 1258 kWh/m².
+            // The plane (30° south, 50° N) gets the beam times Liu-Jordan's daily ratio (0.95 in
+            // June, 1.46 at the equinoxes, 3.1 in December: about 1.5 weighted by the days' energy),
+            // the sky light times (1 + cos 30°)/2 = 0.93, the ground 0.2 · 0.067 = 0.013 of H: with
+            // half to two thirds of H as beam 1.23 to 1.33 × H; less a few per cent reflection
+            // and, in winter, the weather's hours before sunrise: 1.1 to 1.35 × H.
+            Assert.InRange(g.Sum() / 1000, 1.1 * 1258, 1.35 * 1258);
             Assert.InRange(grid.Sum(), lower, upper);
         }
 
@@ -145,6 +151,30 @@ namespace QuareTix.Tests.SimulationElectricalSystems
             Assert.True(Result(manager, SimDict.Inselnetz[0], SimDict.port_Ever_geregelt).Sum() > 0);
             Assert.True(Result(manager, SimDict.Inselnetz[0], SimDict.port_Epv_geregelt).Sum() > 0);
         }
+
+        /// <summary>
+        /// The off-grid plant with the cluster's battery care stage 1 from 8:00 (28800 s) to 18:00
+        /// (64800 s) below a state of charge of 1, that is at any state of charge, and stages 2 and
+        /// 3 only at 0: in hourly steps (minimal step 3600 s) the cluster is in stage 1 in the ten
+        /// steps of each day that start at 8:00 to 17:00, the window [T1, T2) as 008's builder
+        /// writes it, and in no stage in the other fourteen.
+        /// </summary>
+        [Fact]
+        public void BatteryCareStageStartsWithTheFirstStepOfItsWindow()
+        {
+            TestPlantBuilder b = NewBuilder();
+            b.Stufe1 = new[] { "28800", "64800", "1" };
+            b.SOCStufe3 = "0";
+            b.BuildOffGridPlant();
+            SimulationFrameworkManager manager = Run(b.Plant, 3600, new[] { SimDict.Cluster[0] + "0", "Battschonbetrieb" });
+
+            double[] stage = Result(manager, SimDict.Cluster[0] + "0", "Battschonbetrieb");
+            Assert.Equal(Hours, stage.Length);
+            for (int t = 0; t < Hours; t++)
+            {
+                Assert.Equal(t % 24 >= 8 && t % 24 < 18 ? 1.0 : 0.0, stage[t]);
+            }
+        }
     }
 
     /// <summary>
@@ -156,6 +186,9 @@ namespace QuareTix.Tests.SimulationElectricalSystems
         TestComponent meteo, sun, radiationHorizontal, gesamtverteiler;
         TestConnection cnSunAzimuth, cnMeteoRadiationSun, cnRadiationHor, cnRadiationAng, cnSunExtraterrestrial, cnMeteoTemperature, cnKonstanteT, cnCurrentSocBatt;
         string kabelverluste = "0";
+        /// <summary>T1Stufe1, T2Stufe1, SOCStufe1 and SOCStufe3 of the cluster.</summary>
+        public string[] Stufe1 = { "0", "0", "0.3" };
+        public string SOCStufe3 = "0.2";
 
         static string Inv(double v) => v.ToString("R", CultureInfo.InvariantCulture);
 
@@ -230,8 +263,8 @@ namespace QuareTix.Tests.SimulationElectricalSystems
                 .P(SimDict.pn_TLade1, "2").P(SimDict.pn_TLade2, "5").P(SimDict.pn_TLade3, "3")
                 .P(SimDict.pn_ULade1, "57.6").P(SimDict.pn_ULade2, "57.6").P(SimDict.pn_ULade3, "60").P(SimDict.pn_ULadeFloat, "54.7")
                 .P(SimDict.pn_Zyklus2, "10").P(SimDict.pn_Zyklus3, "30")
-                .P(SimDict.pn_T1Stufe1, "0").P(SimDict.pn_T2Stufe1, "0").P(SimDict.pn_SOCStufe1, "0.3")
-                .P(SimDict.pn_T1Stufe2, "0").P(SimDict.pn_T2Stufe2, "0").P(SimDict.pn_SOCStufe2, "0.25").P(SimDict.pn_SOCStufe3, "0.2");
+                .P(SimDict.pn_T1Stufe1, Stufe1[0]).P(SimDict.pn_T2Stufe1, Stufe1[1]).P(SimDict.pn_SOCStufe1, Stufe1[2])
+                .P(SimDict.pn_T1Stufe2, "0").P(SimDict.pn_T2Stufe2, "0").P(SimDict.pn_SOCStufe2, "0.25").P(SimDict.pn_SOCStufe3, SOCStufe3);
             TestPart anschluss = inselnetz.Part(SimDict.AnschlussCluster[0] + "0", SimDict.AnschlussCluster[1]).P(SimDict.pn_Pnenn, "4600");
             Plant.Connect(inselnetz.Name, cluster.Name, anschluss.Name + SimDict.port_part_OutUcluster, SimDict.port_InUcluster);
             Plant.Connect(inselnetz.Name, cluster.Name, anschluss.Name + SimDict.port_part_OutIcluster_soll, SimDict.port_InIcluster_soll);
