@@ -9,7 +9,6 @@ using QuareTix.Interfaces;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress.Forms;
 using QuareTix.PVSOL.Configuration;
-using QuareTix.Tests.StubsServers;
 using Xunit;
 
 namespace QuareTix.Tests.MainProgram.Economy
