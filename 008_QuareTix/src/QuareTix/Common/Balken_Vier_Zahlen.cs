@@ -44,8 +44,7 @@ namespace QuareTix.Common
 		{
 			[System.Diagnostics.DebuggerNonUserCode()]
 			get { return Convert.ToDouble(links1.MinValue); }
-			// From only sets the lowest value links1 accepts and the first label; it does not move
-			// the scale.
+			// From sets the lowest value links1 accepts and the scale's start.
 			[System.Diagnostics.DebuggerNonUserCode()]
 			set { links1.MinValue = value; }
 		}
@@ -179,10 +178,10 @@ namespace QuareTix.Common
 		[System.Diagnostics.DebuggerNonUserCode()]
 		private int WertInPosition(object wert)
 		{
-			// Maps a value to an x pixel with a fixed offset of 30 and 10 units per segment, so 30
-			// sits at the bar start (x = 4). With segment length 29, a value of 50 gives 4 + 29 *
-			// 2 = 62.
-			double wertTemp = (Convert.ToDouble(wert) - 30) / 10;
+			// Maps a value to an x pixel with an offset of From and 10 units per segment, so From
+			// sits at the bar start (x = 4). With From 30 and segment length 29, a value of 50 gives
+			// 4 + 29 * 2 = 62.
+			double wertTemp = (Convert.ToDouble(wert) - From) / 10;
 			int intLinksErgebnis = 4 + Convert.ToInt32(this.laengeEinesSegments * wertTemp);
 			return intLinksErgebnis;
 		}

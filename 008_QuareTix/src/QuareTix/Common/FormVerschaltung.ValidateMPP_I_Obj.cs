@@ -78,16 +78,14 @@ namespace QuareTix.Common
 
         public double GetOberePruefung()
         {
-            // The module is always taken from the first tracker, even when mppIndex points to
-            // another one.
-            var wert = new ValidationMppTracker(inverterObj.MppListe[0]).RespondingModulfeld.Modul;
+            var wert = new ValidationMppTracker(inverterObj.MppListe[mppIndex]).RespondingModulfeld.Modul;
             var result = wert.StromImMpp()*inverterObj.MppListe[mppIndex].Strings;
             return result;
         }
 
         public double GetLeistung()
         {
-            var result = new ValidationMppTracker(inverterObj.MppListe[0]).RespondingModulfeld.Modul.CalcGeneratorleistung(inverterObj.MppListe[mppIndex].GetProd());
+            var result = new ValidationMppTracker(inverterObj.MppListe[mppIndex]).RespondingModulfeld.Modul.CalcGeneratorleistung(inverterObj.MppListe[mppIndex].GetProd());
             return result;
         }
     }

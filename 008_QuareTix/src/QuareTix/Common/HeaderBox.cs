@@ -139,9 +139,7 @@ namespace QuareTix.Common
                 // 100 px box, 0.5 gives Convert.ToInt32(0.5 * 94) = 47 px. Values outside 0 to 1
                 // are not clamped.
                 graphics.FillRectangle(fillBrush, 5, 1, Convert.ToInt32(b*(ultraPictureBoxKOPictureBox.Width - 6)), ultraPictureBoxKOPictureBox.Height - 2);
-                // The caption prints b as given, so 0.5 reads as "0.5 %" while the bar is half
-                // full.
-                graphics.DrawString(string.Format("{0} %", b), GuiConfig.Instance.SmallFont, greenWhiteBrush, new PointF(35, 1));
+                graphics.DrawString(string.Format("{0} %", b*100), GuiConfig.Instance.SmallFont, greenWhiteBrush, new PointF(35, 1));
             }
 
             ultraPictureBoxKOPictureBox.Image = placeHolder;

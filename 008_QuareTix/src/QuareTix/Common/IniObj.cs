@@ -409,7 +409,7 @@ namespace QuareTix.Common
             {
                 this.Update.Load(unterelem);
             }
-            if (unterelem.Name == Common.XmlSelectedUnitSystem)
+            if (unterelem.Name == Common.XmlProjektliste)
             {
                 this.LoadProjektliste(unterelem);
             }

@@ -119,5 +119,23 @@ namespace QuareTix.Tests.MainProgram.Economy
             results.FillWrapper(shown);
             Assert.Equal(results.CashFlowTable.Select(y => y.CumulativeCashFlow), shown.CashFlowZahlungsfolge);
         }
+
+        /// <summary>
+        /// The page's REC dialog (bt_rec_Click) edits the credit's degradation in %/yr and keeps it
+        /// as a fraction: 0.5 %/yr is 0.5 / 100 = 0.005.
+        /// </summary>
+        [Fact]
+        public void RecDialogKeepsTheDegradationRate()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var data = ModelClass.Instance.EconomyNAModel;
+            using (var rec = new FormRec(data.REC, data.SystemLive))
+            {
+                rec.Show();
+                DialogAnswerer.Find<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(rec, "editorDegradation").Value = 0.5;
+                DialogAnswerer.Find<Button>(rec, "okButton").PerformClick();
+            }
+            Assert.Equal(0.005, data.REC.Degradation, 6);
+        }
     }
 }

@@ -1,9 +1,12 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using QuareTix.Common;
 using QuareTix.PVexpress;
 using QuareTix.PVexpress.Forms;
+using QuareTix.PVSOL.Configuration;
 using Xunit;
 
 namespace QuareTix.Tests.MainProgram.Economy
@@ -50,6 +53,37 @@ namespace QuareTix.Tests.MainProgram.Economy
                 Assert.Equal("info@solarteur.example", IniObj.Instance.UserData.EMail);
                 Assert.Equal(updateChoice, IniObj.Instance.Update.IsOnceADay);
                 Assert.Equal(unitSystem, IniObj.Instance.UserUnitSystem);
+            }
+        }
+
+        /// <summary>
+        /// The projects folder chosen in the options is read by the next start's settings object
+        /// (a new IniObj reads the defaults and the user ini); the start takes it as the projects
+        /// folder (ConfigController.SetConfigValues). The folder the tests run with is put back.
+        /// </summary>
+        [Fact]
+        public void ProjectsFolderIsReadBackAtTheNextStart()
+        {
+            string before = IniObj.Instance.Projekte, beforeDir = ConfigInfo.UserProjectsDir;
+            string folder = Path.Combine(Path.GetTempPath(), "008-projects");
+            try
+            {
+                using (var settings = new FormSettings(SettingsGroup.UserData, _session.Features, _session.Features))
+                {
+                    settings.Show();
+                    Application.DoEvents();
+                    DialogAnswerer.Find<UltraTextEditor>(settings, "tbDefaultProjDir").Text = folder;
+                    DialogAnswerer.Find<Button>(settings, "btnOk").PerformClick();
+                }
+
+                var nextStart = (IniObj)Activator.CreateInstance(typeof(IniObj), true);
+                Assert.Equal(folder, nextStart.Projekte);
+            }
+            finally
+            {
+                IniObj.Instance.Projekte = before;
+                ConfigInfo.UserProjectsDir = beforeDir;
+                IniObj.Instance.Save();
             }
         }
     }

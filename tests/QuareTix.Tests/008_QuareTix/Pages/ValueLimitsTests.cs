@@ -1,3 +1,9 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using QuareTix.Common;
+using QuareTix.Contracts.Model;
+using QuareTix.Infrastructure;
 using QuareTix.PV.SaveAndLoad;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress.Forms;
@@ -8,7 +14,8 @@ namespace QuareTix.Tests.Program.Pages
 {
     /// <summary>
     /// The wiring limits dialog (FormRandbedingungen) keeps the sizing factor limits within the
-    /// range the value list (GuiData.gui) gives for them, as it does when it opens.
+    /// range the value list (GuiData.gui) gives for them, as it does when it opens; the wiring
+    /// check (PruefungMPP through ValidateMPP_I_Obj) weighs each tracker against those limits.
     /// </summary>
     [Collection("008 economy, report, settings")]
     public class ValueLimitsTests
@@ -33,6 +40,43 @@ namespace QuareTix.Tests.Program.Pages
                 Assert.Equal(0.5, limits.AbsMinDimFaktor.Value, 6);
                 Assert.Equal(1.5, limits.AbsMaxDimFaktor.Value, 6);
             }
+        }
+
+        /// <summary>
+        /// The wiring check's current and power of a tracker come from the module area that tracker
+        /// feeds on: an inverter with two trackers (as a loaded project gets it, Load.LoadInverter),
+        /// tracker 0 on the template's area (250 W module, Impp 8.2 A), tracker 1 with 2 strings of 9
+        /// on a second area of FS-385 modules (85 W, Impp 1.82 A). The check's module simulation
+        /// (open-circuit and MPP voltages for MppGrenzen) stops on a hidden port name (README), so
+        /// the test leaves in its cache what it gives for the FS-385 area at the limits' conditions
+        /// (the datasheet's Uoc and Umpp stand for it).
+        /// </summary>
+        [Fact]
+        public void WiringCheckTakesEachTrackersOwnModule()
+        {
+            Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            var context = IoCFactory.Resolve<PVDB3Context>();
+            var area = new ModuleArea(Guid.NewGuid(), "2") { Modul = context.Products.OfType<Products_PVModule>().Single(m => m.Name == "FS-385") };
+            model.PVModule.Modulfelder.Add(area);
+            WrObj wr = model.InverterData.Verschaltungen[0][0];
+            wr.Inverter = new InverterWrapper(context.Products.OfType<Products_PVInvGridConn>().Single(i => i.Name == "Sunny Boy 3000TL-21"));
+            wr.MppListe.Add(new MPPTracker(2, 9, area.ModulfeldId, wr.WrGuid));
+            wr.AdaptMpPs();
+            var limits = model.InverterData.Verschaltungsgrenzen;
+            object cache = typeof(WrObj).Assembly.GetType("PvSimulation.SimulationCache").GetMethod("GetInstance").Invoke(null, null);
+            foreach (var (field, value) in new (string, object)[] { ("inverterId", area.ModulId), ("temperature", limits.TLeerU.Value), ("irradiance", limits.GLeerU.Value),
+                ("voltage", limits.TMaxMPP_U.Value), ("current", limits.GMaxMPP_U.Value), ("diodeVoltage", limits.TMinMPP_U.Value), ("diodeCurrent", limits.GMinMPP_U.Value),
+                ("u0", area.Modul.OpenCircuitVoltage.Value), ("umpp", area.Modul.MPP_Voltage.Value), ("umppDiode", area.Modul.MPP_Voltage.Value) })
+            {
+                cache.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cache, value);
+            }
+
+            var check = new ValidateMPP_I_Obj(wr, 1);
+            // STC current: 2 strings * 1.82 A = 3.64 A (not 2 * 8.2 A = 16.4 A).
+            Assert.Equal(3.64, check.GetOberePruefung(), 6);
+            // Power: 2 * 9 = 18 modules * 0.085 kW = 1.53 kW (not 18 * 0.25 kW = 4.5 kW).
+            Assert.Equal(1.53, check.GetLeistung(), 6);
         }
     }
 }

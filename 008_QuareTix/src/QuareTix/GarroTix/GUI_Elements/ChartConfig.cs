@@ -32,15 +32,13 @@ namespace QuareTix.GarroTix.GUI_Elements
             if (diagramm.Data.Columns.Count > 28 && chart.Axis.X.Labels.Font.Size >= chart.Font.Size && chart.Axis.Y.Labels.Font.Size >= chart.Font.Size)
 			{
 				chart.Axis.X.Labels.Font = new Font(chart.Axis.X.Labels.Font.Name, chart.Axis.X.Labels.Font.Size - 1);
-				// The Y font is built from the X font, which has just been reduced, so Y ends up
-				// two points below the old X size.
-				chart.Axis.Y.Labels.Font = new Font(chart.Axis.X.Labels.Font.Name, chart.Axis.X.Labels.Font.Size - 1);
+				chart.Axis.Y.Labels.Font = new Font(chart.Axis.X.Labels.Font.Name, chart.Axis.Y.Labels.Font.Size - 1);
 			}
 			
 			else if (diagramm.Data.Columns.Count <= 28 && chart.Axis.X.Labels.Font.Size < chart.Font.Size && chart.Axis.Y.Labels.Font.Size < chart.Font.Size)
 			{
 				chart.Axis.X.Labels.Font = new Font(chart.Axis.X.Labels.Font.Name, chart.Axis.X.Labels.Font.Size + 1);
-				chart.Axis.Y.Labels.Font = new Font(chart.Axis.X.Labels.Font.Name, chart.Axis.X.Labels.Font.Size + 1);
+				chart.Axis.Y.Labels.Font = new Font(chart.Axis.X.Labels.Font.Name, chart.Axis.Y.Labels.Font.Size + 1);
 			}
 
 			// Binding has to happen before the row labels are set, or the rebind would replace

@@ -234,7 +234,7 @@ namespace QuareTix.PVSOL.Forms
 
         private void OnUocdTProzChanged(object sender, EventArgs e)
         {
-            ViewModel.IsUocdTProz = TemperatureRadioButton1.Checked;
+            ViewModel.IsUocdTProz = TemperatureRadioButton2.Checked;
             UpdateCoefficientEnablement();
         }
 

@@ -96,9 +96,8 @@ namespace QuareTix.PVexpress.Forms
             // clamp done on load.
             _renewableEnergyCredit.AmountPerkWh = editorAmount.Value.ToFloat();
             _renewableEnergyCredit.Life = editorYears.Value.ToInt();
-            // Converts percent back to a fraction rounded to two decimals, so 0.5 becomes 0.005
-            // and then rounds to 0.01; precision finer than whole percents is lost.
-            _renewableEnergyCredit.Degradation = Math.Round( editorDegradation.Value.ToFloat() / 100d, 2 ).ToFloat();
+            // Converts percent back to a fraction rounded to four decimals, so 0.5 becomes 0.005.
+            _renewableEnergyCredit.Degradation = Math.Round( editorDegradation.Value.ToFloat() / 100d, 4 ).ToFloat();
             _renewableEnergyCredit.Taxable = checkBoxSalesTaxable.Checked;
         }
 

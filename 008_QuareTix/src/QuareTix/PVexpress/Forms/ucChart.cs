@@ -116,11 +116,10 @@ namespace QuareTix.PVexpress.Forms
                     const_down - 10);
 
                 //Y-Achsenbeschriftung 0 % Werte
-                backBufferGraphics.DrawLine(blackPen, const_left, ye - dis_y / 2, const_left + 5,
-                    ye - dis_y / 2);
-                // The "0%" mark is placed at half of dis_y, and "100%" at the full dis_y.
+                backBufferGraphics.DrawLine(blackPen, const_left, ye, const_left + 5,
+                    ye);
                 backBufferGraphics.DrawString("0%", GuiConfig.Instance.SmallFont, blackBrush, const_left - 13,
-                    ye - dis_y / 2);
+                    ye);
 
                 //Y-Achsenbeschriftung 100 % Werte
                 backBufferGraphics.DrawLine(blackPen, const_left, ye - dis_y, const_left + 5, ye - dis_y);

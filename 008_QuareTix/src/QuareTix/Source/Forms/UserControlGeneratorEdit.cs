@@ -99,13 +99,13 @@ namespace QuareTix.Source.Forms
 
         
         /// <summary>
-        /// Runs after every cell edit. The chart is redrawn first, and then the view model
-        /// recalculates the spline.
+        /// Runs after every cell edit. The view model recalculates the spline first, and then
+        /// the chart is redrawn.
         /// </summary>
         void OnGeneratorFuelConsumptionValues_AfterExitEditMode(object sender, EventArgs e)
         {
-            UpdateFuelconsumptionGraph();
             ViewModel.RecalculateGeneratorFuelConsumptionsSpline.Execute(null);
+            UpdateFuelconsumptionGraph();
         }
 
 
