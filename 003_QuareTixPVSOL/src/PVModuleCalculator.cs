@@ -190,7 +190,7 @@ namespace QuareTix.PVSOL
         {
             float wirkungsGrad = 0;
 
-            if (pvModule.Width > 0 || pvModule.Height > 0)
+            if (pvModule.Width > 0 && pvModule.Height > 0)
             {
                 wirkungsGrad =
                     Convert.ToSingle((((((pvModule.MPP_Voltage * pvModule.MPP_Current) / (pvModule.Width * pvModule.Height)) * 100) * 1000)));

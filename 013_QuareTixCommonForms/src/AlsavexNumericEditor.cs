@@ -75,7 +75,7 @@ namespace QuareTix.Common.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetRangeText()
         {
-            return "Range for the value of this field is: " + this.CustomMaximum + " to " + this.CustomMinimum;
+            return "Range for the value of this field is: " + this.CustomMinimum + " to " + this.CustomMaximum;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

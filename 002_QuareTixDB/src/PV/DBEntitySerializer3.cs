@@ -174,7 +174,7 @@ namespace QuareTix.DB.PV
             }
             // extract the InvEfficiencyPoints
              xmlObjs = from x in parentXML.Elements()
-                          where x.Name.LocalName.Equals("InvEfficiencyPoints")
+                          where x.Name.LocalName.Equals("InvEfficiencyPoint")
                           select x;
             foreach (var xmlObj in xmlObjs)
             {

@@ -861,7 +861,7 @@ namespace QuareTix.DB.PV3
 
                     ID = item.ID;
 
-                    State state = State.CreateState(item.ID, item.CountryID, item.Name, item.UpdatedAt, item.CreatedAt);
+                    State state = State.CreateState(item.ID, item.CountryID, item.Name, item.CreatedAt, item.UpdatedAt);
 
                     state.Name = item.Name;
                     state.CreatedBy = System.Environment.UserName;

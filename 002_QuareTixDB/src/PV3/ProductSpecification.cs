@@ -99,10 +99,10 @@ namespace QuareTix.DB.PV3
             // settings are ignored.
             if (Favorites != null && OnlyFavorites)
             {
-                // The list is fetched once and captured by the lambda; the product's company ID
+                // The list is fetched once and captured by the lambda; the product's ID
                 // must be contained in it.
                 List<Guid> favoriteIds = Favorites.GetAllProductsFromCompany(CompGuid);
-                specification = specification & (Specification<Product>)new DirectSpecification<Product>(product => favoriteIds.Contains(product.Company.ID));
+                specification = specification & (Specification<Product>)new DirectSpecification<Product>(product => favoriteIds.Contains(product.ID));
                 return specification.SatisfiedBy();
             }
             else if (OnlyUserdefined)

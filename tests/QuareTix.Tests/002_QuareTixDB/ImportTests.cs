@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
 using QuareTix.Contracts.Model;
 using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
@@ -51,6 +52,47 @@ namespace QuareTix.Tests.DB
                 Assert.Equal(5, merged.BatterieCapacityCurrentPoints.Count(p => p.ProductID == battery));
                 Assert.Equal(ProductDatabase.Open(path).Products.Count(), merged.Products.Count());
             }
+        }
+
+        [Fact]
+        public void A_new_state_of_a_second_database_file_is_merged_in_with_its_dates()
+        {
+            using (var db = new ProductDatabase())
+            {
+                string path = db.CopyOfShippedFile("second.sdf");
+                Guid id = Guid.NewGuid();
+                var createdAt = new DateTime(2012, 3, 1);
+                var updatedAt = new DateTime(2014, 6, 30);
+                using (var second = ProductDatabase.Open(path))
+                {
+                    second.States.AddObject(State.CreateState(id, second.CountrySet.First().ID, "Brandenburg", createdAt, updatedAt));
+                    second.SaveChanges();
+                }
+
+                Assert.True(EntitiesAdapter.Instance().Import(path, true, null, new DbVersionChecker { Version = 3.5 }));
+
+                var merged = ProductDatabase.Open(db.FilePath).States.Single(s => s.ID == id);
+                Assert.Equal(createdAt, merged.CreatedAt);
+                Assert.Equal(updatedAt, merged.UpdatedAt);
+            }
+        }
+
+        [Fact]
+        public void An_inverter_in_a_saved_project_is_loaded_with_its_efficiency_points()
+        {
+            // The inverter as Save writes it into a project (Products_PVInvGridConnToXML): each entity
+            // by DataContractSerializer under its class name. Writing it here stops on the hidden
+            // relationship names of InvEfficiencyPoint and InvMPP, so the elements are given as written.
+            XNamespace model = "http://schemas.datacontract.org/2004/07/QuareTix.Contracts.Model";
+            var saved = new XElement("PV-Inverter",
+                new XElement(model + "Products_PVInvGridConn"),
+                new XElement(model + "InvEfficiencyPoint", new XElement(model + "EtaX", 0.1), new XElement(model + "EtaY", 0.92)),
+                new XElement(model + "InvEfficiencyPoint", new XElement(model + "EtaX", 1.0), new XElement(model + "EtaY", 0.97)));
+
+            // Load reads a project's inverter through this call.
+            Products_PVInvGridConn loaded = new DBEntitySerializer3().Products_PVInvGridConnFromXML_3_1(saved);
+
+            Assert.Equal(new double?[] { 0.92, 0.97 }, loaded.InvEfficiencyPoints.Select(p => p.EtaY).OrderBy(e => e));
         }
 
         [Fact]

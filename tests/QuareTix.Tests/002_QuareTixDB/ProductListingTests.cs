@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Xml.Linq;
 using QuareTix.Contracts.Infrastructure;
 using QuareTix.Contracts.Model;
 using QuareTix.DB.PV;
@@ -47,6 +48,28 @@ namespace QuareTix.Tests.DB
                 Assert.All(inverters, p => Assert.IsType<Products_PVInvGridConn>(p));
                 Assert.Equal(new[] { sunnyBoy.ID }, found.Select(p => p.ID));
                 Assert.Empty(wrongType);
+            }
+        }
+
+        [Fact]
+        public void Only_favourites_keeps_the_favourite_modules_of_the_company()
+        {
+            using (var db = new ProductDatabase())
+            {
+                var module = db.Context.Products.OfType<Products_PVModule>().Include("Company").Single(p => p.Name == "Sunmodule SW 250 poly");
+                var favorites = new Favorites();
+                favorites.FromXML(new XElement("AllFavorites", new XElement("Company", new XAttribute("GuidId", module.Company.ID),
+                    new XElement("Product", new XAttribute("Guid", module.ID)))));
+
+                var found = new ProductRepository(db.Context).GetBySpec(new ProductSpecification
+                {
+                    ProductTypeID = DBProductTypeInfo.PV_ModuleID,
+                    Favorites = favorites,
+                    OnlyFavorites = true,
+                    CompGuid = module.Company.ID
+                });
+
+                Assert.Equal(new[] { module.ID }, found.Select(p => p.ID));
             }
         }
 

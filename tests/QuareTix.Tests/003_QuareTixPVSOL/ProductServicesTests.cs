@@ -63,6 +63,25 @@ namespace QuareTix.Tests.BL
         }
 
         [Fact]
+        public void Pv_module_service_gives_a_module_without_a_width_no_efficiency()
+        {
+            using (var db = new ProductDatabase())
+            {
+                Guid id = IdOf<Products_PVModule>(db, "Sunmodule SW 250 poly");
+                var service = (PvModuleService)IoCFactory.Resolve<IPvModuleService>();
+                DbPvModuleViewModel module = service.GetPvModuleViewModelForId(id);
+
+                // 31.1 V × 8.05 A = 250.355 W on 1001 mm × 1675 mm = 1.676675 m²: 149.3 W/m² of 1000 W/m², 14.93 %.
+                Assert.Equal(14.93, module.ModuleEfficiency.Value, 2);
+
+                module.Width = 0;
+                service.CalculateEfficency(module);
+
+                Assert.Equal(0.0, module.ModuleEfficiency.Value);
+            }
+        }
+
+        [Fact]
         public void Inverter_service_loads_checks_and_saves_an_inverter_with_its_mpp_trackers()
         {
             using (var db = new ProductDatabase())

@@ -879,10 +879,9 @@ namespace QuareTix.Contracts.Model
         {
             get
             {
-                // The fallback of 1 applies only when neither Width nor Height is positive; null
-                // counts as not positive here. If just one of them is positive, the division still
-                // runs. A null operand then makes the whole lifted expression null.
-                if (!(Width > 0) && !(Height > 0))
+                // The fallback of 1 applies when Width or Height is not positive; null counts as
+                // not positive here.
+                if (!(Width > 0) || !(Height > 0))
                     return 1;
                 // Worked example: MPP_Voltage 30 and MPP_Current 8 give 240; Width 1000 and Height
                 // 1650 give 1,650,000; 240 / 1,650,000 * 100 * 1000 is about 14.5. The factor of
