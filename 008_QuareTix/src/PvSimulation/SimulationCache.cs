@@ -193,7 +193,7 @@ namespace PvSimulation
         {
             if (u0 == -1.0)
             {
-                u0 = controller.CalculateU0(GetModuleId(), GetIrradiance(), GetTemperature());
+                u0 = controller.CalculateU0(GetModuleId(), GetTemperature(), GetIrradiance());
             }
             double result = u0;
             return result;

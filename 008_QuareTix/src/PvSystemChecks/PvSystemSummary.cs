@@ -234,11 +234,11 @@ namespace PvSystemChecks
             foreach (var mpp in wr.MppListe)
             {
                 // Sums, per MPP tracker, the absolute deviation of string MPP voltage (module MPP
-                // voltage times modules in series) from the inverter's DC rating, scaled by
+                // voltage times modules in series) from the inverter's nominal DC voltage, scaled by
                 // GetProd and by |ChangeOfEta| / 100. Example: 20 modules at 30 V give 600 V;
-                // against a rating of 500 the deviation is 100, and with ChangeOfEta 0.5 and
+                // against a nominal 500 V the deviation is 100, and with ChangeOfEta 0.5 and
                 // GetProd 2 this adds 1.0.
-                pWr += Math.Abs(Convert.ToDouble(mpp.GetProd() * (((ModuleArea)ModelClass.Instance.PVModule.GetModulfeld(mpp.ModuleAreaID)).Modul.SpannungImMpp() * mpp.NumberInSeries - wr.Inverter.DcPowerRating) * Math.Abs(wr.Inverter.ChangeOfEta) / 100));    // in % 
+                pWr += Math.Abs(Convert.ToDouble(mpp.GetProd() * (((ModuleArea)ModelClass.Instance.PVModule.GetModulfeld(mpp.ModuleAreaID)).Modul.SpannungImMpp() * mpp.NumberInSeries - wr.Inverter.NominalVoltageDc) * Math.Abs(wr.Inverter.ChangeOfEta) / 100));    // in % 
             }
 
             // Dividing by the inverter's module count gives the loss per module; a count of zero

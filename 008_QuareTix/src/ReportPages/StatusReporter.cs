@@ -200,7 +200,7 @@ namespace ReportPages
                                   {
                                       new Row(mainPageItem.CaptionName, string.Empty),
                                       new Row(Resources.RS_Dauerleistung,
-                                              _zusatzGeneratorModel.Dauerleistung_GesamtPhasen + "W")
+                                              _zusatzGeneratorModel.Dauerleistung_GesamtPhasen + "kVA")
                                   };
 
             Add(mainPageItem.ClassName, contentList);
@@ -222,7 +222,7 @@ namespace ReportPages
             // to one decimal. The annual total is always shown, rounded to whole kWh.
             if (ModelClass.Instance.SystemData.OffGrid)
                 contentList.Add(new Row(Resources.RS_Spitzenverbrauch,
-                                        string.Format("{0}W ({1})",
+                                        string.Format("{0}kW ({1})",
                                                       Math.Round(_verbrauchModel.VerbrauchsleistungMax, 1),
                                                       _verbrauchModel.VerbrauchsleistungMaxZeit)));
 

@@ -71,6 +71,82 @@ namespace QuareTix.Tests.MainProgram.Economy
         }
 
         /// <summary>
+        /// A self-consumption tariff (the production tariff's consumption concept) pays its rate on
+        /// the energy used on site: the month's self-consumption share times the generated energy.
+        /// Rate 0.1533 per kWh, share 0.3, 500 kWh generated, no degradation (100 % after 20 years):
+        /// 0.1533 · 0.3 · 500 = 22.995 in every month.
+        /// </summary>
+        [Fact]
+        public void SelfConsumptionTariffPaysOnTheEnergyUsedOnSite()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            // The template keeps the tariff and the results of the project before: both are put back.
+            var tariff = model.ProductionTariffModel;
+            var results = model.Result.SimulationResults;
+            model.ProductionTariffModel = new QuareTix.Deklarationen.Entities.ProductionTariffModel
+            {
+                Zoning = false,
+                FeedInTariff = new QuareTix.ViewModels.TariffVm(),
+                GenerationTariff = new QuareTix.ViewModels.TariffVm(),
+                ConsumptionTariff = new QuareTix.ViewModels.TariffVm(),
+            };
+            model.ProductionTariffModel.ConsumptionTariff.RangeValues.Add(new QuareTix.ViewModels.ProductionTariffRangeValues { Key = 0, Value = 0.1533 });
+            model.Result.SimulationResults = new SimulationResults(1);
+            try
+            {
+                foreach (var area in model.PVModule.Modulfelder)
+                {
+                    area.IdxModuldegradation = ModuleArea.Moduldegradation.Linear;
+                    area.Verlust1.Value = 100;
+                }
+                var simulated = model.Result.SimulationResults;
+                for (int month = 0; month < 12; month++)
+                {
+                    simulated.Netzeinspeisung.MonthlyValuesSI[month] = 350 * 3.6e6;
+                    simulated.PVGeneratorenergieAC.MonthlyValuesSI[month] = 500 * 3.6e6;
+                    simulated.Eigenverbrauchsanteil.MonthlyValuesSI[month] = 0.3;
+                }
+                simulated.Netzeinspeisung.YearlyValueSI = 4200 * 3.6e6;
+                simulated.PVGeneratorenergieAC.YearlyValueSI = 6000 * 3.6e6;
+                simulated.Eigenverbrauchsanteil.YearlyValueSI = 0.3;
+
+                new SimulationController().CalculateTariffs();
+                var payments = model.EconomyModel.MonatlicheVerguetung;
+                Assert.Equal(22.995, payments[0], 6);
+                Assert.Equal(22.995, payments[11], 6);
+            }
+            finally
+            {
+                model.ProductionTariffModel = tariff;
+                model.Result.SimulationResults = results;
+            }
+        }
+
+        /// <summary>
+        /// The economy gets the whole plant's power with the whole plant's feed-in: the core DLL's
+        /// input holds the feed-in per kWp. Two module areas of 20 modules at 0.25 kW = 5 kWp each,
+        /// 9000 kWh fed in a year: 9000 / (5 + 5) = 900 kWh/kWp.
+        /// </summary>
+        [Fact]
+        public void EconomyGetsTheFeedInPerKWpOfTheWholePlant()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            var pv = model.PVModule;
+            pv.ModulfeldSelected.Modulanzahl.Value = 20;
+            pv.CopyFlaeche(pv.ModulfeldSelected);
+            Assert.All(pv.Modulfelder, area => Assert.Equal(5.0, area.Generatorleistung, 6));
+            model.Result.SimulationResults.Netzeinspeisung.YearlyValueSI = 9000 * 3.6e6;
+
+            new EconomyController().CalculateResults();
+
+            var saved = new QuareTix.PVSOL.EconomyPersistierung { EconomyModel = new QuareTix.PVSOL.EconomyModel() }
+                .Load(QuareTix.PVSOL.Configuration.ConfigInfo.EconomyZipPath);
+            Assert.Equal(900.0, double.Parse(saved.Input.StromEinspeisungHT, System.Globalization.CultureInfo.InvariantCulture), 3);
+        }
+
+        /// <summary>
         /// The off-grid economy: ProductCostBuilder lists the plant's products (merging equal ones)
         /// after the simulation, and the page (ucEconomyOffGrid through EconomyOffGridPresenter)
         /// shows each with its cost over the period; a price typed into the grid goes back to the

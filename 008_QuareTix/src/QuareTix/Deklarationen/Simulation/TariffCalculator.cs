@@ -178,7 +178,7 @@ namespace QuareTix.Deklarationen.Simulation
             // Each component applies its rate to degraded monthly energy in kWh, with degradation
             // indexed by elapsed month k.
             Incentives.Components.FeedIn.Monthly[k] = Incentives.FeedInCalculationRate * (Degradation.Monthly[k] * PowerFeedInMonthly[m] / 3600000);
-            Incentives.Components.Consumption.Monthly[k] = Incentives.ConsumptionCalculationRate * (Degradation.Monthly[k] * PowerConsumptionMonthly[m] / 3600000);
+            Incentives.Components.Consumption.Monthly[k] = Incentives.ConsumptionCalculationRate * (Degradation.Monthly[k] * PowerConsumptionMonthly[m] * PowerGeneratedMonthly[m] / 3600000);
             Incentives.Components.Generation.Monthly[k] = Incentives.GenerationCalculationRate * (Degradation.Monthly[k] * PowerGeneratedMonthly[m] / 3600000);
             Incentives.Components.DirectSaleOfPower.Monthly[k] = 0;
         }

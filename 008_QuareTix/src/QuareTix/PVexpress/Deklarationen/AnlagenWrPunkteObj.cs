@@ -13,7 +13,7 @@ namespace QuareTix.PVexpress.Deklarationen {
 
     /// <summary>
     /// Scores wiring systems by sizing factor and efficiency loss; a higher score means a larger
-    /// sizing factor or a larger loss.
+    /// sizing factor or a smaller loss.
     /// </summary>
     public class AnlagenWrPunkteObj {
 
@@ -166,8 +166,8 @@ namespace QuareTix.PVexpress.Deklarationen {
 
             }
             if (AbstandWirkungsgrad != 0) {
-                // A loss of 0.02 with a step of about 0.0083 gives 3 points.
-                points += Convert.ToInt32(Math.Ceiling((Vs.Wirkungsgradverlust) / AbstandWirkungsgrad));
+                // A loss of 0.02 with a step of about 0.0083 gives 10 points.
+                points += Convert.ToInt32(Math.Ceiling((MaxWirkungsgrad - Vs.Wirkungsgradverlust) / AbstandWirkungsgrad));
             }
 
             return points;

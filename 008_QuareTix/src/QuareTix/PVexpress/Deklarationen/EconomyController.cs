@@ -41,7 +41,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
             // The global model is updated first so that the copy below and the model assigned at
             // line 52 carry the same generator power.
-            ModelClass.Instance.EconomyModel.PVLeistung = (float) ModelClass.Instance.PVModule.ModulfeldSelected.Generatorleistung;
+            ModelClass.Instance.EconomyModel.PVLeistung = (float) ModelClass.Instance.PVModule.GesamtGeneratorleistung;
             _economyModel.PVLeistung = ModelClass.Instance.EconomyModel.PVLeistung;
             
             // Watt-seconds to kWh: 1 kWh = 3,600,000 Ws, so 18,000,000,000 Ws of yearly grid

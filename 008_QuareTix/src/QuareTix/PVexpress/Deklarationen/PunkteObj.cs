@@ -86,7 +86,7 @@ namespace QuareTix.PVexpress.Deklarationen
             if (AbstandTeilDim != 0)
                 anzahlPunkte += Convert.ToInt32(Math.Ceiling((MaxTeilDim - vs.DiffTeilDim) / AbstandTeilDim));
             if (AbstandWirkungsgrad != 0)
-                anzahlPunkte += Convert.ToInt32(Math.Ceiling(vs.Wirkungsgradverlust / AbstandWirkungsgrad));
+                anzahlPunkte += Convert.ToInt32(Math.Ceiling((MaxWirkungsgrad - vs.Wirkungsgradverlust) / AbstandWirkungsgrad));
             return anzahlPunkte;
         }
 
