@@ -236,16 +236,61 @@ namespace QuareTix.PVSOL.Services
             if (PvInvBidirectionaFromProjectFile == null)
             {
                 dbObject.ProductCertificates.Load();
+                // Keyed by the certificate's ID, as SaveDBBasicDataViewModel links them again by
+                // it, and no longer offered as available.
                 foreach (ProductCertificate productCertificate in dbObject.ProductCertificates)
                 {
                     result.SelectedCertificates.Add(
-                        productCertificate.ID,
+                        productCertificate.Certificates.ID,
                         productCertificate.Certificates.Description);
+                    result.AvailableCertificates.Remove(productCertificate.Certificates.ID);
                 }
             }
             result.CompanyID = dbObject.Company.ID;
+            result.ID = dbObject.ID;
             result.Name = dbObject.Name;
+            result.Description = dbObject.Description;
+            result.Discontinued = dbObject.Discontinued == true;
             return result;
+        }
+
+        /// <summary>
+        /// Saves the DB basic data view model.
+        /// </summary>
+        /// <param name="dbBasicDataViewModel">The DB basic data view model.</param>
+        public void SaveDBBasicDataViewModel(DBBasicDataViewModel dbBasicDataViewModel)
+        {
+            var repo = new BatterieInvRepository(Context);
+            var specification = new BatterieInvSpecification { ProductID = dbBasicDataViewModel.ID };
+            SetEntityValuesFromViewModel(repo.FindBatterieInvBySpecification(specification).First(), dbBasicDataViewModel);
+        }
+
+        /// <summary>
+        /// Saves the batterie inv view model.
+        /// </summary>
+        /// <param name="dbBatterieInvViewModel">The batterie inv view model.</param>
+        public void SaveViewModel(DBBatterieInvViewModel dbBatterieInvViewModel)
+        {
+            var repo = new BatterieInvRepository(Context);
+            var specification = new BatterieInvSpecification { ProductID = dbBatterieInvViewModel.ID };
+            var dbModel = repo.FindBatterieInvBySpecification(specification).First();
+
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBBatterieInvViewModel, Products_PVInvBidirectional>());
+            Mapper.Map(dbBatterieInvViewModel, dbModel);
+
+            // The stored points are replaced by the edited ones; percent becomes a fraction again,
+            // so the point (5, 92) is stored as (0.05, 0.92), undoing GetBatterieInvViewModel.
+            var pointRepo = new GenericRepository<InvBiDirectEfficiencyPoints>(Context);
+            foreach (var point in dbModel.InvBiDirectEfficiencyPoints.ToArray())
+            {
+                pointRepo.Remove(point);
+            }
+            foreach (var point in dbBatterieInvViewModel.EfficiencyPoints)
+            {
+                var newPoint = new InvBiDirectEfficiencyPoints { ID = Guid.NewGuid(), EtaX = point.Value1 / 100, EtaY = point.Value2 / 100 };
+                dbModel.InvBiDirectEfficiencyPoints.Add(newPoint);
+                pointRepo.Add(newPoint);
+            }
         }
         #endregion
 

@@ -204,7 +204,13 @@ namespace BatteryInverterEditor
             iDBViewLoader.LoadCompanyEditView(false, dbBasicDataViewModel.CompanyID);
         }
 
-        private void OKExecute() { }
+        private void OKExecute()
+        {
+            // Both models are staged first so the single commit below writes them together.
+            m_BatterieInvService.SaveDBBasicDataViewModel(dbBasicDataViewModel);
+            m_BatterieInvService.SaveViewModel(GetBatteryInvViewModel());
+            m_BatterieInvService.SaveAllChangesInContext();
+        }
 
         private bool OkCanExecute()
         {

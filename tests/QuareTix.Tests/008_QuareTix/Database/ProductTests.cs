@@ -17,15 +17,14 @@ namespace QuareTix.Tests.MainProgram.Database
     public class ProductTests
     {
         /// <summary>
-        /// A kind: prototype, search text and hits, a value its editor saves (none for the battery inverter:
-        /// BatteryInverterEditPresenter.OKExecute is empty and BatterieInvService has no save).
+        /// A kind: prototype, search text and hits, a value its editor saves.
         /// </summary>
         private static readonly (Type type, Guid prototype, string search, string[] hits, string field, double value)[] Kinds =
         {
             (typeof(Products_PVModule), ProgramInfo.PrototypePvModule, "SW 250", new[] { "Sunmodule SW 250 poly", "Sunmodule Plus SW 250 mono" }, "SpecifiedOutputPower", 265),
             (typeof(Products_PVInvGridConn), ProgramInfo.PrototypeInv, "Sunny", new[] { "Sunny Boy 3000TL-21", "Sunny Tripower 10000TL" }, "AC_PowerRating", 4321),
             (typeof(Products_PVBattery), ProgramInfo.PrototypeBat, "Secura", new[] { "Secura Block SOLAR 12 V 100", "Secura PVS Solar 6 PVS 420" }, "Weight", 33),
-            (typeof(Products_PVInvBidirectional), ProgramInfo.PrototypeBatInv, "Island", new[] { "Sunny Island 4.4M" }, null, 0),
+            (typeof(Products_PVInvBidirectional), ProgramInfo.PrototypeBatInv, "Island", new[] { "Sunny Island 4.4M" }, "AC_RatedPower_25C", 4600),
             (typeof(Products_Generator), ProgramInfo.PrototypeGenerator, "Panda", new[] { "Panda 8000i PMS" }, "AC_RatedPower", 7100),
         };
 
@@ -47,6 +46,14 @@ namespace QuareTix.Tests.MainProgram.Database
             {
                 Product product = db.Products.Single(p => p.ID == id);
                 return Convert.ToDouble(product.GetType().GetProperty(field).GetValue(product));
+            }
+        }
+
+        private static List<InvBiDirectEfficiencyPoints> EfficiencyPoints(Guid id)
+        {
+            using (var db = UserDatabase.Reopened())
+            {
+                return db.InvBiDirectEfficiencyPoints.Where(p => p.ProductID == id).OrderBy(p => p.EtaX).ToList();
             }
         }
 
@@ -150,6 +157,27 @@ namespace QuareTix.Tests.MainProgram.Database
                 browser.Presenter.DeleteProduct();
                 Assert.DoesNotContain(Stored(k.type), p => p.ID == created);
                 Assert.DoesNotContain(name, browser.Names);
+            }
+        }
+
+        /// <summary>The battery inverter's efficiency grid shows percent; OK stores the points as fractions.</summary>
+        [Fact]
+        public void A_battery_inverters_efficiency_point_is_stored_as_a_fraction()
+        {
+            var loader = new EditingLoader((basic, product) => ((DBBatterieInvViewModel)product).EfficiencyPoints[0].Value2 = 95.5);
+            using (var browser = new ProductBrowser(typeof(Products_PVInvBidirectional), loader, true, ProgramInfo.PrototypeBatInv))
+            {
+                browser.Presenter.NewProduct();
+                Guid created = browser.Presenter.SelectedProductID;
+
+                // The copy has the prototype's points, the lowest-load one now at 95.5 % = 0.955.
+                var prototype = EfficiencyPoints(QuareTix.Common.DBQuareTixDefaults.BatInv);
+                var stored = EfficiencyPoints(created);
+                Assert.Equal(prototype.Select(p => Math.Round(p.EtaX.Value, 9)), stored.Select(p => Math.Round(p.EtaX.Value, 9)));
+                Assert.Equal(0.955, stored[0].EtaY.Value, 9);
+
+                browser.Presenter.SelectedProductID = created;
+                browser.Presenter.DeleteProduct();
             }
         }
 
