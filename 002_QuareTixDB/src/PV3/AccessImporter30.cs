@@ -480,8 +480,12 @@ namespace QuareTix.DB.PV3
 
                 invcGridConn.NominalVoltageDC = Convert.ToDouble(row[PVSOL_DB_20Structure._DB_Nennspannung_DC]);
                 // Six curve points are built with EtaX values 5, 10, 20, 30, 50 and 100, each
-                // matching the suffix of its source column. Each call adds six new points with
-                // fresh IDs, whether or not the inverter already had points.
+                // matching the suffix of its source column. Each call first deletes the inverter's
+                // existing points and then adds six new points with fresh IDs.
+                foreach (var oldEp in _entities.InvEfficiencyPointSet.Where(p => p.Products_PVInvGridConns.ID.Equals(guid)).ToList())
+                {
+                    _entities.DeleteObject(oldEp);
+                }
                 InvEfficiencyPoint ep = InvEfficiencyPoint.CreateInvEfficiencyPoint(Guid.NewGuid());
                 ep.Products_PVInvGridConns = invcGridConn;
                 ep.EtaX = 5.0;
@@ -531,6 +535,14 @@ namespace QuareTix.DB.PV3
 
                 invcGridConn.DC_InputCount = Convert.ToDouble(row[PVSOL_DB_20Structure._DB_Anzahl_DC_Eingaenge]);
                 int mppTracker = Convert.ToInt32(row[PVSOL_DB_20Structure._DB_Anzahl_MPP_Tracker]);
+                if (recordExist)
+                {
+                    invcGridConn.InvMPP.Load();
+                }
+                foreach (var oldMPP in invcGridConn.InvMPP.ToList())
+                {
+                    _entities.DeleteObject(oldMPP);
+                }
                 // Creates one InvMPP per tracker, all with the same limits taken from this row.
                 // Postion runs from 0 to count minus 1. A count of 0 or less adds no tracker.
                 for (int i = 0; i < mppTracker; i++)
@@ -777,8 +789,9 @@ namespace QuareTix.DB.PV3
                         Convert.ToBoolean(module[PVSOL_DB_20Structure._DB_MitStandardteillastverhalten]);
                     pv_module.IsCorrupted = Convert.ToBoolean(module[PVSOL_DB_20Structure._DB_IstBeschaedigt]);
                     pv_module.CreatedBy = module[PVSOL_DB_20Structure._DB_Bearbeiter].ToString();
-                    pv_module.CreatedAt =
-                        Convert.ToDateTime(
+                    pv_module.CreatedAt = module[PVSOL_DB_20Structure._DB_Aenderungsdatum] == DBNull.Value
+                        ? pv_module.CreatedAt
+                        : Convert.ToDateTime(
                             module[PVSOL_DB_20Structure._DB_Aenderungsdatum]);
                     pv_module.UpdatedAt = pv_module.CreatedAt;
 
