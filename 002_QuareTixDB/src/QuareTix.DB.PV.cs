@@ -20,7 +20,7 @@ namespace QuareTix.DB
 
             Debug.WriteLine(StringTable.Get(19508) + cs.CommandText);
 
-            // Any failure outside a single row ends the copy; it is logged, not rethrown.
+            // Any failure outside a single row ends the copy; it is logged and rethrown.
             try
             {
                 source.Open();
@@ -129,6 +129,7 @@ namespace QuareTix.DB
             {
                 Console.WriteLine(ex.StackTrace);
                 Debug.WriteLine(ex);
+                throw;
             }
 
             finally
