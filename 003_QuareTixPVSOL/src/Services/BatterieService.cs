@@ -91,7 +91,7 @@ namespace QuareTix.PVSOL.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IEnumerable<BatterieDb2Calc> GetAllBatterieForCalculation()
         {
-            return GetBatteriesForCalculation(new List<Guid>());
+            return TransferBatteriesForCalculation(new BatterieRepository(this.Context).GetAll<Products_PVBattery>());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -229,9 +229,8 @@ namespace QuareTix.PVSOL.Services
                             Math.Round(ccp.Current.Value, 1, MidpointRounding.AwayFromZero))).Key;
 
                 // Every stored current must round, to one decimal, to a value in CapacityTimeDict.
-                // If none matches, Value1 stays null and Equals throws here. The "4 h" and "10 h"
-                // points are left out of the editable list, so SaveViewModel, which rebuilds the
-                // points from that list, drops them.
+                // If none matches, Value1 stays null and Equals throws here. "4 h" and "10 h" are
+                // not keys of CapacityTimeDict, so this check leaves no point out of the list.
                 if (!tmp.Value1.Equals("4 h") && !tmp.Value1.Equals("10 h"))
                 {
                     dbBatterieViewModel.CapactiyCurrent.Add(tmp);
