@@ -103,7 +103,7 @@ namespace QuareTix.PVSOL.Services
 
         /// <summary>
         /// Every tracker after the first is replaced by a copy of tracker 0, keeping only its own
-        /// position index. The list must contain at least one tracker.
+        /// position index and receiving a fresh ID. The list must contain at least one tracker.
         /// </summary>
         public void EqualizeAllMppTrackerValues(DbInverterGridConViewModel dbBatterieViewModel)
         {
@@ -112,6 +112,7 @@ namespace QuareTix.PVSOL.Services
             for (int i = 1; i < dbBatterieViewModel.MppTracker.Count; i++)
             {
                 DBMppTracker destination = Mapper.Map<DBMppTracker, DBMppTracker>(primaryMPPTracker);
+                destination.ID = Guid.NewGuid();
                 destination.Postion = i;
                 dbBatterieViewModel.MppTracker[i] = destination;
             }
