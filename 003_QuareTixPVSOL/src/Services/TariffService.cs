@@ -444,11 +444,11 @@ namespace QuareTix.PVSOL.Services
             {
                 // A country without tariffs is still recorded in favourites, with Guid.Empty as
                 // the tariff ID.
-                favoritesRepo.AddTarif(countryId, System.Guid.Empty);
+                FavoritesRepo.AddTarif(countryId, System.Guid.Empty);
             }
             foreach (var t in tariffs)
             {
-                favoritesRepo.AddTarif(countryId, t.ID);
+                FavoritesRepo.AddTarif(countryId, t.ID);
             }
         }
 
@@ -763,7 +763,7 @@ namespace QuareTix.PVSOL.Services
 
         public void RemoveListableItemFromFavorites(System.Guid listableItemId)
         {
-            favoritesRepo.RemoveCountry(listableItemId);
+            FavoritesRepo.RemoveCountry(listableItemId);
         }
 
         public void SaveViewModel(IDbItem viewModel)
