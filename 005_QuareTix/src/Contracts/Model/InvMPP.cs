@@ -20,8 +20,8 @@ namespace QuareTix.Contracts.Model {
         /// <param name="id">Initial value of the ID property.</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static InvMPP CreateInvMPP(global::System.Guid id) {
-            // Only the key is set; the four limit values stay null, and Equals reads their values
-            // directly, so fill them before comparing.
+            // Only the key is set; the four limit values stay null, and Equals treats a null limit
+            // as equal only to another null limit.
             return new InvMPP() { ID = id };
         }
         #region Primitive Properties
@@ -161,10 +161,15 @@ namespace QuareTix.Contracts.Model {
             if (compareTo == null) { return false; }
             // Each of the four limits is rounded to two decimals before comparison, so 600.004 and
             // 599.996 both become 600.00 and match, while 600.004 and 600.006 become 600.00 and
-            // 600.01 and do not. Reading .Value throws InvalidOperationException when any of the
-            // four limits is null on either side. GetHashCode is not overridden, so equal trackers
+            // 600.01 and do not. A null limit matches only a null limit on the other side.
+            // GetHashCode is not overridden, so equal trackers
             // may hash differently in hash-based collections.
-            return (Math.Round(U_MPP_Min.Value,2).Equals(Math.Round(compareTo.U_MPP_Min.Value,2)) && Math.Round(U_MPP_Max.Value,2).Equals(Math.Round(compareTo.U_MPP_Max.Value,2)) && Math.Round(MaxCurrentPerMPP_Tracker.Value,2).Equals(Math.Round(compareTo.MaxCurrentPerMPP_Tracker.Value,2)) && Math.Round(MaxPowerPerMPP_Tracker.Value,2).Equals(Math.Round(compareTo.MaxPowerPerMPP_Tracker.Value,2)));
+            return (SameRounded(U_MPP_Min, compareTo.U_MPP_Min) && SameRounded(U_MPP_Max, compareTo.U_MPP_Max) && SameRounded(MaxCurrentPerMPP_Tracker, compareTo.MaxCurrentPerMPP_Tracker) && SameRounded(MaxPowerPerMPP_Tracker, compareTo.MaxPowerPerMPP_Tracker));
+        }
+
+        private static bool SameRounded(global::System.Nullable<global::System.Double> a, global::System.Nullable<global::System.Double> b) {
+            if (!a.HasValue || !b.HasValue) { return a.HasValue == b.HasValue; }
+            return Math.Round(a.Value,2).Equals(Math.Round(b.Value,2));
         }
 
         
