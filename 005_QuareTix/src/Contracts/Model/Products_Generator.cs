@@ -195,11 +195,11 @@ namespace QuareTix.Contracts.Model
 		}
 
 		/// <summary>
-		/// This dereferences Fuels without a check, so it throws NullReferenceException when no
-		/// fuel is linked or loaded. Load FuelsReference first or guard the read. It has no data
+		/// This returns null when no fuel is linked or loaded. Load FuelsReference first to get
+		/// the name. It has no data
 		/// member attribute, so it is not sent as a separate member.
 		/// </summary>
-		public string _Fuels { get { return Fuels.Name; } }
+		public string _Fuels { get { Fuels fuels = Fuels; return fuels == null ? null : fuels.Name; } }
 
 		#region Factory Method
 		
