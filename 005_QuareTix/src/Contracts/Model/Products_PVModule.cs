@@ -891,10 +891,9 @@ namespace QuareTix.Contracts.Model
             }
             set
             {
-                // Writes the stored column's backing field directly. ReportPropertyChanging and
-                // ReportPropertyChanged are not called, so the object context is not told that
-                // ModuleEfficiency changed. The ModuleEfficiency partial hooks do not run either.
-                _ModuleEfficiency = value;
+                // Assigns through the stored ModuleEfficiency property, so the object context is
+                // told of the change and the ModuleEfficiency partial hooks run.
+                ModuleEfficiency = value;
             }
         }
 
