@@ -84,11 +84,19 @@ namespace QuareTix.Interfaces
             reportIssue.priority = defaultObjectRef;
 
             // Index 6 of the severity list returned by the server is taken as Crash; the server
-            // must return at least seven entries in that order, otherwise this throws. This call
-            // sits outside the try, so a missing connection throws here.
-            reportIssue.severity = client.mc_enum_severities(
-                QuareTix.Contracts.Properties.Settings.Default.MantisUserLogin,
-                QuareTix.Contracts.Properties.Settings.Default.MantisUserPW)[6]; //== Crash
+            // must return at least seven entries in that order, otherwise this throws. A failure
+            // here, including a missing connection, yields the marker id without adding an issue.
+            try
+            {
+                reportIssue.severity = client.mc_enum_severities(
+                    QuareTix.Contracts.Properties.Settings.Default.MantisUserLogin,
+                    QuareTix.Contracts.Properties.Settings.Default.MantisUserPW)[6]; //== Crash
+            }
+            catch (Exception)
+            {
+                id = "<unable to create>";
+                return id;
+            }
 
             reportIssue.status = defaultObjectRef;
             reportIssue.resolution = defaultObjectRef;
