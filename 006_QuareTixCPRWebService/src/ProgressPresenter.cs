@@ -6,6 +6,7 @@ namespace QuareTix.CPR_WebService
 	{
 		private readonly IProgressView mView;
 		private BackgroundWorker bgWorker1;
+		private System.Exception mError;
 
 		public BackgroundProcess BackgroundProcess { private get; set; }
 		public object Input { private get; set; }
@@ -35,12 +36,16 @@ namespace QuareTix.CPR_WebService
 		{
 			// The worker starts before the modal dialog opens, so ShowDialog blocks until
 			// completion closes the view.
+			mError = null;
 			bgWorker1.RunWorkerAsync();
 			mView.ShowDialog();
+			if (mError != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(mError).Throw();
 		}
 
 		void bgWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			mError = e.Error;
 			mView.Close();
 		}
 	}
