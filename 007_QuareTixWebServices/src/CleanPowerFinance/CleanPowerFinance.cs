@@ -105,8 +105,19 @@ namespace QuareTix.WebServices.CleanPowerFinance
         /// </summary>
         public void Dispose()
         {
-            // Close can throw if the channel is faulted, so Dispose may throw after a failed call.
-            client.Close();
+            // Close can throw if the channel is faulted, in which case the channel is aborted instead.
+            try
+            {
+                client.Close();
+            }
+            catch (CommunicationException)
+            {
+                client.Abort();
+            }
+            catch (TimeoutException)
+            {
+                client.Abort();
+            }
         }
 
         #endregion
