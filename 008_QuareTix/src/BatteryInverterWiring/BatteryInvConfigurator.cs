@@ -145,7 +145,7 @@ namespace BatteryInverterWiring {
 
                     anzahlinverter = 1;
                     // This finds the smallest count whose combined power reaches the peak load.
-                    while (VerodungInwattRichtungsleitung * anzahlinverter < AlsavexVerbrauchsleitungInWatt) {
+                    while (VerodungInwattRichtungsleitung * anzahlinverter < AlsavexVerbrauchsleitungInWatt && anzahlinverter <= Inv.MaxNumberParallel1Phase) {
                         anzahlinverter++;
                     }
                     if (anzahlinverter <= Inv.MaxNumberParallel1Phase) {
