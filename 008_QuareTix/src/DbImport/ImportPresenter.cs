@@ -206,10 +206,9 @@ namespace DbImport
       item = GetConstraintManager().GetItem(filter.Args.ProductTypeID);
       if (item != null)
       {
-        // An item passes if its manufacturer is on the allow list, or if both lists are empty. An
-        // empty allow list with a non-empty deny list rejects every manufacturer here, so the deny
-        // check below then adds nothing.
-        if (item.AllowedCompanyList.Exists(filter.IsAllowedCompany) || item.AllowedCompanyList.Count == 0 && item.ForbiddenCompanyList.Count == 0)
+        // An item passes if its manufacturer is on the allow list, or if the allow list is empty.
+        // With an empty allow list, only the deny check below can reject a manufacturer.
+        if (item.AllowedCompanyList.Exists(filter.IsAllowedCompany) || item.AllowedCompanyList.Count == 0)
           allowed = true;
         else
           allowed = false;
