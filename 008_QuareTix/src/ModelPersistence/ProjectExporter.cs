@@ -41,7 +41,8 @@ namespace ModelPersistence
                 // entry whose name already exists in the archive. RemoveEntry by name is matched
                 // against the bare file name, since the file is added with an empty directory
                 // path.
-                c.RemoveEntry(Path.GetFileName(e));
+                if (c.ContainsEntry(Path.GetFileName(e)))
+                    c.RemoveEntry(Path.GetFileName(e));
                 // The XML is first written to the working file on disk; the writer must be closed
                 // before AddFile so the zip reads the complete content.
                 using (TextWriter f = new StreamWriter(e))
@@ -72,7 +73,8 @@ namespace ModelPersistence
                 // in the temp directory before being zipped.
                 string e = System.IO.Path.Combine(ConfigInfo.DefaultTempDir, @"offgrid.xml");
                 #region Löschen der Datei in der PVS-Datei und anschliessendes Hinzufügen der neuen
-                c.RemoveEntry(Path.GetFileName(e));
+                if (c.ContainsEntry(Path.GetFileName(e)))
+                    c.RemoveEntry(Path.GetFileName(e));
                 using (TextWriter f = new StreamWriter(e))
                 {
                     XmlSerializer g = new XmlSerializer(typeof(OffGridData));
