@@ -244,6 +244,7 @@ namespace OffGridConfiguration
             this.GetEconomyModel().Betrachtungszeitraum.Value = this.startSchluessel.WirtschaftlichkeitOffGrid.Betrachtungszeitraum.ToInt();
             this.GetEconomyModel().Kabelkosten.Value = this.startSchluessel.WirtschaftlichkeitOffGrid.Kabelkosten.ToDouble();
             this.GetEconomyModel().SonstigeKosten.Value = this.startSchluessel.WirtschaftlichkeitOffGrid.SonstigeKosten.ToDouble();
+            this.GetEconomyModel().ProdukteMitPreis.Clear();
             // Files without a component list keep the cost settings above and add no priced
             // products.
             if (this.startSchluessel.WirtschaftlichkeitOffGrid.Komponente == null)
@@ -267,8 +268,8 @@ namespace OffGridConfiguration
                 // Costs and service life are parsed as float and widened to double, so they carry
                 // only float precision.
                 ProduktMitPreis produkt = new ProduktMitPreis(pType, komponente.Id, (double)komponente.Kosten.ToFloat(), (double)komponente.Lebensdauer.ToFloat());
-                // Products are appended to ProdukteMitPreis, which is not cleared here. Loading
-                // twice into the same model adds the entries again.
+                // Products are appended to ProdukteMitPreis, which is cleared at the start of
+                // this section, so it holds only the products of the loaded file.
                 this.GetEconomyModel().ProdukteMitPreis.Add(produkt);
             }
         }
