@@ -156,11 +156,11 @@ namespace OffGridMapping
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void FillBatteryInverterData(BatteriewechselrichterModel model, QuareTix.Serialization.ClusterType cluster)
         {
-            // The SOC stages are written with ToString, not ToInvString, so decimal separators
-            // follow the current culture.
-            cluster.Batteriewechselrichter.SOCStufe1 = model.SOCStufe1.Value.ToString();
-            cluster.Batteriewechselrichter.SOCStufe2 = model.SOCStufe2.Value.ToString();
-            cluster.Batteriewechselrichter.SOCStufe3 = model.SOCStufe3.Value.ToString();
+            // The SOC stages are written with ToInvString, so decimal separators do not depend
+            // on the current culture.
+            cluster.Batteriewechselrichter.SOCStufe1 = model.SOCStufe1.Value.ToInvString();
+            cluster.Batteriewechselrichter.SOCStufe2 = model.SOCStufe2.Value.ToInvString();
+            cluster.Batteriewechselrichter.SOCStufe3 = model.SOCStufe3.Value.ToInvString();
             // Time values are assigned directly with .Value, with no string conversion, so the
             // serialized type decides their XML format.
             cluster.Batteriewechselrichter.Time1Stufe1 = model.Time1Stufe1.Value;
