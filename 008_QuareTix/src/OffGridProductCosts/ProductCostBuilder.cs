@@ -86,6 +86,18 @@ namespace OffGridProductCosts
                     // one.
                     z.Lebensdauer = ModelClass.Instance.Result.SimulationResults.LebensDauernBatterie[i].YearlyValueSI;
                 }
+                else if (ModelClass.Instance.Result.SimulationResults.LebensDauernBatterie != null
+                    && i < ModelClass.Instance.Result.SimulationResults.LebensDauernBatterie.Count())
+                {
+                    // Keeps this cluster on the stored row that carries its own simulated lifetime.
+                    var stored = b.ProdukteMitPreis.FirstOrDefault(r => r.TypeOfProduct == z.TypeOfProduct && r.ProductName == z.ProductName
+                        && r.Lebensdauer == ModelClass.Instance.Result.SimulationResults.LebensDauernBatterie[i].YearlyValueSI);
+                    if (stored != null)
+                    {
+                        z.Kosten = stored.Kosten;
+                        z.Lebensdauer = stored.Lebensdauer;
+                    }
+                }
                 i++;
 
                 MergeIntoList(data, z);
