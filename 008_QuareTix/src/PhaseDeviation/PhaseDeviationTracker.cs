@@ -74,12 +74,18 @@ namespace PhaseDeviation
         /// <param name="punkt">Asymmetrischer Lastpunkt</param>
         public void AddLoad(PhaseLoad punkt)
         {
-            AddToPhase(punkt.GetNennLeistung());
-            // A two-phase load occupies two phases. With a positive power the first call raises
-            // the lowest phase, so the second call lands on a different one. Starting from 0/0/0,
+            // A two-phase load occupies two phases: every phase except the highest one,
+            // where ties for the highest leave out L3 first, then L2. Starting from 0/0/0,
             // a load of 2000 gives 2000/2000/0.
+            double leistung = punkt.GetNennLeistung();
             if (punkt.GetPhaseCount() == 2)
-                AddToPhase(punkt.GetNennLeistung());
+            {
+                if (L3 >= L1 && L3 >= L2) { L1 += leistung; L2 += leistung; }
+                else if (L2 >= L1) { L1 += leistung; L3 += leistung; }
+                else { L2 += leistung; L3 += leistung; }
+            }
+            else
+                AddToPhase(leistung);
         }
 
         /// <summary>
