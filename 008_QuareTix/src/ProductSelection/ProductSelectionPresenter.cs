@@ -498,13 +498,11 @@ namespace ProductSelection
         public void AddCompanyToCategory()
         {
             List<Guid> selected = new List<Guid>();
-            // Adds the company id of every row currently in the grid. Duplicates within this batch
+            // Adds the product id of every product of the selected company. Duplicates within this batch
             // are not removed, only ids already in the list.
-            for (int i = 0; i < _prodTable.Rows.Count; i++)
+            foreach (IProduct p in _db.GetEntities(false, SelectedCompanyID, OnlyUserDefinied, WithNotAvailableProducts, ProductList()))
             {
-                    // Every row must have a CompanyID column holding a valid Guid string;
-                    // otherwise the Guid constructor throws.
-                    selected.Add(new Guid(_prodTable.Rows[i]["CompanyID"].ToString()));
+                    selected.Add(p.ID);
             }
             selected.RemoveAll(g => Configuration.SelectionList.Exists(gu =>gu.Equals(g)));
             Configuration.SelectionList.AddRange(selected);
@@ -545,21 +543,21 @@ namespace ProductSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddSelectedProductToSelectionList()
         {
-            // _product must not be null here. Its id is checked rather than _selProduct.
-            Guid g = _product.ID;
+            // The selected id is checked, so a product that is no longer selected is not added.
+            Guid g = _selProduct;
             if (g.Equals(Guid.Empty))
             {
                 return;
             }
             // The list stays free of duplicates; a product already in it is not added again and
             // the OK state is not refreshed.
-            if (Configuration.SelectionList.Exists(gu => gu.Equals(_product.ID)))
+            if (Configuration.SelectionList.Exists(gu => gu.Equals(g)))
             {
                 return ;
             }
             if (!Configuration.SelectionList.Exists(gu => gu.Equals(g)))
             {
-                Configuration.SelectionList.Add(_product.ID);
+                Configuration.SelectionList.Add(g);
             }
             _viw.OKBtnEnabled = CanOk;
             return;
@@ -720,13 +718,12 @@ namespace ProductSelection
         {
              List<Guid> list = new List<Guid>();
 
-            for (int i = 0; i < _prodTable.Rows.Count; i++)
+            foreach (IProduct p in _db.GetEntities(false, SelectedCompanyID, OnlyUserDefinied, WithNotAvailableProducts, ProductList()))
                 {
-                    list.Add(new Guid(_prodTable.Rows[i]["CompanyID"].ToString()));
+                    list.Add(p.ID);
                 }
 
-            // Removes only ids that match a CompanyID of the shown rows. The selection list
-            // otherwise holds product ids.
+            // Removes the product ids of the selected company from the selection list.
             Configuration.SelectionList.RemoveAll(id => list.Contains(id));
             FillProductTable();
             _viw.OKBtnEnabled = CanOk;
@@ -784,13 +781,11 @@ namespace ProductSelection
             {
                 return;
             }
-            // _product is expected to match SelectedProductID; the check and removal use _product,
-            // not g.
-            if (!Configuration.SelectionList.Exists(gu => gu.Equals(_product.ID)))
+            if (!Configuration.SelectionList.Exists(gu => gu.Equals(g)))
             {
                 return;
             }
-            Configuration.SelectionList.Remove(_product.ID) ;
+            Configuration.SelectionList.Remove(g) ;
             _viw.OKBtnEnabled = CanOk;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -849,7 +844,7 @@ namespace ProductSelection
             sw2.Start();
 
             // Select the include Products
-            bool available = WithNotAvailableProducts||SelectedCategoryTag.Equals(GuidIDs.SelectionCategoryGuid) ;
+            bool available = WithNotAvailableProducts||SelectedCategoryTag.Equals(GuidIDs.SelectionCategoryGuid) || SelectedCategoryTag.Equals("Search");
             bool onlycrc = SelectedCategoryTag.Equals(GuidIDs.CrcCategoryGuid);
             var entities1 = _db.GetEntities(onlycrc, SelectedCompanyID, OnlyUserDefinied, available, ProductList());
             sw2.Stop();
@@ -1029,9 +1024,9 @@ namespace ProductSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FilterProdForSelectionScreen(List<IProduct> list)
         {
-            // SelectedCategoryTag is compared with a Guid string. The tree sets tags such as
-            // Search, so whether this filter applies depends on the tags used.
-            if (SelectedCategoryTag.Equals(GuidIDs.SelectionCategoryGuid))
+            // SelectedCategoryTag is compared with a Guid string and with the Search tag that
+            // the tree sets for the selection node.
+            if (SelectedCategoryTag.Equals(GuidIDs.SelectionCategoryGuid) || SelectedCategoryTag.Equals("Search"))
                 {
                     list.RemoveAll(p => !Configuration.SelectionList.Exists(pr => pr.Equals(p.ID)));
                 }
