@@ -85,8 +85,11 @@ namespace ProgressViews
             _barControl.Value = value;
             // Stepping down and back up forces the bar to redraw at the new value; this needs
             // value above Minimum, or the decrement falls below 0.
-            _barControl.Value--;
-            _barControl.Value++;
+            if (value > _barControl.Minimum)
+            {
+                _barControl.Value--;
+                _barControl.Value++;
+            }
 
             // display is the day text already capped at 365 by the presenter.
             _labelProgress.Text = string.Format(QuareTix.Properties.Resources.RS_TagXvonY, display, _maxCount);
