@@ -227,12 +227,11 @@ namespace PvExpressCatalog
         public ProjectType GetActProjectType()
         {            
             // With financial analysis the match needs both the system ID and the economy ID.
-            // FinancialAnalysisType is read on every project type of that system, so one without
-            // it would throw here.
+            // A project type of that system without FinancialAnalysisType does not match.
             var projectType =
                 (ModelClass.Instance.SystemData.WithFinancialAnalysis) ?
                      GetProjectTypes().FindAll(b => b.SystemType.ID == ModelClass.Instance.SystemData.ID).
-                        FirstOrDefault(b => b.FinancialAnalysisType.ID == ModelClass.Instance.SystemData.EcononmyID) :
+                        FirstOrDefault(b => b.FinancialAnalysisType != null && b.FinancialAnalysisType.ID == ModelClass.Instance.SystemData.EcononmyID) :
                      GetProjectTypes().FindAll(b => b.SystemType.ID == ModelClass.Instance.SystemData.ID).
                         FirstOrDefault();
 
