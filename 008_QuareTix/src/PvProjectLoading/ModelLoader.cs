@@ -47,6 +47,7 @@ if ( global::QuareTix.PVexpress.Deklarationen.ModelClass.Instance.SystemData.Off
 var loader = new OffGridConfiguration.OffGridConfigLoader (  );
 QuareTix.Serialization.OffGridData e;
 LoadOffGridData ( out e );
+if ( e.ClustersData.Cluster.Length > 0 )
 foreach ( var cluster in b.Clusterkonfiguration.Clusters )
 {
 // Every model cluster gets the defaults of the first archive cluster, whatever the cluster count.
