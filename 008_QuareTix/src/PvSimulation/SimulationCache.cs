@@ -60,7 +60,13 @@ namespace PvSimulation
 
         public void SetModuleId(Guid value)
         {
-            moduleId = value;
+            if (moduleId != value)
+            {
+                moduleId = value;
+                u0 = -1.0;
+                umpp = -1.0;
+                umppDiode = -1.0;
+            }
         }
 
         public Guid GetModuleId()

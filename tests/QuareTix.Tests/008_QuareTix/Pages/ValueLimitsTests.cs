@@ -67,7 +67,7 @@ namespace QuareTix.Tests.Program.Pages
             wr.AdaptMpPs();
             var limits = model.InverterData.Verschaltungsgrenzen;
             object cache = typeof(WrObj).Assembly.GetType("PvSimulation.SimulationCache").GetMethod("GetInstance").Invoke(null, null);
-            foreach (var (field, value) in new (string, object)[] { ("inverterId", area.ModulId), ("temperature", limits.TLeerU.Value), ("irradiance", limits.GLeerU.Value),
+            foreach (var (field, value) in new (string, object)[] { ("moduleId", area.ModulfeldId), ("inverterId", area.ModulId), ("temperature", limits.TLeerU.Value), ("irradiance", limits.GLeerU.Value),
                 ("voltage", limits.TMaxMPP_U.Value), ("current", limits.GMaxMPP_U.Value), ("diodeVoltage", limits.TMinMPP_U.Value), ("diodeCurrent", limits.GMinMPP_U.Value),
                 ("u0", area.Modul.OpenCircuitVoltage.Value), ("umpp", area.Modul.MPP_Voltage.Value), ("umppDiode", area.Modul.MPP_Voltage.Value) })
             {
