@@ -171,8 +171,8 @@ namespace QuareTix.Common
 
         private int GetXPos(object value)
         {
-            // One scale step per 10 units. Example: value 30 with _absWidth 27 gives 4 + 81 = 85.
-            double absSize = Convert.ToDouble(value) / 10;
+            // One scale step per 10 units above From. Example: value 30 with From 0 and _absWidth 27 gives 4 + 81 = 85.
+            double absSize = (Convert.ToDouble(value) - this.From) / 10;
             int xpos = 4 + Convert.ToInt32(_absWidth * absSize);
             return xpos;
         }
