@@ -22,6 +22,30 @@ namespace QuareTix.Common
 
             try
             {
+                if (!File.Exists(fileName))
+                {
+                    throw new FileNotFoundException("Archive not found: " + fileName, fileName);
+                }
+
+                // every entry must stay inside the target directory
+                string baseFullPath = Path.GetFullPath(directoryName);
+                // The trailing separator stops a sibling such as "C:\proj2\x" from passing the
+                // prefix test against "C:\proj".
+                if (!baseFullPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                {
+                    baseFullPath += Path.DirectorySeparatorChar;
+                }
+
+                // Every entry is checked before anything is deleted or extracted, so one bad entry
+                // leaves the project folder untouched.
+                foreach (ZipEntry entry in zip1)
+                {
+                    if (!IsInsideFolder(baseFullPath, entry.FileName))
+                    {
+                        throw new IOException("Invalid entry path in archive: " + entry.FileName);
+                    }
+                }
+
                 // delete all files:
                 filenames = Directory.GetFiles(directoryName);
                 // Only top-level files are removed here. Other subfolders are kept, apart from the
@@ -50,25 +74,6 @@ namespace QuareTix.Common
                     // Directory.Delete without the recursive flag needs an empty folder, which is
                     // why its files are deleted first.
                     Directory.Delete(tempDirectory);
-                }
-
-                // every entry must stay inside the target directory
-                string baseFullPath = Path.GetFullPath(directoryName);
-                // The trailing separator stops a sibling such as "C:\proj2\x" from passing the
-                // prefix test against "C:\proj".
-                if (!baseFullPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
-                {
-                    baseFullPath += Path.DirectorySeparatorChar;
-                }
-
-                // Every entry is checked before ExtractAll, so one bad entry means nothing is
-                // extracted. The project folder has already been cleared by then.
-                foreach (ZipEntry entry in zip1)
-                {
-                    if (!IsInsideFolder(baseFullPath, entry.FileName))
-                    {
-                        throw new IOException("Invalid entry path in archive: " + entry.FileName);
-                    }
                 }
 
                 // extract files from zip to target directory
