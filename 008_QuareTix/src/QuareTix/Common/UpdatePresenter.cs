@@ -192,11 +192,11 @@ namespace QuareTix.Common
 
             var constraintItem = constraintManager.GetItem(e.ProductTypeID);
             // With a constraint entry, the item passes this check only if its company is on the
-            // allowed list, or if both lists are empty. A non-empty allowed list blocks every
+            // allowed list, or if the allowed list is empty. A non-empty allowed list blocks every
             // company not on it.
             if (constraintItem != null
                 && !(constraintItem.AllowedCompanyList.Exists(g => g.Equals(e.CompanyID))
-                    || (constraintItem.AllowedCompanyList.Count == 0 && constraintItem.ForbiddenCompanyList.Count == 0)))
+                    || constraintItem.AllowedCompanyList.Count == 0))
             {
                 // Keeps the progress dialog responsive while skipped items stream past.
                 Application.DoEvents();
