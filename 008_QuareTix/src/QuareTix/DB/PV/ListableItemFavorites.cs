@@ -31,8 +31,11 @@ namespace QuareTix.DB.PV
 
         public void AddRangeItems(List<Guid> itemGuidList)
         {
-            // Adds without a duplicate check, so the list can hold the same Guid more than once.
-            this.listFavorites.AddRange(itemGuidList);
+            // Adds each Guid through AddItem, so the list stays free of duplicates.
+            foreach (var item in itemGuidList)
+            {
+                this.AddItem(item);
+            }
         }
 
         public void FromXML(XElement parentNode)
@@ -63,7 +66,7 @@ namespace QuareTix.DB.PV
         public void RemoveRangeItems(List<Guid> itemGuidList)
         {
             // Remove drops only the first occurrence of each Guid, so duplicates added by
-            // AddRangeItems can remain.
+            // FromXML can remain.
             foreach (var b in itemGuidList.ToList())
             {
                 this.listFavorites.Remove(b);
