@@ -126,7 +126,7 @@ namespace QuareTix.DB.PV3 {
                     if (companies.Exists(b => b.ID == _selectedProductID))
                         _company = companies.FirstOrDefault(b => b.ID == _selectedProductID).GetObject() as Company;
                     else
-                        _company = companies.First() as Company;
+                        _company = companies.First().GetObject() as Company;
 
                     if (_iDBCompanyEditView != null)
                     {
@@ -253,11 +253,11 @@ namespace QuareTix.DB.PV3 {
         {
             ICompany productNew = _iProductRepository.NewCompany();
 
-            // Set before adding to favourites so _company holds the new entry when the tables are
+            _iProductRepository.AddCompanyToFavorites(productNew.ID);
+
+            // Set after adding to favourites so _company holds the new entry when the tables are
             // rebuilt.
             SelectedCompanyID = productNew.ID;
-
-            _iProductRepository.AddCompanyToFavorites(productNew.ID);
 
             ReFillSetAllCompanies();
 
@@ -287,11 +287,11 @@ namespace QuareTix.DB.PV3 {
 
             ICompany productNew = _iProductRepository.CopyCompany(_company);
 
+            _iProductRepository.AddCompanyToFavorites(productNew.ID);
+
             // Assigning the ID replaces _company with the copy, so the name and ID sent to the
             // view below belong to the copy.
             SelectedCompanyID = productNew.ID;
-
-            _iProductRepository.AddCompanyToFavorites(productNew.ID);
 
             ReFillSetAllCompanies();
 
