@@ -73,10 +73,10 @@ namespace QuareTix.DB.PV3
             // once.
             if (companyObject.Count() == 0)
             {
-                // A cleared key makes the context treat the object as new; the entity set name is
-                // taken from the runtime type name.
+                // A cleared key makes the context treat the object as new; it is added to the
+                // company entity set.
                 pvc.EntityKey = null;
-                Context.AddObject(pvc.GetType().Name, pvc);
+                Context.CompanySet.AddObject(pvc);
             }
         }
 
