@@ -107,6 +107,8 @@ namespace QuareTix.Deklarationen.Controllers
             var value = Convert.ToDouble(b.RatedVoltage)*Convert.ToDouble(b.NumberOfCellsSerie);
 
             var secondCondition = (int) Math.Round(value, 0);
+            if (secondCondition == 0)
+                return false;
 
             int remainder;
             Math.DivRem(condition, secondCondition, out remainder);
@@ -129,6 +131,8 @@ namespace QuareTix.Deklarationen.Controllers
                 var value = Convert.ToDouble(b.RatedVoltage) * Convert.ToDouble(b.NumberOfCellsSerie);
 
                 var secondCondition = (int)Math.Round(value, 0);
+                if (secondCondition == 0)
+                    return false;
 
                 int remainder;
                 Math.DivRem(condition, secondCondition, out remainder);
