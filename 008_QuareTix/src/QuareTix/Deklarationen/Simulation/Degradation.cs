@@ -51,18 +51,17 @@ namespace QuareTix.Deklarationen.Simulation
                     // so 2.5 becomes 0.025.
                     v = Convert.ToDouble(deg.Rows[index][1]) / 100.0;
                     all.Add(v);
-                    monthly.Add((v / _calculator.CalculationTimeFrameInMonths)
-                        * (area.Generatorleistung / totalPower));
+                    monthly.Add(v * (area.Generatorleistung / totalPower));
                 }
                 moduleDegradations.Add(monthly);
             }
 
             List<Double> totalMonthlyDegradation = new List<double>();
-            // The result holds every field's months back to back, so two fields over 240 months
-            // give 480 entries.
-            for (var index = 0; index < all.Count; index++)
+            // The result holds, for each month, the sum of every field's power-weighted share,
+            // so two fields over 240 months give 240 entries.
+            for (var index = 0; moduleDegradations.Count > 0 && index < moduleDegradations[0].Count; index++)
             {
-                totalMonthlyDegradation.Add(all[index]);
+                totalMonthlyDegradation.Add(moduleDegradations.Sum(m => m[index]));
             }
 
             return totalMonthlyDegradation;
