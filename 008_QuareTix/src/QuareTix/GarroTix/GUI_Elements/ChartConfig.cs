@@ -58,9 +58,9 @@ namespace QuareTix.GarroTix.GUI_Elements
                 newl.Add("LabelRender", new LabelRenderer(32));
                 chart.LabelHash = newl;
 
-				// Three spaces as format string; the label text itself comes from the LabelRender
-				// hash entry.
-				chart.Legend.FormatString = "   ";
+				// The format string refers to the LabelRender hash entry, which supplies the label
+				// text.
+				chart.Legend.FormatString = "<LabelRender>";
 			}
 			
 			chart.ColorModel.CustomPalette = diagramm.ChartType != ChartType.ColumnChart
