@@ -22,7 +22,7 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
 
             double percentUse = 0.0;
             int moduleCount = 0, Haeufigkeit = 0;
-            // An empty list leaves all sums at zero, and paintComBar then divides by zero.
+            // An empty list leaves all sums at zero, and paintComBar then draws an empty bar.
             foreach (Cluster cluster in Liste)
             {
                 percentUse += cluster.PercentigeUse;
@@ -81,10 +81,9 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
 
                 Pen otherPen = new Pen((Brush)otherBrush);
                 g.DrawRectangle(otherPen, 0, 0, with - 1, height - 1);
-                // The fill width is the inner width divided by perc, not multiplied by it. With a
-                // 100 px box and perc 2, the bar is 49 px wide. When perc is 0, Convert.ToInt32
-                // receives infinity and throws.
-                g.FillRectangle(myBrush, 1, 1, Convert.ToInt32((with - 2) / perc), height - 2);
+                // The fill width is the inner width scaled by perc as a percentage. With a
+                // 100 px box and perc 50, the bar is 49 px wide. When perc is 0, the bar is empty.
+                g.FillRectangle(myBrush, 1, 1, Convert.ToInt32((with - 2) * perc / 100), height - 2);
                 // The percentage text always starts 35 px from the left, whatever the bar width.
                 g.DrawString(string.Format("{0}%", perc), GuiConfig.Instance.SmallFont, otherBrush2,
                      new PointF(35, 1));
