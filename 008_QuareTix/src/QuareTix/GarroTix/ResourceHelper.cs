@@ -25,6 +25,9 @@ namespace QuareTix.GarroTix
             if (expression.Body is MemberExpression)
                 return (MemberExpression)expression.Body;
 
+            if (expression.Body is MethodCallExpression)
+                return ((MethodCallExpression)expression.Body).Object as MemberExpression;
+
             // Lambdas that return object wrap value-type members in a Convert node, so the member
             // is taken from its operand.
             if (expression.Body is UnaryExpression)
