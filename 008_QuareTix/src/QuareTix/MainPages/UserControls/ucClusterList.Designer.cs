@@ -347,6 +347,7 @@ namespace QuareTix.MainPages.UserControls
             set
             {
                 _clusterList = value;
+                _firstSelectedItem = 0;
                 this.label12.Visible = false;
                 displayItems(_clusterList, _firstSelectedItem);
                 UpdateNumbers();
