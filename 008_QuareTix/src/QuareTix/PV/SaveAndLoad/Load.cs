@@ -403,6 +403,7 @@ namespace QuareTix.PV.SaveAndLoad
                 QuareTix.PVexpress.Deklarationen.ModuleArea curModfeld = ModelClass.Instance.PVModule.Modulfelder[0];
                 Guid indModulfeldId = curModfeld.ModulfeldId;
                 PvSystem vs = new PvSystem();
+                List<Teilgenerator> addedTgs = new List<Teilgenerator>();
                 // One inverter object per sub-generator. Its multiplicity comes from the inverter
                 // count in the import file.
                 foreach (Teilgenerator tg in pvData.TG)
@@ -431,6 +432,7 @@ namespace QuareTix.PV.SaveAndLoad
 
                         wr.AdaptMpPs();
                         vs.Add(wr);
+                        addedTgs.Add(tg);
                     }
                     else
                     {
@@ -443,11 +445,11 @@ namespace QuareTix.PV.SaveAndLoad
                 // Init is called after the inverters were added, so the cable list matches the new
                 // circuit.
                 ModelClass.Instance.KabelData.Init();
-                for (int n = 0; n < pvData.TG.Count(); n++)
+                for (int n = 0; n < addedTgs.Count; n++)
                 {
                     ModelClass.Instance.KabelData.IsGesamtverlust = false;
                     ModelClass.Instance.KabelData.AnzahlPhasen.Value = 3;
-                    Teilgenerator tg = pvData.TG[n];
+                    Teilgenerator tg = addedTgs[n];
                     for (int i = 0; i < tg.AnzahlproString.Count(); i++)
                     {
                         // A string count of "0" marks the end of the used MPP inputs. The
