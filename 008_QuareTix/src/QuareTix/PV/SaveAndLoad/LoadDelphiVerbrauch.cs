@@ -102,7 +102,7 @@ namespace QuareTix.PV.SaveAndLoad
         {
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
-            document.Load(ConfigInfo.VerbrauchLastKeinLastabwurfPath);
+            document.Load(plant);
             Verbrauchsliste result = LoadSystem(document);
             return result;
         }
