@@ -174,7 +174,10 @@ namespace QuareTix.PVSOL.Forms
             // State
             ViewModel.StateId = (Guid)cbState.SelectedValue;
             // UtilityCompany
-            ViewModel.UtilityCompanyId = (Guid)cbUtilityCompany.SelectedValue;
+            if (cbUtilityCompany.SelectedValue is Guid utilityCompanyId)
+            {
+                ViewModel.UtilityCompanyId = utilityCompanyId;
+            }
             // City
             ViewModel.City_1 = tbCity.Text;
             // TariffName
