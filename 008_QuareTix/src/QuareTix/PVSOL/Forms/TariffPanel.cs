@@ -16,9 +16,9 @@ namespace QuareTix.PVSOL.Forms
 
             int borderWidth = 1;
             Color borderColor = ColorsPV.BorderColor;
-            // Uses the clip rectangle, so a partial repaint draws the border around the
-            // invalidated area only.
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, borderColor, borderWidth, ButtonBorderStyle.Solid, borderColor, borderWidth, ButtonBorderStyle.Solid, borderColor, borderWidth, ButtonBorderStyle.Solid, borderColor, borderWidth, ButtonBorderStyle.Solid);
+            // Uses the client rectangle, so a partial repaint still draws the border on the
+            // panel's edges.
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, borderColor, borderWidth, ButtonBorderStyle.Solid, borderColor, borderWidth, ButtonBorderStyle.Solid, borderColor, borderWidth, ButtonBorderStyle.Solid, borderColor, borderWidth, ButtonBorderStyle.Solid);
         }
     }
 }
