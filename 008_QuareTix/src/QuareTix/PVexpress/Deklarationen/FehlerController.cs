@@ -45,8 +45,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		}
 
 		/// <summary>
-		/// May stay null; most senders check it, but ContainsNoErrors and MakeErrorMessages call it
-		/// directly.
+		/// May stay null; all senders check it.
 		/// </summary>
 		private IErrorBar _statusBar;
 
@@ -162,7 +161,7 @@ namespace QuareTix.PVexpress.Deklarationen
             // Warnings and missing data do not count here; only entries of type Error do.
             bool ret = errors.All(e => e.Typ != ErrorType.Fehler);
 
-            if (!ret)
+            if (!ret && StatusBar != null)
             {
                 StatusBar.SetBlink();
             }
@@ -240,7 +239,8 @@ namespace QuareTix.PVexpress.Deklarationen
 		    Instance.SimulationAbortedMessage(sbMessages.ToString());
 
             // rot auf gelb
-			StatusBar.SetBlink();
+			if (StatusBar != null)
+				StatusBar.SetBlink();
 		}
 
         #endregion
