@@ -253,7 +253,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 {
                     this.comboBoxVoltage.Items.Add(pair.Value.ToString() + " V");
                 }
-                this.comboBoxVoltage.SelectedIndex = key;
+                this.comboBoxVoltage.SelectedIndex = (key < this.comboBoxVoltage.Items.Count) ? key : -1;
             }
         }
 
