@@ -25,8 +25,8 @@ namespace QuareTix.PVexpress.Deklarationen
                     else
                     {
                         // Integer division, so the average is truncated. If every tracker is free,
-                        // Laenge is 0 and this throws.
-                        var avg = Sum / Laenge;
+                        // Laenge is 0 and the average is taken as 0.
+                        var avg = Laenge == 0 ? 0 : Sum / Laenge;
                         _diff = Tupellist.Sum(aVal => System.Math.Abs(aVal.GetProd() - avg));
                     }
                 }
