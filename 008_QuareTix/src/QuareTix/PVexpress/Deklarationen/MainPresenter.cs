@@ -297,7 +297,8 @@ namespace QuareTix.PVexpress.Deklarationen
                 return;
             #region open file
 
-            OponPvFile(pluginProjectDataModel.ProjectFileName);
+            if (!OponPvFile(pluginProjectDataModel.ProjectFileName))
+                return;
 
             m_mainView.SetMainFormText();
 
@@ -573,7 +574,7 @@ namespace QuareTix.PVexpress.Deklarationen
         ///  private method to open a PVsol File
         /// </summary>
         /// <param name="fileName"></param>
-        private void OponPvFile(string fileName)
+        private bool OponPvFile(string fileName)
         {
             // Nothing happens when the file is not loadable: the model, file name and pages stay
             // as they were.
@@ -594,6 +595,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 if (SetPagesForProjectType != null)
                     SetPagesForProjectType();
             }
+            return isOk;
         }
 
         // ---------------------------------------------------------------
