@@ -455,9 +455,9 @@ namespace QuareTix.PVexpress.Deklarationen
 
             if (Roof2D.AllocationField != null)
             {
-                // SelectMany throws if any allocation field has a null item list, unlike the null
+                // Allocation fields with a null item list are skipped, like the null
                 // check in UsedModulAnzahl.
-                foreach (var item in this.Roof2D.AllocationField.SelectMany(a => a.AllocationFieldItems))
+                foreach (var item in this.Roof2D.AllocationField.Where(a => a.AllocationFieldItems != null).SelectMany(a => a.AllocationFieldItems))
                 {
                     item.Name = Resources.RS_Belegungsfeld;
                 }
@@ -495,6 +495,7 @@ namespace QuareTix.PVexpress.Deklarationen
             this.OwnConsumtion.Value = anFeld.OwnConsumtion.Value;
             this.RatioPVToConsumption.Value = anFeld.RatioPVToConsumption.Value;
             this.Verschattung.Value = anFeld.Verschattung.Value;
+            this.IdxModuldegradation = anFeld.IdxModuldegradation;
             this.Jahr1.Value = anFeld.Jahr1.Value;
             this.Jahr2.Value = anFeld.Jahr2.Value;
             this.Verlust1.Value = anFeld.Verlust1.Value;
