@@ -402,8 +402,8 @@ namespace QuareTix.PVexpress.Deklarationen
             // Only exact matches of 1 and 2 are counted here, so a logged level of, say, 1.5 falls
             // into neither count. SetMeldungen reads these two fields afterwards, so this method
             // has to run first for the hour messages to appear.
-            batSchonbetriebYearHours = values[0].Values.Count(x => x == 1d);
-            batSchonbetriebYearHoursReserve = values[0].Values.Count(x => x == 2d);
+            batSchonbetriebYearHours += values[0].Values.Count(x => x == 1d);
+            batSchonbetriebYearHoursReserve += values[0].Values.Count(x => x == 2d);
         }
     }
 }
