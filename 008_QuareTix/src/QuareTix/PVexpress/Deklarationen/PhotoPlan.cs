@@ -255,9 +255,8 @@ namespace QuareTix.PVexpress.Deklarationen
         private static void CalcWidthAndHeight()
         {
             Products_PVModule pvValueObj = ModelClass.Instance.PVModule.ModulfeldSelected.Modul;
-            // The area is taken before the 72-cell default below is applied, so a module with no
-            // cell count still yields an area of 0 here. Because the return further down rejects
-            // only a zero side, such a module then runs the grid maths with a zero area.
+            // The area is taken again after the 72-cell default below is applied, so a module with
+            // no cell count runs the grid maths with that default.
             double area = Convert.ToDouble(pvValueObj.CellCount);
             MaxValue = 1;
             MinValue = 1;
@@ -268,6 +267,7 @@ namespace QuareTix.PVexpress.Deklarationen
             // This writes back into the selected module object, so the default cell count stays on
             // the model after PhotoPlan is started.
             if (pvValueObj.CellCount < 1) pvValueObj.CellCount = 72;
+            area = Convert.ToDouble(pvValueObj.CellCount);
             if ((pvValueObj.Height == 0) || (pvValueObj.Width == 0) || (pvValueObj.CellCount < 1)) return;
             // Long side over short side, so the ratio is always at least 1 whatever the module's
             // orientation. For example, 1580 by 808 gives about 1.96.
