@@ -294,33 +294,35 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             Component wechselrichterverteiler = AddWechselrichterverteiler(verschaltungsNr, wechselrichterTypNr);
             int mppIndex = 0;
+            int usedMppIndex = 0;
 
             foreach (MPPTracker mpp in wr.MppListe)
             {
-                // Free trackers are skipped without incrementing mppIndex, so later trackers take
-                // over the lower indices. Those indices are used for MppWrapperListe,
-                // MppKabelListe and component names.
+                // Free trackers are skipped but still increment mppIndex, so every tracker keeps
+                // its own index into MppWrapperListe. MppKabelListe holds only the used trackers,
+                // so cables and field names take usedMppIndex, which counts those.
                 if (!mpp.IsFree)
                 {
                     Component mppTracker = AddMPPTracker(verschaltungsNr, wechselrichterTypNr, mppIndex, wr.Inverter);
 
-                    AddMppCable(mppIndex, kabelData, mppTracker, mppNr);
+                    AddMppCable(usedMppIndex, kabelData, mppTracker, mppNr);
 
                     // search module area with the ID of the mpp
                     foreach (ModuleArea pvField in pvFields)
                     {
                         if (mpp.ModuleAreaID == pvField.ModulfeldId)
                         {
-                            Part pvFeld = AddPvFeld(pvGen, verschaltungsNr, wechselrichterTypNr, mppIndex, 
+                            Part pvFeld = AddPvFeld(pvGen, verschaltungsNr, wechselrichterTypNr, usedMppIndex, 
                                 mpp.Strings, kabelData, mppNr);
                             AddPvModules(pvGen, pvFeld, mpp.Strings, mpp.NumberInSeries, pvField.ModulfeldId.ToString());
                             ConnectMppTrackerPVFeld(mppTracker, pvGen, pvFeld);
                         }
                     }
                     ConnectWechselrichterverteilerMPPTracker(wechselrichterverteiler, mppTracker);
-
-                    mppIndex++;
+                    usedMppIndex++;
                 }
+
+                mppIndex++;
 
             }
 
@@ -984,9 +986,9 @@ namespace QuareTix.PVexpress.Deklarationen
             Batterie.AddStateVariable(SimDict.var_SOC, averageSocValue);
             Batterie.AddStateVariable(SimDict.var_SOH, "1");
             Batterie.AddStateVariable(SimDict.var_Zyklenbelastung, "0");
-            // This initial temperature is written with a comma decimal, unlike the
-            // invariant-format values used elsewhere.
-            Batterie.AddStateVariable(SimDict.var_T, "298,15");
+            // This initial temperature is written in invariant format, like the values used
+            // elsewhere.
+            Batterie.AddStateVariable(SimDict.var_T, "298.15");
 
             plant.ComponentInterfaces.Add(Batterie);
 
