@@ -192,7 +192,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     {
                         // When all trackers are equal, only non-decreasing index sequences are
                         // kept, so permutations of the same choice appear once.
-                        if (indices[mpp - 1] > value2)
+                        if (indices[mpp - 1] - _mppStartIndices[mpp - 1] > value1)
                         {
                             return false;
                         }
@@ -270,14 +270,14 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             if (_indexObjects.Count == 0) return;
             // Large result sets are reduced in blocks of 50000, so one module total can survive
-            // once per block. Any remainder after the last full block is dropped.
+            // once per block. Any remainder after the last full block forms a shorter last block.
             if (_indexObjects.Count > 50000)
             {
                 var liste = new List<IndexObj>();
 
-                for (int i = 0; i < Math.Floor((_indexObjects.Count * 1.0) / 50000); i++)
+                for (int i = 0; i < Math.Ceiling((_indexObjects.Count * 1.0) / 50000); i++)
                 {
-                    List<IndexObj> list = _indexObjects.GetRange(i * 50000, 50000);
+                    List<IndexObj> list = _indexObjects.GetRange(i * 50000, Math.Min(50000, _indexObjects.Count - i * 50000));
                     List<IGrouping<int, IndexObj>> glist1 = list.GroupBy(gm => gm.Sum).ToList();
 
                     //finds closest
