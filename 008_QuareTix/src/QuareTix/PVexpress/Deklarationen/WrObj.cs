@@ -38,8 +38,8 @@ namespace QuareTix.PVexpress.Deklarationen
         public WrObj()
         {
             WrGuid = Guid.NewGuid();
-            // The default frequency is 2, not 1; the setter below rejects anything under 1.
-            Haeufigkeit = 2;
+            // The default frequency is 1; the setter below rejects anything under 1.
+            Haeufigkeit = 1;
            
             MppListe = new List<MPPTracker>();
         }
