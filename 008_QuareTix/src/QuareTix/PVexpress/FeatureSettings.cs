@@ -606,9 +606,12 @@ namespace QuareTix.PVexpress
                     }
 
                     //Add all pv systems
-                    foreach ( SubItemType subItem in configFeatures.Systems.SubItems )
+                    if ( configFeatures.Systems.SubItems != null )
                     {
-                        PvSystems.Add( subItem.ID );
+                        foreach ( SubItemType subItem in configFeatures.Systems.SubItems )
+                        {
+                            PvSystems.Add( subItem.ID );
+                        }
                     }
                 }
 
@@ -620,9 +623,12 @@ namespace QuareTix.PVexpress
                     }
 
                     //Add all economy systems
-                    foreach ( SubItemType subItem in configFeatures.FinancialAnalisys.SubItems )
+                    if ( configFeatures.FinancialAnalisys.SubItems != null )
                     {
-                        EconomySystems.Add( subItem.ID );
+                        foreach ( SubItemType subItem in configFeatures.FinancialAnalisys.SubItems )
+                        {
+                            EconomySystems.Add( subItem.ID );
+                        }
                     }
                 }
 
@@ -739,9 +745,12 @@ namespace QuareTix.PVexpress
 
                     // Languages are collected even when selection is off, so the list can be
                     // non-empty while LanguageSelection is false.
-                    foreach ( SubItemType subItem in config.Menu.Languages.SubItems )
+                    if ( config.Menu.Languages.SubItems != null )
                     {
-                        Languages.Add( subItem.ID );
+                        foreach ( SubItemType subItem in config.Menu.Languages.SubItems )
+                        {
+                            Languages.Add( subItem.ID );
+                        }
                     }
                 }
 
@@ -755,9 +764,12 @@ namespace QuareTix.PVexpress
                         UnitsSelection = true;
                     }
 
-                    foreach ( SubItemType subItem in config.Menu.Units.SubItems )
+                    if ( config.Menu.Units.SubItems != null )
                     {
-                        UnitSystems.Add( subItem.ID );
+                        foreach ( SubItemType subItem in config.Menu.Units.SubItems )
+                        {
+                            UnitSystems.Add( subItem.ID );
+                        }
                     }
                 }
 
