@@ -154,12 +154,12 @@ namespace QuareTix.PVexpress.Forms {
         }
 
         private void ucSchatten_und_Modul_ClosePopups(object sender, KeyEventArgs e) {
-            // The Tag of the control hosted in the panel decides which step gets the key; the
-            // second selector is only used on the else branch.
-            if (ucSchatten_und_Modul.Controls[0].Tag.ToString() == "WEITERB") {
-                batterieInverterSelector.VerschaltungsAuswahlKeyUp(e);
-            } else {
+            // The control hosted in the panel decides which step gets the key; the battery
+            // selector only exists once step two has been opened.
+            if (ucSchatten_und_Modul.Controls[0] == batterieSelector) {
                 batterieSelector.VerschaltungsAuswahlKeyUp(e);
+            } else {
+                batterieInverterSelector.VerschaltungsAuswahlKeyUp(e);
             }
         }
 
@@ -170,7 +170,7 @@ namespace QuareTix.PVexpress.Forms {
         private void WeiterB_Click(object sender, EventArgs e) {
             // On step one this button only moves to step two and stays disabled until the battery
             // selector reports matches.
-            if (ucSchatten_und_Modul.Controls[0].Tag.ToString() == "ZURUECK") {
+            if (ucSchatten_und_Modul.Controls[0] == batterieInverterSelector) {
                 ZurueckB_Click(null, null);
                 Weiter.Enabled = false;
                 return;
@@ -199,18 +199,16 @@ namespace QuareTix.PVexpress.Forms {
             if (batterieInverterSelector.InverterConfigSelected) {
                 if (batterieSelector != null) {
                     Weiter.Enabled = batterieSelector.ConfigSelected;
-                    if (batterieSelector.ConfigSelected) {
-                        // The battery selector is rebuilt when the inverter count or the first
-                        // inverter type differs from the one it was built for. Otherwise it is
-                        // reused and keeps its earlier selection. Both lists must be non-empty
-                        // here because First() throws on an empty sequence.
-                        if (batterieInverterSelector.SelectedInvConfig.Count != batterieSelector.inverterConfig.Count || 
-                            batterieInverterSelector.SelectedInvConfig.First().WRType.Name != batterieSelector.SelectedConfig.First().WRType.Name) {
+                    // The battery selector is rebuilt when the inverter count or the first
+                    // inverter type differs from the one it was built for. Otherwise it is
+                    // reused and keeps its earlier selection. Both lists must be non-empty
+                    // here because First() throws on an empty sequence.
+                    if (batterieInverterSelector.SelectedInvConfig.Count != batterieSelector.inverterConfig.Count || 
+                        batterieInverterSelector.SelectedInvConfig.First().WRType.Name != batterieSelector.inverterConfig.First().WRType.Name) {
 
-                            batterieSelector = new ucBatterieAuswahl(new BatteryInvConfigurator(), batterieInverterSelector.SelectedInvConfig, Verschaltung);
+                        batterieSelector = new ucBatterieAuswahl(new BatteryInvConfigurator(), batterieInverterSelector.SelectedInvConfig, Verschaltung);
 
-                            Weiter.Enabled = false;
-                        }
+                        Weiter.Enabled = false;
                     }
                 } else {
                     batterieSelector = new ucBatterieAuswahl(new BatteryInvConfigurator(), batterieInverterSelector.SelectedInvConfig, Verschaltung);
