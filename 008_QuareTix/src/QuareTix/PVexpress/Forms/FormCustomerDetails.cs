@@ -115,8 +115,8 @@ namespace QuareTix.PVexpress.Forms
             txtMail.DataBindings.Add(new Binding("Text", _customerData.Mail, "Value"));
 
             // This editor is an UltraFormattedTextEditor, so the loop below does not change its
-            // update mode.
-            txtCustomAddress.DataBindings.Add(new Binding("Text", standort.Anschrift, "Value"));
+            // update mode; it is set to Never here instead.
+            txtCustomAddress.DataBindings.Add(new Binding("Text", standort.Anschrift, "Value", false, DataSourceUpdateMode.Never));
             // DataBindings[0] assumes every UltraTextEditor on the form has a binding; an unbound
             // editor would throw here.
             foreach (var b in GuiConfig.GetAllControls(this).OfType<Infragistics.Win.UltraWinEditors.UltraTextEditor>().Select(c => c))
