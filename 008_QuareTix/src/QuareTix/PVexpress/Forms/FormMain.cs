@@ -346,7 +346,9 @@ namespace QuareTix.PVexpress.Forms
                 // Each plug-in names the tag of an existing item, and its own entry is inserted
                 // directly after that item in the same submenu.
                 ToolStripMenuItem menu = GetToolStripMenuItemByTag(mex.BeforeMenuItemId);
-                var parent = menu.OwnerItem as ToolStripMenuItem;
+                var parent = menu == null ? null : menu.OwnerItem as ToolStripMenuItem;
+                if (parent == null)
+                    continue;
                 int insertIndex = parent.DropDownItems.IndexOf(menu);
 
                 var newMenu = new ToolStripMenuItem(mex.Name, null, null, "LoadPluginProject");
