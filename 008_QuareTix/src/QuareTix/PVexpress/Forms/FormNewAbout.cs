@@ -222,9 +222,10 @@ namespace QuareTix.PVexpress.Forms
             // file that matches the name pattern.
             var files = Directory.GetFiles(ConfigInfo.StartUpDir, "ListLabel.dll");
             var xablloLibs = files.Where(x => x.Contains ( ("Fair1.XabloLib") ) ).Select(x => x);
-            // Directory.GetFiles throws when the Plugins folder is missing, and the enumeration
-            // below runs it while the constructor is still running.
-            xablloLibs = xablloLibs.Concat(Directory.GetFiles(ConfigInfo.StartUpDir + "\\Plugins", "Fair1."+"*"+".XabloLib"));
+            // The Plugins folder is only searched when it exists, and the enumeration below runs
+            // while the constructor is still running.
+            if (Directory.Exists(ConfigInfo.StartUpDir + "\\Plugins"))
+                xablloLibs = xablloLibs.Concat(Directory.GetFiles(ConfigInfo.StartUpDir + "\\Plugins", "Fair1."+"*"+".XabloLib"));
             using(var enumerator = xablloLibs.GetEnumerator())
             {
                 while(enumerator.MoveNext())
