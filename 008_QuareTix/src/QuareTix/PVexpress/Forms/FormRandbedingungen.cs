@@ -105,8 +105,8 @@ namespace QuareTix.PVexpress.Forms
             Init_Controls();
 
             // Loading runs before the off-grid check, so the checkbox is first set from the stored
-            // flag and then hidden; the flag in the model is forced to false only after the form
-            // already holds its value.
+            // flag and then hidden; the flag in the model and the checkbox are both forced to false
+            // after loading.
             SetWerte(ModelClass.Instance.InverterData.Verschaltungsgrenzen);
 
             // The variable is named bOnGrid but holds SystemData.OffGrid, so the curtailment
@@ -115,6 +115,7 @@ namespace QuareTix.PVexpress.Forms
             if (bOnGrid)
             {
                 ModelClass.Instance.InverterData.Verschaltungsgrenzen.IstProzentualeAbregelung = false;
+                checkAktivProzualeAbregelung.Checked = false;
                 checkAktivProzualeAbregelung.Visible = false;
                 txtProzentualeAbregelung.Visible = false;
                 label2.Visible = false;
