@@ -186,7 +186,11 @@ namespace QuareTix.PVexpress.Forms
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (!_ucRegionalSettings.SaveData()) return;
+            if (!_ucRegionalSettings.SaveData())
+            {
+                DialogResult = DialogResult.None;
+                return;
+            }
 
             IniObj.Benutzerdaten u = IniObj.Instance.UserData;
             u.Ansprechpartner = tbContactPerson.Text;  //Ansprechpartner        
