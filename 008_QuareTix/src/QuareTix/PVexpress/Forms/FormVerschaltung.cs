@@ -300,9 +300,9 @@ namespace QuareTix.PVexpress.Forms
         {
             if (e.KeyCode == Keys.Down)
             {
-                // The Down key stops at the systems-per-page count and Up stops at 1. On a short
-                // last page, the highlight can point past the last shown system.
-                if (_Index != _controller.GetSystemsPerPage())
+                // The Down key stops at the last system shown on the current page and Up stops
+                // at 1.
+                if (_Index < _txtVerschaltungBis - _txtVerschaltungVon + 1)
                 {
                     _Index = _Index + 1;
                 }
