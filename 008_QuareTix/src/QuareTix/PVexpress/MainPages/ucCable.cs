@@ -197,7 +197,7 @@ namespace QuareTix.PVexpress.MainPages
 		{
 			footUnit = ALSAVEX_Units.feet;
 			lengthUnitGroup = ALSAVEX_UnitGroups.Laenge;
-			mppTrackerFormat = Resources.RS_FuerMPPTracker + " (#)";
+			mppTrackerFormat = Resources.RS_FuerMPPTracker + " ({0})";
 			components = null;
 			InitializeComponent();
 			wiringSplitContainer.BackColor = GuiConfig.Instance.BottomPanelsBordersToolBars;
