@@ -98,8 +98,10 @@ namespace QuareTix.PVexpress.MainPages
         /// </summary>
         public void UpdateMultiClusterBoxCombo()
         {
-            // The filtered list must contain at least one box, because the fallback below indexes
-            // element 0.
+            // The fallback below indexes element 0 only when the filtered list contains at least
+            // one box.
+            bool previousHandlerState = _eventHandlerActive;
+            _eventHandlerActive = true;
             List<McBox> AvailableMCBoxes;
             AvailableMCBoxes = GetAvailableMCBoxInformation();
             this.cboMulticlusterbox.DataSource = AvailableMCBoxes;
@@ -108,13 +110,14 @@ namespace QuareTix.PVexpress.MainPages
             if (AvailableMCBoxes.Contains(_model.selectedMcBox))
                 this.cboMulticlusterbox.SelectedIndex = AvailableMCBoxes.FindIndex(
                     b => b.Id == _model.selectedMcBox.Id);
-            else
+            else if (AvailableMCBoxes.Count > 0)
             {
                 // If the stored box is not allowed for the current grid, the first allowed box
                 // replaces it in the model, not only in the combo.
                 this.cboMulticlusterbox.SelectedIndex = 0;
                 _model.selectedMcBox = AvailableMCBoxes[0];
             }
+            _eventHandlerActive = previousHandlerState;
 
         }
         #endregion
