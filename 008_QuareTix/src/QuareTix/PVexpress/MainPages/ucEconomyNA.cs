@@ -342,11 +342,13 @@ namespace QuareTix.PVexpress.MainPages
 			{
 				rbElectricityBill.Checked = true;
 				btConsumption.Enabled = false;
+				udElectricityBill.Enabled = true;
 			}
 			else
 			{
 				rbManualConsumption.Checked = true;
 				udElectricityBill.Enabled = false;
+				btConsumption.Enabled = true;
 			}
 
 			// Utilities are fetched after the customer type and tax status source are set, because
