@@ -113,6 +113,11 @@ namespace QuareTix.PVexpress.MainPages
         {
             int i = e.RowIndex;
 
+            if (i < 0)
+            {
+                return;
+            }
+
             bool b = dataGridViewResults.Rows[i].Cells[0].Value == "" || dataGridViewResults.Rows[i].Cells[1].Value != "";
 
             if (!b)
