@@ -60,6 +60,7 @@ public class ucVerbrauch : Page, IVerbrauchOffGridView
     this.tlpLeistung.Visible = ModelClass.Instance.SystemData.OffGrid;
     this.splitVerbraucher.Panel1.Visible = ModelClass.Instance.SystemData.OffGrid;
     this.pnlLastabwurf.Height = 0;
+    this.splitVerbraucher.Panel1Collapsed = !ModelClass.Instance.SystemData.OffGrid;
     if (ModelClass.Instance.SystemData.OffGrid)
        this.pnlLastabwurf.Height = 23;
        else
@@ -195,7 +196,13 @@ public class ucVerbrauch : Page, IVerbrauchOffGridView
 
     // Panel2 holds exactly one view at a time. Docking it to fill below relies on it being
     // Controls[0].
+    Control[] alteAnsichten = new Control[this.splitVerbraucher.Panel2.Controls.Count];
+    this.splitVerbraucher.Panel2.Controls.CopyTo(alteAnsichten, 0);
     this.splitVerbraucher.Panel2.Controls.Clear();
+    foreach (Control ansicht in alteAnsichten)
+    {
+      ansicht.Dispose();
+    }
 
     // The root node (level 0) shows the total consumption view. Every child node carries its
     // VerbrauchGruppe in Tag, which the load-shedding view receives.
