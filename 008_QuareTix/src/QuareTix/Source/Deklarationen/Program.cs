@@ -58,6 +58,7 @@ namespace QuareTix.Source.Deklarationen
                     {
                         message += ". XML-Element: " + sourceNode.Name + ", " + sourceNode.InnerXml + "!";
                     }
+                    throw new XmlSchemaValidationException(message, ex);
                 }
                 catch (Exception ex)
                 {
