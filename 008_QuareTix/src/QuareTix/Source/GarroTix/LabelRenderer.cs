@@ -26,7 +26,7 @@ namespace QuareTix.Source.GarroTix
 				var firstSpace = rawLabel.IndexOf(' ') + 1;
 				// With no usable space before the limit, the text is cut hard at _span. Example:
 				// span 32 and a 40-character word give 32 + "\n" + 8.
-				if(firstSpace > _span)
+				if(firstSpace > _span || firstSpace == 0)
 				{
 					rawLabel = rawLabel.Substring(0, _span)
 					           + '\n' + rawLabel.Substring(_span, rawLabel.Length - _span);
