@@ -67,6 +67,7 @@ namespace QuareTix.ViewModels
         {
             service.AddItemToFavorites(viewModel.SelectedListableItem, viewModel.SelectedItem);
             UpdateMainSelectionViewModelFlags();
+            UpdateMainSelectionViewModelGridFlags();
             UpdateDataTableTree();
         }
 
@@ -75,6 +76,7 @@ namespace QuareTix.ViewModels
             Guid selectedListableItem = viewModel.SelectedListableItem;
             service.AddListableItemToFavorites(selectedListableItem);
             UpdateMainSelectionViewModelFlags();
+            UpdateMainSelectionViewModelGridFlags();
             UpdateDataTableTree();
         }
 
@@ -312,12 +314,14 @@ namespace QuareTix.ViewModels
             currentFilteredItemList = GetFilteredItemList();
             RefreshGrid();
             UpdateMainSelectionViewModelFlags();
+            UpdateMainSelectionViewModelGridFlags();
         }
 
         public void RemoveListableItemFromFavorites()
         {
             service.RemoveListableItemFromFavorites(viewModel.SelectedListableItem);
             UpdateMainSelectionViewModelFlags();
+            UpdateMainSelectionViewModelGridFlags();
             UpdateDataTableTree();
             RefreshGrid();
         }
@@ -453,6 +457,7 @@ namespace QuareTix.ViewModels
             }
 
             UpdateMainSelectionViewModelFlags();
+            UpdateMainSelectionViewModelGridFlags();
         }
 
         /// <summary>
