@@ -406,9 +406,11 @@ namespace RoofLayout
             {
                 roofAllocationfField.IsHorizontal = Math.Abs(Cumy - pv.Width.ToDouble() / 1000) < 0.2;
             }
-            // This unconditional assignment overrides both tolerance checks above, so IsHorizontal
-            // depends only on whether Cumx exceeds Cumy.
-            roofAllocationfField.IsHorizontal = Cumx > Cumy;
+            // When both pitches were found, IsHorizontal depends only on whether Cumx exceeds Cumy.
+            if (Cumx >= 0.1 && Cumy >= 0.1)
+            {
+                roofAllocationfField.IsHorizontal = Cumx > Cumy;
+            }
         }
         /// <summary>
         /// Getter method for the X value of the allocation field coordinate
