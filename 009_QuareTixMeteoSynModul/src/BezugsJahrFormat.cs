@@ -49,6 +49,7 @@ namespace QuareTix.MeteoSynModul
                 DataSets = new List<LocationWithMonthlyValues>();
 
                 ConvertContent();
+                ConvertedLocations = DataSets;
             }
         }
 
@@ -144,6 +145,7 @@ namespace QuareTix.MeteoSynModul
             DataSets = new List<LocationWithMonthlyValues>();
 
             ConvertContent();
+            ConvertedLocations = DataSets;
             return true;
         }
     }
