@@ -51,9 +51,8 @@ namespace QuareTix.MeteoSynModul
         public Uri GetCountryCodeSearchUri(string country, string city)
         {
             var mainUrl = Settings.Default.GeoServices + "/searchcity/{0}/{1}";
-            // The country and city are inserted without escaping. Characters such as '/' change
-            // the path of the request.
-            var url = new Uri(string.Format(mainUrl, country, city));
+            // The country and city are escaped, so characters such as '/' stay part of the value.
+            var url = new Uri(string.Format(mainUrl, Uri.EscapeDataString(country ?? string.Empty), Uri.EscapeDataString(city ?? string.Empty)));
             return url;
         }
 
