@@ -207,14 +207,15 @@ namespace QuareTix.MeteoSynModul
 
         /// <summary>
         /// With the "lang" toggle on, takes 7 characters from the first "lang" in the command line,
-        /// e.g. "lang=de" gives "de"; if "lang" is absent IndexOf returns -1 and Substring throws.
+        /// e.g. "lang=de" gives "de"; if "lang" is absent or too near the end, the ini value is used.
         /// </summary>
         public static string GetLanguageOption()
         {
             string lang = GetLang();
-            if (FeatureToggle.IsOn("lang"))
+            int langIndex = Environment.CommandLine.IndexOf("lang");
+            if (FeatureToggle.IsOn("lang") && langIndex >= 0 && langIndex + "lang".Length + 3 <= Environment.CommandLine.Length)
             {
-                string pseudoArg = Environment.CommandLine.Substring(Environment.CommandLine.IndexOf("lang"), "lang".Length+3);
+                string pseudoArg = Environment.CommandLine.Substring(langIndex, "lang".Length+3);
                 var args = pseudoArg.Split('=');
                 if (args.Length == 2)
                 {
