@@ -84,14 +84,14 @@ namespace QuareTix.MeteoSynModul
             double grad = Math.Abs(Math.Floor(geo));
             // The fraction times 0.6 keeps minutes in hundredths, so floor of times 100 gives
             // whole minutes.
-            double minuten = (geo - Math.Floor(geo)) * 0.6;
+            decimal minuten = ((decimal)geo - Math.Floor((decimal)geo)) * 0.6m;
             string minuteWithTwoDigits;
             string zeroBeforeMinutes;
             string zeroBeforeGrad;
-            double minute = Math.Floor(minuten * 100);
+            double minute = (double)Math.Floor(minuten * 100);
             minuteWithTwoDigits = minute.ToString();
             // A value below 0.1 means fewer than ten minutes, so a zero is padded in front.
-            if (minuten < 0.1)
+            if (minuten < 0.1m)
             {
                 zeroBeforeMinutes = "0";
             }
@@ -196,7 +196,7 @@ namespace QuareTix.MeteoSynModul
             ciso.Add("CN", "CHN");
             ciso.Add("CI", "CIV");
             ciso.Add("CM", "CMR");
-            ciso.Add("CD", "COG");
+            ciso.Add("CD", "COD");
             ciso.Add("CG", "COG");
             ciso.Add("CK", "COK");
             ciso.Add("CO", "COL");
