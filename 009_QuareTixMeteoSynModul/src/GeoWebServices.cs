@@ -36,13 +36,13 @@ namespace QuareTix.MeteoSynModul
         public Nears[] Nears { get; set; }
 
         /// <summary>
-        /// "xxx" stands for no nearby results; an empty array still throws on index 0.
+        /// "xxx" stands for no nearby results, whether the array is missing or empty.
         /// </summary>
         public string Country
         {
             get
             {
-                if (Nears == null)
+                if (Nears == null || Nears.Length == 0)
                 {
                     return "xxx";
                 }
