@@ -100,7 +100,8 @@ namespace QuareTix.MeteoSynModul
                 loc.Alt = 100;
             }
 
-            // A failed time-zone lookup returns -999, which is stored unchecked.
+            // A failed time-zone lookup returns -999; CreateWbv then takes the zone from the
+            // longitude.
             loc.TZone = geo.GetTimeZoneFor(loc.Lat, loc.Lon);
             log.Debug("timezone="+loc.TZone);
             // Two-letter country codes are turned into three-letter ones; longer codes are kept as
@@ -142,9 +143,14 @@ namespace QuareTix.MeteoSynModul
         private void WbvCreated(object sender, RunWorkerCompletedEventArgs e)
         {
             _splash.Visible = false;
+            if (e.Error != null)
+            {
+                log.Error("CreateWbvInBackground failed", e.Error);
+                DomainEvents.Raise(new Notice { Message = Resources.InterpolationPresenter_CreateWbvInBackground_Klimadaten_konnten_nicht_erzeugt_werden_ });
+            }
             // NoErrorOcurred clears the flag as a side effect, so it has to be called exactly once
             // per run.
-            if (NoErrorOcurred() && _newLocation != null)
+            if (NoErrorOcurred() && e.Error == null && _newLocation != null)
             {
                 // Despite the variable name, SetSelectedCountry treats this value as a
                 // three-letter code and derives the two-letter one from it.
@@ -264,7 +270,11 @@ namespace QuareTix.MeteoSynModul
 
         private void SearchSuccess(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (_postalCodeSearchResult != null)
+            if (e.Error != null)
+            {
+                log.Error("SearchLocation failed", e.Error);
+            }
+            if (e.Error == null && _postalCodeSearchResult != null)
             {
                 // A new ID is set so SelectedLocation can match the map marker back to this
                 // result.
@@ -318,7 +328,7 @@ namespace QuareTix.MeteoSynModul
 
         private void CitysearchSuccess(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (_foundLocations != null && _foundLocations.Count > 0)
+            if (e.Error == null && _foundLocations != null && _foundLocations.Count > 0)
             {
                 _mapApi.RemoveAllMarker()
                     .SetMarkerFor(_foundLocations)
