@@ -50,11 +50,12 @@ namespace QuareTix.MeteoSynModul
 
         /// <summary>
         /// The combo is shown only if the list holds at least one non-empty name. For a null or
-        /// all-empty list it stays hidden and its DataSource is not reassigned.
+        /// all-empty list it stays hidden and its DataSource is cleared.
         /// </summary>
         public void SetStates(List<string> states)
         {
             StatesList.Visible = false;
+            StatesList.DataSource = null;
             if (states != null)
             {
                 foreach (var st in states)
