@@ -89,7 +89,8 @@ namespace QuareTix.MeteoSynModul
             // An empty result leaves the previously shown city list in place.
             if (CityModel.Cities.Count > 0)
             {
-                _view.SetCities(CityModel.Cities);
+                var cities = CityModel.Cities;
+                _view.BeginInvoke(new MethodInvoker(() => _view.SetCities(cities)));
             }
 
             SetSelectedCountryInView();
@@ -183,6 +184,11 @@ namespace QuareTix.MeteoSynModul
         {
             // The result is handed over through a field written by the worker; it is read only
             // after completion, when the worker has finished.
+            if (e.Error != null)
+            {
+                _view.HideBusyImage();
+                return;
+            }
             ShowSearchResults(_postalCodeSearchResult);
             _view.SearchSuccess();
         }
