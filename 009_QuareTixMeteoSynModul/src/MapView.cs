@@ -118,6 +118,7 @@ namespace QuareTix.MeteoSynModul
         public void SetStates(List<string> states)
         {
             cbStates.Visible = false;
+            cbStates.DataSource = null;
 
             // With null, or only empty entries, the states combo stays hidden. Otherwise the whole
             // list is bound, empties included; for ["", "X"] both are shown.
