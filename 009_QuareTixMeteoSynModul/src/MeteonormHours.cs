@@ -23,7 +23,7 @@ namespace QuareTix.MeteoSynModul
             {
                 // Codes from 0 to 12 pass this check while the table holds 14 entries. A code of
                 // -999 also passes and maps to its message.
-                if (ErrorCode < errorMsg.Count)
+                if (ErrorCode < errorMsg.Count && errorMsg.ContainsKey(hours.fd[0, 8761]))
                     return errorMsg[hours.fd[0, 8761]];
                 return "Unknown Error";
             }
