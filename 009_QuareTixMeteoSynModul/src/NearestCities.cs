@@ -40,8 +40,12 @@ namespace QuareTix.MeteoSynModul
             {
                 // Distances are in metres. Differences under 1 m compare as equal, and a
                 // difference above about 2.1 million km would overflow, which cannot happen on
-                // Earth.
-                return Convert.ToInt32(Proximity(x, _target) - Proximity(y, _target));
+                // Earth. Cities whose distance cannot be computed sort last.
+                double dx = Proximity(x, _target);
+                double dy = Proximity(y, _target);
+                if (Double.IsNaN(dx) || Double.IsNaN(dy))
+                    return Double.IsNaN(dx).CompareTo(Double.IsNaN(dy));
+                return Convert.ToInt32(dx - dy);
             }
 
             /// <summary>
