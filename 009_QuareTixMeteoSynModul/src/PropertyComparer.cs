@@ -10,7 +10,7 @@ namespace QuareTix.MeteoSynModul
     /// </summary>
     public class PropertyComparer<T> : IComparer<T>
     {
-        readonly IComparer comparer;
+        IComparer comparer;
         private PropertyDescriptor propertyDescriptor;
         private int reverse;
 
@@ -39,6 +39,7 @@ namespace QuareTix.MeteoSynModul
         private void SetPropertyDescriptor(PropertyDescriptor descriptor)
         {
             propertyDescriptor = descriptor;
+            comparer = (IComparer)typeof(Comparer<>).MakeGenericType(descriptor.PropertyType).InvokeMember("Default", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetProperty, null, null, null);
         }
 
         private void SetListSortDirection(ListSortDirection direction)
