@@ -86,7 +86,15 @@ namespace QuareTix.MeteoSynModul.UIFramework
         {
             // GUI values are copied to the model before the button's method runs, so it sees
             // current text box contents.
-            SetGuiValuesToModel();
+            try
+            {
+                SetGuiValuesToModel();
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(this, exception.Message);
+                return;
+            }
             string name = (sender as System.Windows.Forms.Button).Name;
             // A button named e.g. "Calculate" invokes the parameterless model method "Calculate".
             MethodInfo method = this.Model.GetType().GetMethod(name);
@@ -145,9 +153,9 @@ namespace QuareTix.MeteoSynModul.UIFramework
                         }
                         catch (Exception exception)
                         {
-                            // Parse errors are written to the console and the property keeps its
-                            // old value.
+                            // Parse errors are written to the console and passed on to the caller.
                             Console.WriteLine(exception);
+                            throw;
                         }
                     }
                 }
