@@ -705,7 +705,7 @@ namespace QuareTix.Simulation
                         }
                         else
                         {
-                            new SimulationException(sLogger, "Component " + iteratingComponent.Name + " requires a new step size, but there are no smaller step sizes left." +
+                            throw new SimulationException(sLogger, "Component " + iteratingComponent.Name + " requires a new step size, but there are no smaller step sizes left." +
                                                        "Min Step Size: " + cTimeControler.MinStepSize + " Current time: " + cTimeControler.Time +
                                                        " Current step size: " + cTimeControler.StepSize);
                         }
