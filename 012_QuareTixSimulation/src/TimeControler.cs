@@ -537,7 +537,10 @@ namespace QuareTix.Simulation
             }
 
             // Die letzten zwei Zeichen " |"
-            output.Remove(output.Length - 2, 2);
+            if (output.Length >= 2)
+            {
+                output.Remove(output.Length - 2, 2);
+            }
             return output.ToString();
         }
 
