@@ -141,14 +141,14 @@ namespace QuareTix.PV.Web
 
         public void CalculatePlant()
         {
+            // The template is copied into TempDir and only the copy is edited, so the file in
+            // App_Data is never changed. Each request uses its own copy path.
+            var xmlTest = Path.Combine(calculationInput.TempDir, Guid.NewGuid().ToString("N") + "_" + Path.GetFileName(calculationInput.XmlInputFile));
             try
             {
                 const string netzElementXmlKey = "Netz";
                 const string thermalEnergyXmlKeyWest = "E";
 
-                // The template is copied into TempDir and only the copy is edited, so the file in
-                // App_Data is never changed. Concurrent requests share the same copy path.
-                var xmlTest = Path.Combine(calculationInput.TempDir, Path.GetFileName(calculationInput.XmlInputFile));
                 var xmlInput = calculationInput.XmlInputFile;
 
 
@@ -207,6 +207,10 @@ namespace QuareTix.PV.Web
                 // ErrorCode is only ever set on failure. A successful run leaves it at 0.
                 ErrorCode = -1;
                 throw;
+            }
+            finally
+            {
+                File.Delete(xmlTest);
             }
         }
 
