@@ -318,7 +318,7 @@ namespace QuareTix.SimulationElectricalSystems
             // The rate doubles for every 10 degrees above 20. Example: T 30 gives 2x, T 10 gives
             // 0.5x. Because of the SOC factor, an empty battery has no self-discharge.
             double korrStrom10 = selbstende * Math.Pow(2, (this.T.Value - 20) / 10);
-            return korrStrom10 * this.SOC.Value * NennKapa_C10 / 744;
+            return korrStrom10 * this.SOC.Value * NennKapa_C10 / 8760;
         }
 
         /// <summary>
