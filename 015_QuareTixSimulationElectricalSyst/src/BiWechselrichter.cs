@@ -44,10 +44,15 @@ namespace QuareTix.SimulationElectricalSystems
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LimitCurrent()
 		{
-			// Only the upper bound is clamped. Negative input currents pass through unchanged.
+			// The current is clamped to I_AC_max in both directions.
 			if (inputCurrent > I_AC_max.Value)
 			{
 				limitedCurrent = I_AC_max.Value;
+				return;
+			}
+			if (inputCurrent < -I_AC_max.Value)
+			{
+				limitedCurrent = -I_AC_max.Value;
 				return;
 			}
 			limitedCurrent = inputCurrent;
