@@ -158,7 +158,9 @@ namespace QuareTix.SimulationElectricalSystems
                         iterUOut_Temp = Ub + Ia * Rs.Value;
 
                         // berechnen der Genauigkeit
-                        double temp_Error = Math.Abs((iterUOut_Temp - temp_NewValue) / iterUOut_Temp);
+                        double temp_Error = iterUOut_Temp == 0
+                            ? Math.Abs(iterUOut_Temp - temp_NewValue)
+                            : Math.Abs((iterUOut_Temp - temp_NewValue) / iterUOut_Temp);
 
                         // Ausgabe der Differenzspannung nach den Kabelverlusten wird von den Temporär-Werten an den 
                         // eigentlichen Iterations-Werten zugewiesen
@@ -182,8 +184,8 @@ namespace QuareTix.SimulationElectricalSystems
                             // trigger check and reseeds both start values. Example: Ub 230 V, Ia
                             // 10 A, Rs 0.5 gives 235 V; a previous value of 235.01 V gives a
                             // relative error of about 4.3e-5, below 1e-4, so the iteration ends.
-                            // If the new voltage is 0, the division gives infinity or NaN, neither
-                            // compares below puffer, and the iteration goes on.
+                            // If the new voltage is 0, the absolute difference to the previous
+                            // value is compared against puffer instead of the relative one.
                             loop = 0;
                             NextState = SimulationStatus.FinishedIteration;
                         }

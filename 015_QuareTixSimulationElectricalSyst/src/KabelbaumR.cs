@@ -141,9 +141,11 @@ namespace QuareTix.SimulationElectricalSystems
             bool convergence = true;
             for (int i = 0; i < currentVoltages.Length; i++)
             {
-                // Relative change per line. A line voltage of zero divides by zero and yields NaN,
-                // and NaN is never less than the tolerance.
-                double tmp = Math.Abs((currentVoltages[i] - previousVoltages[i]) / currentVoltages[i]);
+                // Relative change per line. For a line voltage of zero the absolute change is
+                // compared against the tolerance instead.
+                double tmp = currentVoltages[i] == 0
+                    ? Math.Abs(currentVoltages[i] - previousVoltages[i])
+                    : Math.Abs((currentVoltages[i] - previousVoltages[i]) / currentVoltages[i]);
                 convergence = (convergence) && (tmp < this.toleranceV);
             }
             return convergence;
