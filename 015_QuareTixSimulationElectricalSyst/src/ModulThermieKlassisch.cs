@@ -38,6 +38,7 @@ namespace QuareTix.SimulationElectricalSystems
 		private int modelVariant;
 		private double effectiveWindSpeed;
 		private double smoothingFactor;
+		private bool hasPreviousTemperature;
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ModulThermieKlassisch(SimulationInfo info)
@@ -129,8 +130,12 @@ namespace QuareTix.SimulationElectricalSystems
 					requested = stepRequested;
 					break;
 				case "fortschreibend":
-					// previousTemperature starts at 0 on the first call, so with a smoothing
-					// factor of 0.11 the first result is pulled toward zero.
+					// On the first call previousTemperature is taken from tIni, so the first
+					// result blends from the initial module temperature.
+					if (!hasPreviousTemperature)
+					{
+						previousTemperature = tIni;
+					}
 					moduleTemperature = (tExt + temperatureRiseCoefficient * (g / 1000)) * smoothingFactor + previousTemperature * (1 - smoothingFactor);
 					break;
 				case "maximal":
@@ -146,6 +151,7 @@ namespace QuareTix.SimulationElectricalSystems
 			// This is stored for every mode, including the snap branch, because the next
 			// "fortschreibend" step blends from it.
 			previousTemperature = moduleTemperature;
+			hasPreviousTemperature = true;
 			return moduleTemperature;
 		}
 
@@ -227,15 +233,15 @@ namespace QuareTix.SimulationElectricalSystems
 				double naturalConvection;
 				if (temperature - ambientTemperature > 0)
 				{
-					// This uses the fourth root of the temperatures, not the fourth power. Module
+					// This uses the fourth power of the temperatures, which are in kelvin. Module
 					// cooler than the air gains no radiation.
-					radiation = radiationCoefficient * (Math.Sqrt(Math.Sqrt(temperature)) - Math.Sqrt(Math.Sqrt(ambientTemperature)));
+					radiation = radiationCoefficient * (Math.Pow(temperature, 4) - Math.Pow(ambientTemperature, 4));
 					naturalConvection = 1.78 * Math.Exp(1 * Math.Log(Math.Abs(temperature - ambientTemperature))) * moduleArea;
 				}
 				else
 				{
 					radiation = 0;
-					naturalConvection = 1.78 * Math.Exp(1 * Math.Log(Math.Abs(temperature - ambientTemperature))) * moduleArea;
+					naturalConvection = -1.78 * Math.Exp(1 * Math.Log(Math.Abs(temperature - ambientTemperature))) * moduleArea;
 				}
 				double forcedConvection = forcedConvectionCoefficient * (temperature - ambientTemperature);
 				// Natural and forced convection are combined as the cube root of the sum of their
