@@ -185,10 +185,10 @@ namespace QuareTix.SimulationElectricalSystems
             }
             // Ratio of MPP current to short-circuit current, for example 7.5 / 8 = 0.9375. It
             // places the knee of the sampled curve.
-            m_k3 = (Modul.ImppSTC.Value / Modul.I0STC.Value);
+            m_k3 = (Modul.ImppAktuell / Modul.I0Aktuell);
             // Scales the model photocurrent to the current of one string. A zero NrOfStrings or
             // IphSTC makes this value infinite or NaN.
-            m_factor = Modul.I0STC.Value / NrOfStrings.Value / IU1DiodeModel.ModelParameter.IphSTC;
+            m_factor = Modul.I0Aktuell / NrOfStrings.Value / IU1DiodeModel.ModelParameter.IphSTC;
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]public void InitialiseThermics(SimulationInfo info)
@@ -315,7 +315,8 @@ namespace QuareTix.SimulationElectricalSystems
                 if (u > m_uocisc[UOC, idx])
                 {
                     //berechnung durch Funktion der Gerade Uoc größer als Uoc im Array
-                    i = m_uocisc[ISC, idx] + ((m_uocisc[ISC, idx] - m_uocisc[ISC, idx - 1]) / (m_uocisc[UOC, idx] - m_uocisc[UOC, idx - 1])) * (u - m_uocisc[UOC, idx]);
+                    int k = idx > 0 ? idx : 1;
+                    i = m_uocisc[ISC, idx] + ((m_uocisc[ISC, k] - m_uocisc[ISC, k - 1]) / (m_uocisc[UOC, k] - m_uocisc[UOC, k - 1])) * (u - m_uocisc[UOC, idx]);
                     break;
                 }
             }
@@ -338,7 +339,8 @@ namespace QuareTix.SimulationElectricalSystems
                 if (i > m_uocisc[ISC, idx])
                 {
                     //berechnung durch Funktion der Gerade i größer als isc im Array
-                    u = (m_uocisc[UOC, idx]) + ((m_uocisc[UOC, idx] - m_uocisc[UOC, idx - 1]) / (m_uocisc[ISC, idx] - m_uocisc[ISC, idx - 1])) * (i - m_uocisc[ISC, idx]);
+                    int k = idx > 0 ? idx : 1;
+                    u = (m_uocisc[UOC, idx]) + ((m_uocisc[UOC, k] - m_uocisc[UOC, k - 1]) / (m_uocisc[ISC, k] - m_uocisc[ISC, k - 1])) * (i - m_uocisc[ISC, idx]);
                     break;
                 }
             }
