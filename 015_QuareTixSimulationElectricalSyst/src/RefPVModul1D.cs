@@ -334,13 +334,12 @@ namespace QuareTix.SimulationElectricalSystems
             double u = 0;
 
             //von oben durch Array suchen
-            for (int idx = NrOfUOCItems - 1; idx >= 0; idx--)
+            for (int idx = NrOfUOCItems - 2; idx >= 0; idx--)
             {
                 if (i > m_uocisc[ISC, idx])
                 {
                     //berechnung durch Funktion der Gerade i größer als isc im Array
-                    int k = idx > 0 ? idx : 1;
-                    u = (m_uocisc[UOC, idx]) + ((m_uocisc[UOC, k] - m_uocisc[UOC, k - 1]) / (m_uocisc[ISC, k] - m_uocisc[ISC, k - 1])) * (i - m_uocisc[ISC, idx]);
+                    u = (m_uocisc[UOC, idx]) + ((m_uocisc[UOC, idx + 1] - m_uocisc[UOC, idx]) / (m_uocisc[ISC, idx + 1] - m_uocisc[ISC, idx])) * (i - m_uocisc[ISC, idx]);
                     break;
                 }
             }

@@ -304,13 +304,13 @@ namespace QuareTix.SimulationElectricalSystems
             double u = 0;
             if (Modul.einstrahlung > 1)
             {
-                // The search scans from the highest current downwards; if i only exceeds point 0,
-                // j-1 is −1 and the array index is out of range.
-                for (int j = 9; j >= 0; j--)
+                // The search scans from the highest current downwards and interpolates between the
+                // first point below i and the point after it.
+                for (int j = 8; j >= 0; j--)
                 {
                     if (i > iuCurve[0, j])
                     {
-                        u = iuCurve[1, j] + (iuCurve[1, j] - iuCurve[1, j - 1]) / (iuCurve[0, j] - iuCurve[0, j - 1]) * (i - iuCurve[0, j]);
+                        u = iuCurve[1, j] + (iuCurve[1, j + 1] - iuCurve[1, j]) / (iuCurve[0, j + 1] - iuCurve[0, j]) * (i - iuCurve[0, j]);
                         break;
                     }
                 }
