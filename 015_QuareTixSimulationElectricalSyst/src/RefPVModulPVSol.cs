@@ -182,6 +182,7 @@ namespace QuareTix.SimulationElectricalSystems
             // them.
             CalculateOperatingPoints();
             CalculateCurveCoefficients();
+            CalculateDiodeParameters();
         }
         /// Berechnung Strom zu Spannung
         [MethodImpl(MethodImplOptions.NoInlining)]
