@@ -25,6 +25,18 @@ namespace QuareTix.Tests.CPR_WebService
         }
 
         [Fact]
+        public void AFailureOfTheBackgroundWorkReachesTheCaller()
+        {
+            var presenter = new ProgressPresenter(new ProgressView("Wirtschaftlichkeit wird abgefragt"))
+            {
+                BackgroundProcess = input => throw new WebServiceException("no reply", null),
+                Input = 21,
+            };
+
+            Assert.Throws<WebServiceException>(() => presenter.Activate());
+        }
+
+        [Fact]
         public void SavedResultsLoadBackUnderAnotherCulture()
         {
             var result = new EconomyNAResultModel { PayBackPeriod = 8.4f, InternalRateOfReturn = 0.091f, ProposedElectricRate = "0.2263", SolarErtrag = 3600 * 3600000.0 };
