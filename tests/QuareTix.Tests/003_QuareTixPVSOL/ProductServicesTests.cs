@@ -122,6 +122,30 @@ namespace QuareTix.Tests.BL
         }
 
         [Fact]
+        public void Inverter_service_saves_trackers_made_equal_to_the_first()
+        {
+            using (var db = new ProductDatabase())
+            {
+                Guid id = IdOf<Products_PVInvGridConn>(db, "Sunny Tripower 10000TL");
+                IInverterGridConService service = IoCFactory.Resolve<IInverterGridConService>();
+                DbInverterGridConViewModel inverter = service.GetInverterGridConViewModel(id);
+
+                inverter.MppTracker[0].U_MPP_Max = 750;
+                service.EqualizeAllMppTrackerValues(inverter);
+                service.SaveViewModel(inverter);
+                service.SaveAllChangesInContext();
+
+                using (PVDB3Context file = ProductDatabase.Open(db.FilePath))
+                {
+                    var stored = file.Products.OfType<Products_PVInvGridConn>().Where(p => p.ID == id).ToList().Single();
+                    stored.InvMPP.Load();
+                    Assert.Equal(new[] { 0, 1 }, stored.InvMPP.Select(m => m.Postion.Value).OrderBy(p => p));
+                    Assert.All(stored.InvMPP, m => Assert.Equal(750, m.U_MPP_Max.Value, 6));
+                }
+            }
+        }
+
+        [Fact]
         public void Battery_service_loads_checks_and_saves_a_battery()
         {
             using (var db = new ProductDatabase())
