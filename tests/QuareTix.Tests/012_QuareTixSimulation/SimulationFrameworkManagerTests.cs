@@ -252,6 +252,28 @@ namespace QuareTix.Tests.Simulation
             Assert.Equal(new[] { 1350.0, 4950.0 }, Result(manager, "Probe", "Time"));
         }
 
+        /// <summary>
+        /// A component that iterates and asks for a smaller step while the step is already the
+        /// smallest (3600 s): the run stops with an error instead of repeating the iteration
+        /// forever.
+        /// </summary>
+        [Fact]
+        public void IterationAskingForASmallerStepAtTheSmallestStepStopsTheRun()
+        {
+            string xml =
+                "<SimulationFramework><SimulationInfo startTime='0' stopTime='7200' logInterval='3600' minimalTimeStep='3600'/>" +
+                "<Plant><Component name='Probe' type='IteratingStepLimit' library='QuareTix.Tests'/></Plant></SimulationFramework>";
+            XmlDocument document = new XmlDocument();
+            document.LoadXml(xml);
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(document);
+
+            var run = System.Threading.Tasks.Task.Run(() => manager.StartSimulation());
+
+            AggregateException e = Assert.Throws<AggregateException>(() => run.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Contains("no smaller step sizes left", e.InnerException.Message);
+        }
+
         [Fact]
         public void ComponentWaitingForAnUnconnectedInputStopsTheRun()
         {
@@ -368,6 +390,30 @@ namespace QuareTix.Tests
             stepsOut.NewValue = 1;
             timeOut.NewValue = info.SimulationTime;
             return SimulationStatus.Success;
+        }
+    }
+
+    /// <summary>
+    /// Test component: starts an iteration on its first call and, as the iterating component,
+    /// always asks for a smaller step.
+    /// </summary>
+    public class IteratingStepLimit : Component
+    {
+        bool iterating;
+
+        public IteratingStepLimit(string name, SimulationInfo info)
+            : base(name, info)
+        {
+        }
+
+        protected override SimulationStatus SimulateTimeStep(ref double? requestedStepSize, ref double? requestedNextStepSize)
+        {
+            if (!iterating)
+            {
+                iterating = true;
+                return SimulationStatus.RequestIteration;
+            }
+            return SimulationStatus.RequestTimeStepReduction;
         }
     }
 }
