@@ -59,6 +59,24 @@ namespace QuareTix.Tests.MeteoSynModul
         }
 
         [Fact]
+        public void ACountryWithoutStatesDropsTheStateChosenBefore()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var view = new ListView();
+                form.Controls.Add(view);
+                var states = (System.Windows.Forms.ComboBox) view.Controls.Find("StatesList", true).Single();
+                view.SetStates(new List<string> { "", "Bayern" });
+                states.SelectedItem = "Bayern";
+
+                view.SetStates(new List<string>());
+
+                // The filter passes this as the state.
+                Assert.Null(states.SelectedItem);
+            }
+        }
+
+        [Fact]
         public void PostalCodeSearchFindsThePlaceAtTheGeoService()
         {
             var place = new PostalCodeSearch().SearchLocationFor("DE", "80331");
