@@ -129,5 +129,24 @@ namespace QuareTix.Tests.Program.Pages
             new AnlagenWrPunkteObj(systemInverters).Fill();
             Assert.Equal(6, systemInverters[0].Punkte - systemInverters[1].Punkte);
         }
+
+        /// <summary>
+        /// The phase unbalance of a wiring (Schieflast, as the wiring dialog and the unbalance
+        /// filter of the automatic wiring compute it): two single-phase inverters of 5 kW go on L1
+        /// and L2; a two-phase inverter of 2 kW then puts 1 kW on two different phases, one of them
+        /// L3: 6/5/1 kW, an unbalance of 5 kW (not 5/5/2 kW with both halves on L3).
+        /// </summary>
+        [Fact]
+        public void TwoPhaseInverterLoadsTwoDifferentPhases()
+        {
+            Func<int, double, int, WrObj> inverter = (phases, power, count) => new WrObj
+            {
+                Inverter = new InverterWrapper(new Products_PVInvGridConn { NumberOfPhases = phases, AC_PowerRating = power }),
+                Haeufigkeit = count
+            };
+            var wiring = new List<WrObj> { inverter(1, 5000, 2), inverter(2, 2000, 1) };
+
+            Assert.Equal(5000, new Schieflast().SetDataAndCalcSchieflast(wiring), 6);
+        }
     }
 }
