@@ -94,5 +94,27 @@ namespace QuareTix.Tests.Program.Pages
             Assert.Equal(120.0, cable.NetzSpannung.Value);
             form.Close();
         }
+
+        /// <summary>
+        /// A project voltage other than 120 or 230 V is the grid dialog's third option; loading
+        /// the default then leaves two options and shows the default's voltage.
+        /// </summary>
+        [Fact]
+        public void GridDialogLoadsTheDefaultAfterAnOwnVoltage()
+        {
+            Load.LoadNewProjectTemplate();
+            double defaultVoltage = ModelClass.Instance.KabelData.NetzSpannung.Value;
+            ModelClass.Instance.KabelData.NetzSpannung.Value = 400;
+            var form = new FormACNetz();
+            form.Show();
+            ComboBox voltage = DialogAnswerer.Find<ComboBox>(form, "comboBoxVoltage");
+            Assert.Equal("400 V", voltage.SelectedItem);
+
+            DialogAnswerer.Find<Button>(form, "buttonLoadDefault").PerformClick();
+
+            Assert.Equal(2, voltage.Items.Count);
+            Assert.Equal(defaultVoltage + " V", voltage.SelectedItem);
+            form.Close();
+        }
     }
 }
