@@ -169,5 +169,32 @@ namespace QuareTix.Tests.MainProgram.OffGrid
             Assert.Equal("20:00", inverter.Time2Stufe1.Value);
             Assert.Equal(35, inverter.SOCStufe1.Value);
         }
+
+        /// <summary>
+        /// The results note on protection-mode hours counts the hours of every cluster: one hour
+        /// at level 1 in the first cluster and two in the second give 3 hours.
+        /// </summary>
+        [Fact]
+        public void ProtectionHourNoteCountsEveryCluster()
+        {
+            Load.LoadNewProjectTemplate();
+            var clusters = ModelClass.Instance.Clusterkonfiguration.Clusters;
+            clusters.RemoveRange(1, clusters.Count - 1);
+            clusters.Add(new ClusterModel());
+            var manager = new OffGridResultsManager();
+            foreach (var logging in manager.ResultGroups.SelectMany(g => g.Loggings))
+            {
+                logging.Values = new double[8760];
+            }
+            // Each cluster has three groups; the third logs its protection-mode level.
+            manager.ResultGroups[2].Loggings[0].Values[10] = 1;
+            manager.ResultGroups[5].Loggings[0].Values[10] = 1;
+            manager.ResultGroups[5].Loggings[0].Values[11] = 1;
+
+            manager.CalculateResults(Enumerable.Range(0, 8760).Select(h => h * 3600.0).ToArray());
+
+            string note = string.Format(QuareTix.Properties.Resources.RS_Stunden_des_Jahres_in_Batterieschonbetrieb, 3, 1);
+            Assert.Contains(manager.SetMeldungen(), m => m.Message == note);
+        }
     }
 }
