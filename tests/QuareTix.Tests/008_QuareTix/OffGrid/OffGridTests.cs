@@ -98,6 +98,41 @@ namespace QuareTix.Tests.MainProgram.OffGrid
             }
         }
 
+        /// <summary>
+        /// Each step takes its own input: on step one an arrow key moves the inverter list's choice
+        /// and Weiter opens step two, where the arrow key moves the battery list's choice.
+        /// </summary>
+        [Fact]
+        public void ClusterConfigurationStepsTakeArrowKeysAndWeiterInTurn()
+        {
+            Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            var context = IoCFactory.Resolve<PVDB3Context>();
+            IniObj.Instance.LastBatIDs = context.Products.OfType<Products_PVBattery>().Select(b => b.ID).ToList();
+            model.KabelData.AnzahlPhasen.Value = 1;
+            var profile = model.VerbrauchData.KeinPrio.Lastprofil;
+            for (int hour = 0; hour < profile.Count; hour++) profile[hour] = 0.5;
+
+            using (var form = new FormClusterkonfig(new ClustersPresenter(null, model.Clusterkonfiguration), model.Clusterkonfiguration))
+            {
+                form.Show();
+                var inverters = Field<QuareTix.MainPages.UserControls.ucBatteriewechselrichterAuswahl>(form, "batterieInverterSelector");
+                Call(inverters, "buttonCpr_Click");
+                var inverterList = Field<QuareTix.MainPages.UserControls.ucClusterList>(inverters, "_ucClusterList");
+                Call(form, "ucSchatten_und_Modul_ClosePopups", form, new KeyEventArgs(Keys.Down));
+                Assert.Equal(1, Field<int>(inverterList, "ViewIndex"));
+
+                Call(form, "WeiterB_Click");
+                var batteries = Field<QuareTix.MainPages.UserControls.ucBatterieAuswahl>(form, "batterieSelector");
+                Assert.Same(batteries, Field<Panel>(form, "ucSchatten_und_Modul").Controls[0]);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Call(batteries, "buttonVerschaltung_Click");
+                Call(form, "ucSchatten_und_Modul_ClosePopups", form, new KeyEventArgs(Keys.Down));
+                Assert.Equal(1, Field<int>(Field<QuareTix.MainPages.UserControls.ucClusterList>(batteries, "clustersKonfig"), "ViewIndex"));
+                Assert.Equal(1, Field<int>(inverterList, "ViewIndex"));
+            }
+        }
+
         /// <summary>Charge control: the charge stages the user sets reach the cluster's battery on OK.</summary>
         [Fact]
         public void ChargeControlValuesReachTheBattery()
