@@ -44,6 +44,23 @@ namespace QuareTix.Tests.Program.Pages
             }
         }
 
+        /// <summary>An off-grid system has no curtailment: OK leaves it off though the project had it on.</summary>
+        [Fact]
+        public void WiringLimitsDialogKeepsCurtailmentOffOnAnOffGridSystem()
+        {
+            Load.LoadNewProjectTemplate();
+            ModelClass.Instance.SystemData.ID = "3";
+            var limits = ModelClass.Instance.InverterData.Verschaltungsgrenzen;
+            limits.IstProzentualeAbregelung = true;
+
+            using (var form = new FormRandbedingungen())
+            {
+                form.Show();
+                typeof(FormRandbedingungen).GetMethod("btnDialogOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            }
+            Assert.False(limits.IstProzentualeAbregelung);
+        }
+
         /// <summary>
         /// The wiring check's current and power of a tracker come from the module area that tracker
         /// feeds on: an inverter with two trackers (as a loaded project gets it, Load.LoadInverter),
