@@ -116,6 +116,28 @@ public class ProjectFromCrm : IMenueExtender
             }
         }
 
+        /// <summary>A plug-in naming a menu item the program lacks gets no entry; the main window is still built.</summary>
+        [Fact]
+        public void APluginNamingNoMenuItemGetsNoEntry()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "plugin-" + Guid.NewGuid());
+            Directory.CreateDirectory(folder);
+            string[] savedPaths = ProgramInfo.ExtensionPaths;
+            try
+            {
+                ProgramInfo.ExtensionPaths = new[] { CompilePlugin(folder, Path.Combine(folder, "Kunde"), "NoSuchMenuItem") };
+                using (var mainView = new FormMain(PVDBViewLoader.GetConstraintManager(), _session.Features))
+                {
+                    var menu = DialogAnswerer.Find<MenuStrip>(mainView, "menuStripMain");
+                    Assert.DoesNotContain(menu.Items.OfType<ToolStripMenuItem>().SelectMany(All), i => i.Text == "Projekt aus CRM");
+                }
+            }
+            finally
+            {
+                ProgramInfo.ExtensionPaths = savedPaths;
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<ToolStripMenuItem> All(ToolStripMenuItem item)
         {
             return new[] { item }.Concat(item.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(All));
