@@ -64,6 +64,20 @@ namespace QuareTix.Tests.Program.Pages
             host.Close();
         }
 
+        /// <summary>The page loaded for a grid-connected system and then for an off-grid one shows the consumer tree.</summary>
+        [Fact]
+        public void ConsumerTreeShowsAgainForAnOffGridSystem()
+        {
+            var page = ShowPage(() => new ucVerbrauch("ucVerbrauch", new StatusCounter(), _session.Features), out Form host);
+            var split = DialogAnswerer.Find<SplitContainer>(page, "splitVerbraucher");
+            Assert.True(split.Panel1Collapsed);
+
+            ModelClass.Instance.SystemData.ID = "3";
+            page.LoadPage(ModelClass.Instance);
+            Assert.False(split.Panel1Collapsed);
+            host.Close();
+        }
+
         [Fact]
         public void PhotoPlanButtonReportsTheProgramMissing()
         {
