@@ -115,6 +115,43 @@ namespace QuareTix.Tests.MainProgram.Database
             Assert.Contains("Luxor Solar GmbH", presenter.AllCompanies.Tables[QuareTix.Properties.Resources.RS_Unternehmen].Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
+        [Fact]
+        public void A_new_company_in_the_favourites_view_is_the_one_renamed()
+        {
+            var repository = ProductRepositoryFactory.GetRepositoryForProductType<Products_PVInvGridConn>();
+            repository.Context = IoCFactory.Resolve<PVDB3Context>();
+            var presenter = new DBCompanyEditPresenter(repository);
+            var view = new CompanyList();
+            presenter.IDBCompanyEditView = view;
+            presenter.Initialize();
+            presenter.OnlyFavorites = true;
+
+            presenter.NewCompany();
+            Guid created = presenter.SelectedCompanyID;
+            presenter.CompanyName = "Favoriten Solar GmbH";
+
+            using (var db = UserDatabase.Reopened())
+            {
+                Assert.Equal("Favoriten Solar GmbH", db.CompanySet.Single(c => c.ID == created).Name);
+            }
+        }
+
+        /// <summary>Choosing a country selects its first tariff; a read-only one is not offered for deleting.</summary>
+        [Fact]
+        public void A_read_only_tariff_selected_through_the_tree_cannot_be_deleted()
+        {
+            var (presenter, list) = TariffList<DbDemandTarifEditViewModel>(true, QuareTix.Common.DBQuareTixDefaults.DemandTariff);
+            list.ViewModel.CategorySelectedListableItem = list.ViewModel.SelectedListableItem;
+            list.ViewModel.OnSelectTreeViewItem.Execute(null);
+
+            ITariffService tariffService = IoCFactory.Resolve<ITariffService>();
+            tariffService.TranslatedCountries = new CountriesPresenter().GetTranslatedCountries().ToDictionary(x => x.ID, x => x.Name);
+            tariffService.IsDemandTarif = true;
+            var service = (QuareTix.Contracts.DBInterfaces.IDbItemSelctionService)tariffService;
+            Assert.True(service.GetViewModelById(list.ViewModel.SelectedItem).IsReadOnly);
+            Assert.False(list.ViewModel.DeleteItemEnabled);
+        }
+
         /// <summary>A new demand tariff, with a utility company added in FormDbListEdit on the way, then changed.</summary>
         [Fact]
         public void A_demand_tariff_is_created_with_a_new_utility_company_and_changed()
