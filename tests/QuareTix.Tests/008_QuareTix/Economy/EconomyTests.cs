@@ -147,6 +147,31 @@ namespace QuareTix.Tests.MainProgram.Economy
         }
 
         /// <summary>
+        /// Two module areas of equal power, one keeping 100 % and one falling linearly to 80 % in
+        /// 20 years: the plant degrades by their mean, one value a month. After ten years:
+        /// (100 % + 90 %) / 2 = 95 %.
+        /// </summary>
+        [Fact]
+        public void ThePlantDegradesByThePowerWeightedMeanOfItsAreas()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var pv = ModelClass.Instance.PVModule;
+            pv.CopyFlaeche(pv.ModulfeldSelected);
+            foreach (var area in pv.Modulfelder)
+            {
+                area.IdxModuldegradation = ModuleArea.Moduldegradation.Linear;
+                area.Jahr1.Value = 20;
+            }
+            pv.Modulfelder[0].Verlust1.Value = 100;
+            pv.Modulfelder[1].Verlust1.Value = 80;
+
+            var calculator = new QuareTix.Deklarationen.Simulation.TariffCalculator(ModelClass.Instance);
+            var monthly = calculator.Degradation.Monthly;
+            Assert.Equal(calculator.CalculationTimeFrameInMonths, monthly.Count);
+            Assert.Equal(0.95, monthly[119], 6);
+        }
+
+        /// <summary>
         /// The off-grid economy: ProductCostBuilder lists the plant's products (merging equal ones)
         /// after the simulation, and the page (ucEconomyOffGrid through EconomyOffGridPresenter)
         /// shows each with its cost over the period; a price typed into the grid goes back to the
