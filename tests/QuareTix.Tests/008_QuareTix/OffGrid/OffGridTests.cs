@@ -98,6 +98,41 @@ namespace QuareTix.Tests.MainProgram.OffGrid
             }
         }
 
+        /// <summary>
+        /// Each step takes its own input: on step one an arrow key moves the inverter list's choice
+        /// and Weiter opens step two, where the arrow key moves the battery list's choice.
+        /// </summary>
+        [Fact]
+        public void ClusterConfigurationStepsTakeArrowKeysAndWeiterInTurn()
+        {
+            Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            var context = IoCFactory.Resolve<PVDB3Context>();
+            IniObj.Instance.LastBatIDs = context.Products.OfType<Products_PVBattery>().Select(b => b.ID).ToList();
+            model.KabelData.AnzahlPhasen.Value = 1;
+            var profile = model.VerbrauchData.KeinPrio.Lastprofil;
+            for (int hour = 0; hour < profile.Count; hour++) profile[hour] = 0.5;
+
+            using (var form = new FormClusterkonfig(new ClustersPresenter(null, model.Clusterkonfiguration), model.Clusterkonfiguration))
+            {
+                form.Show();
+                var inverters = Field<QuareTix.MainPages.UserControls.ucBatteriewechselrichterAuswahl>(form, "batterieInverterSelector");
+                Call(inverters, "buttonCpr_Click");
+                var inverterList = Field<QuareTix.MainPages.UserControls.ucClusterList>(inverters, "_ucClusterList");
+                Call(form, "ucSchatten_und_Modul_ClosePopups", form, new KeyEventArgs(Keys.Down));
+                Assert.Equal(1, Field<int>(inverterList, "ViewIndex"));
+
+                Call(form, "WeiterB_Click");
+                var batteries = Field<QuareTix.MainPages.UserControls.ucBatterieAuswahl>(form, "batterieSelector");
+                Assert.Same(batteries, Field<Panel>(form, "ucSchatten_und_Modul").Controls[0]);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Call(batteries, "buttonVerschaltung_Click");
+                Call(form, "ucSchatten_und_Modul_ClosePopups", form, new KeyEventArgs(Keys.Down));
+                Assert.Equal(1, Field<int>(Field<QuareTix.MainPages.UserControls.ucClusterList>(batteries, "clustersKonfig"), "ViewIndex"));
+                Assert.Equal(1, Field<int>(inverterList, "ViewIndex"));
+            }
+        }
+
         /// <summary>Charge control: the charge stages the user sets reach the cluster's battery on OK.</summary>
         [Fact]
         public void ChargeControlValuesReachTheBattery()
@@ -168,6 +203,33 @@ namespace QuareTix.Tests.MainProgram.OffGrid
             Assert.Equal("19:45", inverter.Time1Stufe1.Value);
             Assert.Equal("20:00", inverter.Time2Stufe1.Value);
             Assert.Equal(35, inverter.SOCStufe1.Value);
+        }
+
+        /// <summary>
+        /// The results note on protection-mode hours counts the hours of every cluster: one hour
+        /// at level 1 in the first cluster and two in the second give 3 hours.
+        /// </summary>
+        [Fact]
+        public void ProtectionHourNoteCountsEveryCluster()
+        {
+            Load.LoadNewProjectTemplate();
+            var clusters = ModelClass.Instance.Clusterkonfiguration.Clusters;
+            clusters.RemoveRange(1, clusters.Count - 1);
+            clusters.Add(new ClusterModel());
+            var manager = new OffGridResultsManager();
+            foreach (var logging in manager.ResultGroups.SelectMany(g => g.Loggings))
+            {
+                logging.Values = new double[8760];
+            }
+            // Each cluster has three groups; the third logs its protection-mode level.
+            manager.ResultGroups[2].Loggings[0].Values[10] = 1;
+            manager.ResultGroups[5].Loggings[0].Values[10] = 1;
+            manager.ResultGroups[5].Loggings[0].Values[11] = 1;
+
+            manager.CalculateResults(Enumerable.Range(0, 8760).Select(h => h * 3600.0).ToArray());
+
+            string note = string.Format(QuareTix.Properties.Resources.RS_Stunden_des_Jahres_in_Batterieschonbetrieb, 3, 1);
+            Assert.Contains(manager.SetMeldungen(), m => m.Message == note);
         }
     }
 }

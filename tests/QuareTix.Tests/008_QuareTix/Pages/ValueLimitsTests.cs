@@ -44,6 +44,23 @@ namespace QuareTix.Tests.Program.Pages
             }
         }
 
+        /// <summary>An off-grid system has no curtailment: OK leaves it off though the project had it on.</summary>
+        [Fact]
+        public void WiringLimitsDialogKeepsCurtailmentOffOnAnOffGridSystem()
+        {
+            Load.LoadNewProjectTemplate();
+            ModelClass.Instance.SystemData.ID = "3";
+            var limits = ModelClass.Instance.InverterData.Verschaltungsgrenzen;
+            limits.IstProzentualeAbregelung = true;
+
+            using (var form = new FormRandbedingungen())
+            {
+                form.Show();
+                typeof(FormRandbedingungen).GetMethod("btnDialogOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            }
+            Assert.False(limits.IstProzentualeAbregelung);
+        }
+
         /// <summary>
         /// The wiring check's current and power of a tracker come from the module area that tracker
         /// feeds on: an inverter with two trackers (as a loaded project gets it, Load.LoadInverter),
@@ -67,7 +84,7 @@ namespace QuareTix.Tests.Program.Pages
             wr.AdaptMpPs();
             var limits = model.InverterData.Verschaltungsgrenzen;
             object cache = typeof(WrObj).Assembly.GetType("PvSimulation.SimulationCache").GetMethod("GetInstance").Invoke(null, null);
-            foreach (var (field, value) in new (string, object)[] { ("inverterId", area.ModulId), ("temperature", limits.TLeerU.Value), ("irradiance", limits.GLeerU.Value),
+            foreach (var (field, value) in new (string, object)[] { ("moduleId", area.ModulfeldId), ("inverterId", area.ModulId), ("temperature", limits.TLeerU.Value), ("irradiance", limits.GLeerU.Value),
                 ("voltage", limits.TMaxMPP_U.Value), ("current", limits.GMaxMPP_U.Value), ("diodeVoltage", limits.TMinMPP_U.Value), ("diodeCurrent", limits.GMinMPP_U.Value),
                 ("u0", area.Modul.OpenCircuitVoltage.Value), ("umpp", area.Modul.MPP_Voltage.Value), ("umppDiode", area.Modul.MPP_Voltage.Value) })
             {
@@ -128,6 +145,25 @@ namespace QuareTix.Tests.Program.Pages
             var systemInverters = candidates();
             new AnlagenWrPunkteObj(systemInverters).Fill();
             Assert.Equal(6, systemInverters[0].Punkte - systemInverters[1].Punkte);
+        }
+
+        /// <summary>
+        /// The phase unbalance of a wiring (Schieflast, as the wiring dialog and the unbalance
+        /// filter of the automatic wiring compute it): two single-phase inverters of 5 kW go on L1
+        /// and L2; a two-phase inverter of 2 kW then puts 1 kW on two different phases, one of them
+        /// L3: 6/5/1 kW, an unbalance of 5 kW (not 5/5/2 kW with both halves on L3).
+        /// </summary>
+        [Fact]
+        public void TwoPhaseInverterLoadsTwoDifferentPhases()
+        {
+            Func<int, double, int, WrObj> inverter = (phases, power, count) => new WrObj
+            {
+                Inverter = new InverterWrapper(new Products_PVInvGridConn { NumberOfPhases = phases, AC_PowerRating = power }),
+                Haeufigkeit = count
+            };
+            var wiring = new List<WrObj> { inverter(1, 5000, 2), inverter(2, 2000, 1) };
+
+            Assert.Equal(5000, new Schieflast().SetDataAndCalcSchieflast(wiring), 6);
         }
     }
 }
