@@ -81,7 +81,7 @@ namespace QuareTix.DB.PV3
             oda.Fill(oleDs);
             // The CEC certificate is looked up once and shared by the module block and the
             // inverter block. Both blocks link this same object.
-            var cString = _entities.CertificateSet.FirstOrDefault(c => c.ID.Equals(DBProductTypeInfo.CECCertificateID));
+            var cecCertificate = _entities.CertificateSet.FirstOrDefault(c => c.ID.Equals(DBProductTypeInfo.CECCertificateID));
             {
                 foreach (DataRow row in oleDs.Tables[0].Rows)
                 {
@@ -98,14 +98,14 @@ namespace QuareTix.DB.PV3
                     // also sees links saved by earlier runs.
                     m.ProductCertificates.Load();
                     var pc = m.ProductCertificates.FirstOrDefault(
-                        pcc => pcc.Certificates.Equals(cString));
+                        pcc => pcc.Certificates.Equals(cecCertificate));
                     // A link is only created when none exists, so running the import again adds no
                     // second CEC link to the same product.
                     if (pc == null)
                     {
                         pc = new ProductCertificate();
                         pc.ID = Guid.NewGuid();
-                        pc.Certificates = cString;
+                        pc.Certificates = cecCertificate;
                         pc.Products = m;
                         pc.UpdatedAt = DateTime.Now;
                         _entities.ProductCertificateSet.AddObject(pc);
@@ -129,12 +129,12 @@ namespace QuareTix.DB.PV3
                     {
                         inverter.ProductCertificates.Load();
                         var pc = inverter.ProductCertificates.FirstOrDefault(
-                            pcc => pcc.Certificates.Equals(cString));
+                            pcc => pcc.Certificates.Equals(cecCertificate));
                         if (pc == null)
                         {
                             pc = new ProductCertificate();
                             pc.ID = Guid.NewGuid();
-                            pc.Certificates = cString;
+                            pc.Certificates = cecCertificate;
                             pc.Products = inverter;
                             pc.UpdatedAt = DateTime.Now;
                             _entities.ProductCertificateSet.AddObject(pc);
