@@ -274,7 +274,7 @@ namespace QuareTix.DB.PV3
         {
 
             // ReSharper disable RedundantDelegateCreation
-            var hupo = new Dictionary<Guid, string>();
+            var importedNames = new Dictionary<Guid, string>();
 
             // ReSharper restore RedundantDelegateCreation
 
@@ -293,7 +293,7 @@ namespace QuareTix.DB.PV3
 
                 // FirstOrDefault yields Guid.Empty when the key is absent. This is unambiguous
                 // only because empty GUIDs were already skipped above.
-                Guid existGuid = hupo.Where(kv => kv.Key.Equals(guid)).Select(kv => kv.Key).FirstOrDefault();
+                Guid existGuid = importedNames.Where(kv => kv.Key.Equals(guid)).Select(kv => kv.Key).FirstOrDefault();
 
                 if (!existGuid.Equals(Guid.Empty))
                 {
@@ -301,7 +301,7 @@ namespace QuareTix.DB.PV3
                 }
 
                 // Queries the database. A company added earlier in this same loop is caught by the
-                // hupo check, not by this query.
+                // importedNames check, not by this query.
                 var wren =
                     _entities.CompanySet.Where(p => p.ID.Equals(guid)).Select(p => p).ToList();
 
@@ -329,7 +329,7 @@ namespace QuareTix.DB.PV3
                 company.Name = row[PVSOL_DB_20Structure._DB_unternehmen].ToString();
                 // Recording the GUID here makes later rows with the same GUID skip. Dictionary.Add
                 // would throw on a repeat, but the check above prevents one.
-                hupo.Add(guid, company.Name);
+                importedNames.Add(guid, company.Name);
 
                 // Both timestamps take the source change date. The ToString round trip parses with
                 // the current culture.
@@ -367,7 +367,7 @@ namespace QuareTix.DB.PV3
         {
             // ReSharper disable RedundantDelegateCreation
 
-            var hupo = new Dictionary<Guid, string>();
+            var importedNames = new Dictionary<Guid, string>();
 
             // ReSharper restore RedundantDelegateCreation
 
@@ -384,7 +384,7 @@ namespace QuareTix.DB.PV3
                     continue;
                 }
 
-                Guid existGuid = hupo.Where(kv => kv.Key.Equals(guid)).Select(kv => kv.Key).FirstOrDefault();
+                Guid existGuid = importedNames.Where(kv => kv.Key.Equals(guid)).Select(kv => kv.Key).FirstOrDefault();
 
                 if (!existGuid.Equals(Guid.Empty))
                 {
@@ -419,7 +419,7 @@ namespace QuareTix.DB.PV3
                 }
 
                 invcGridConn.Name = row[PVSOL_DB_20Structure._DB_Typ].ToString();
-                hupo.Add(guid, invcGridConn.Name);
+                importedNames.Add(guid, invcGridConn.Name);
 
 
 
@@ -605,7 +605,7 @@ namespace QuareTix.DB.PV3
         private void UpdatePV_Module(DataTable dt)
         {
             //ReSharper disable RedundantDelegateCreation
-            var myDict = new Dictionary<Guid, string>();
+            var importedNames = new Dictionary<Guid, string>();
 
             //ReSharper restore RedundantDelegateCreation
 
@@ -624,7 +624,7 @@ namespace QuareTix.DB.PV3
                         continue;
                     }
 
-                    Guid existGuid = myDict.Where(kv => kv.Key.Equals(guid)).Select(kv => kv.Key).FirstOrDefault();
+                    Guid existGuid = importedNames.Where(kv => kv.Key.Equals(guid)).Select(kv => kv.Key).FirstOrDefault();
 
                     if (!existGuid.Equals(Guid.Empty))
                     {
@@ -692,7 +692,7 @@ namespace QuareTix.DB.PV3
                     Guid cTId = PVCellTypNames.GetGuidForCellType(cellTypeId);
                     pv_module.PV_CellType = _entities.PV_CellTypeSet.Where(e => e.ID.Equals(cTId)).Select(m => m).First();
 
-                    myDict.Add(guid, pv_module.Name);
+                    importedNames.Add(guid, pv_module.Name);
 
                     // The progress report is sent before most fields are set, so it also fires for
                     // rows that fail further down.
