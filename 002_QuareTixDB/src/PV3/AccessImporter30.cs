@@ -302,12 +302,12 @@ namespace QuareTix.DB.PV3
 
                 // Queries the database. A company added earlier in this same loop is caught by the
                 // importedNames check, not by this query.
-                var wren =
+                var found =
                     _entities.CompanySet.Where(p => p.ID.Equals(guid)).Select(p => p).ToList();
 
                 bool recordExist = false;
 
-                if (wren.Count() == 0)
+                if (found.Count() == 0)
                 {
                     recordExist = false;
                 }
@@ -323,7 +323,7 @@ namespace QuareTix.DB.PV3
                 }
                 else
                 {
-                    company = wren.First();
+                    company = found.First();
                 }
 
                 company.Name = row[PVSOL_DB_20Structure._DB_unternehmen].ToString();
@@ -394,12 +394,12 @@ namespace QuareTix.DB.PV3
 
                 // Include loads the related products and efficiency points together with the
                 // inverter.
-                var wren =
+                var found =
                     _entities.Products.OfType<Products_PVInvGridConn>().Include("Products").Include("InvEfficiencyPointSet").Where(p => p.ID.Equals(guid)).Select(p => p).ToList();
 
                 bool recordExist;
 
-                if (wren.Count() == 0)
+                if (found.Count() == 0)
                 {
                     recordExist = false;
                 }
@@ -415,7 +415,7 @@ namespace QuareTix.DB.PV3
                 }
                 else
                 {
-                    invcGridConn = wren.First();
+                    invcGridConn = found.First();
                 }
 
                 invcGridConn.Name = row[PVSOL_DB_20Structure._DB_Typ].ToString();
