@@ -53,9 +53,9 @@ namespace QuareTix.PVSOL.Services
             dbInvGridViewModel.MppTracker.Clear();
             var mPP = inv.InvMPP.Select(a => a).OrderBy(a => a.Postion);
             Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<InvMPP, DBMppTracker>());
-            foreach (var InvMPP in mPP)
+            foreach (var invMpp in mPP)
             {
-                DBMppTracker destination = Mapper.Map<InvMPP, DBMppTracker>(InvMPP);
+                DBMppTracker destination = Mapper.Map<InvMPP, DBMppTracker>(invMpp);
                 dbInvGridViewModel.MppTracker.Add(destination);
             }
             SetCapactiyCurrentSplineValues(dbInvGridViewModel);
