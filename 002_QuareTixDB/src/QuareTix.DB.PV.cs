@@ -99,10 +99,10 @@ namespace QuareTix.DB
                             {
                                 if (dataParameter.SourceColumn.Contains(StringTable.Get(19736)))
                                 {
-                                    List<string> l = new List<string>();
-                                    l.Add(data.ToString());
+                                    List<string> messages = new List<string>();
+                                    messages.Add(data.ToString());
 
-                                    alsavex_EventHandler(null, new ALSAVEX_EventArgs(l));
+                                    alsavex_EventHandler(null, new ALSAVEX_EventArgs(messages));
                                 }
                             }
                         }
