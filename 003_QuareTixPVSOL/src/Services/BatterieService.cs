@@ -415,12 +415,12 @@ namespace QuareTix.PVSOL.Services
             dbBattery.DischargeEfficiency = dbBatterieViewModel.DischargeEfficiency / 100;
             dbBattery.InternalResistance = dbBatterieViewModel.InternalResistance / 1000;
 
-            var BatterieCapacityCurrentPointsRepository = new GenericRepository<BatterieCapacityCurrentPoints>(this.Context);
+            var capacityPointsRepository = new GenericRepository<BatterieCapacityCurrentPoints>(this.Context);
             // ToArray copies the collection first, so removing entries does not change the
             // sequence being iterated.
             foreach (BatterieCapacityCurrentPoints ccp in dbBattery.BatterieCapacityCurrentPoints.ToArray())
             {
-                BatterieCapacityCurrentPointsRepository.Remove(ccp);
+                capacityPointsRepository.Remove(ccp);
             }
 
             // Each label must be a key of CapacityTimeDict, or the indexer throws. The new points
