@@ -57,32 +57,32 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double GetStringCurrent(int stringIndex)
         {
-            double num;
+            double lossCurrent;
             // The first module stands for the whole string: the voltage is split evenly over the
             // string's modules. An empty string throws here.
-            double num2 = this.moduleStrings[stringIndex][0].RefMod.GetI(this.fieldVoltage / ((double) this.moduleStrings[stringIndex].Count<PVModul>()));
+            double moduleCurrent = this.moduleStrings[stringIndex][0].RefMod.GetI(this.fieldVoltage / this.moduleStrings[stringIndex].Count<PVModul>());
             // When either the current or Rstrang is near zero, the loss term is skipped; this also
             // keeps the division below off zero.
-            if ((Math.Abs((double) (num2 - 0.0)) > 1E-06) && (Math.Abs((double) (this.Rstrang.Value - 0.0)) > 1E-06))
+            if ((Math.Abs(moduleCurrent) > 1E-06) && (Math.Abs(this.Rstrang.Value) > 1E-06))
             {
-                // This reduces algebraically to num2² · Rstrang / fieldVoltage, so the loss
+                // This reduces algebraically to moduleCurrent² · Rstrang / fieldVoltage, so the loss
                 // current is the I²R power divided by the voltage.
-                double num3 = Math.Pow(this.fieldVoltage, 2.0) / Math.Pow(num2, 2.0) * (1.0 / this.Rstrang.Value);
-                num = this.fieldVoltage / num3;
+                double lossResistance = Math.Pow(this.fieldVoltage, 2.0) / Math.Pow(moduleCurrent, 2.0) * (1.0 / this.Rstrang.Value);
+                lossCurrent = this.fieldVoltage / lossResistance;
             }
             else
             {
-                num = 0.0;
+                lossCurrent = 0.0;
             }
             // Caps the loss at the magnitude of the module current so the loss can never exceed
             // it.
-            if (num > Math.Abs(num2))
+            if (lossCurrent > Math.Abs(moduleCurrent))
             {
-                num = Math.Abs(num2);
+                lossCurrent = Math.Abs(moduleCurrent);
             }
             // Records the loss for this string as power, loss current times field voltage.
-            this.stringLosses[stringIndex] = num * this.fieldVoltage;
-            return (num2 - num);
+            this.stringLosses[stringIndex] = lossCurrent * this.fieldVoltage;
+            return (moduleCurrent - lossCurrent);
         }
     }
 }
