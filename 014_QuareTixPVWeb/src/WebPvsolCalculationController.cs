@@ -59,7 +59,7 @@ namespace QuareTix.PV.Web
 
         private CalculationInput calculationInput1;
         private int errorCode;
-        private CalcultionOutput calculltionOutput;
+        private CalcultionOutput calculationOutput;
         private WbvContent wbvContent1;
         private WbvFile wbvFile1;
         private IAlsavexLogger logger1;
@@ -78,8 +78,8 @@ namespace QuareTix.PV.Web
 
         public CalcultionOutput CalcultionOutput
         {
-            get { return calculltionOutput; }
-            set { this.calculltionOutput = value; }
+            get { return calculationOutput; }
+            set { this.calculationOutput = value; }
         }
 
         private WbvContent wbvContent
@@ -100,9 +100,9 @@ namespace QuareTix.PV.Web
             set { this.logger1 = value; }
         }
 
-        public WebPvsolCalculationController(CalculationInput calculationInput, IAlsavexLogger looger)
+        public WebPvsolCalculationController(CalculationInput calculationInput, IAlsavexLogger calculationLogger)
         {
-            logger = looger;
+            logger = calculationLogger;
             this.calculationInput = calculationInput;
             CalcultionOutput = new CalcultionOutput();
         }
@@ -147,7 +147,7 @@ namespace QuareTix.PV.Web
             try
             {
                 const string netzElementXmlKey = "Netz";
-                const string thermalEnergyXmlKeyWest = "E";
+                const string gridEnergyXmlKey = "E";
 
                 var xmlInput = calculationInput.XmlInputFile;
 
@@ -173,33 +173,33 @@ namespace QuareTix.PV.Web
                     simulation.StartSimulation();
                     var stringValue = "";
                     double[] value = null;
-                    double result1 = 0;
+                    double gridEnergy = 0;
 
                     // The sum of the "E" series of the "Netz" element is the base yield. If no
                     // array comes back, the sum throws and ErrorCode is set.
-                    simulation.ReturnResult(netzElementXmlKey, thermalEnergyXmlKeyWest, ref value, ref stringValue);
-                    value.ToList().ForEach(d => result1 += d);
-                    double systemEfficientcy = 1;
+                    simulation.ReturnResult(netzElementXmlKey, gridEnergyXmlKey, ref value, ref stringValue);
+                    value.ToList().ForEach(d => gridEnergy += d);
+                    double templateScale = 1;
                     // A module area above zero takes precedence. Example: 20 modules' 16.51216 m² /
                     // 0.825608 = 20. When the area is zero, example: 1.0 / 0.1 = 10.
                     if (calculationInput.PvModuleArea > 0)
                     {
-                        systemEfficientcy = calculationInput.PvModuleArea/calculationInput.PvModuleAreaDb;
+                        templateScale = calculationInput.PvModuleArea/calculationInput.PvModuleAreaDb;
                     }
                     else
                     {
-                        systemEfficientcy = calculationInput.PvModuleEfficiency/calculationInput.PvModuleEfficiencyDb;
+                        templateScale = calculationInput.PvModuleEfficiency/calculationInput.PvModuleEfficiencyDb;
                     }
                     // The factor is clamped to at least 1, so the result is never scaled below the
                     // plain template yield.
-                    if (systemEfficientcy < 1)
-                        systemEfficientcy = 1;
+                    if (templateScale < 1)
+                        templateScale = 1;
                     // Example: a sum of 3.6e9 with factor 20 gives 3.6e9 × 20 / 3,600,000 =
                     // 20,000.
-                    CalcultionOutput.AnualYield = Math.Round(systemEfficientcy*result1/3600000, 0);
+                    CalcultionOutput.AnualYield = Math.Round(templateScale*gridEnergy/3600000, 0);
                     // This is the same scaled yield times 0.886, so it always tracks AnualYield.
                     // Example: 20,000 × 0.886 = 17,720.
-                    CalcultionOutput.Co2Savings = Math.Round(systemEfficientcy*result1*0.886/3600000, 0);
+                    CalcultionOutput.Co2Savings = Math.Round(templateScale*gridEnergy*0.886/3600000, 0);
                 }
             }
             catch (Exception)
