@@ -709,7 +709,6 @@ namespace QuareTix.Simulation
                                                        "Min Step Size: " + cTimeControler.MinStepSize + " Current time: " + cTimeControler.Time +
                                                        " Current step size: " + cTimeControler.StepSize);
                         }
-                        break;
                     case SimulationStatus.Success:
                         // check for ongoing iteration
                         string msg1 = "Iteration switched off by component " + iteratingComponent.Name +
