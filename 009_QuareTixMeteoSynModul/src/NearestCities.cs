@@ -18,8 +18,8 @@ namespace QuareTix.MeteoSynModul
         /// </summary>
         public List<ILocation> GetNearest(List<ILocation> all, ILocation target, int maxCount)
         {
-            var comperer = new DistanceComparer(target);
-            all.Sort(comperer.Compare);
+            var comparer = new DistanceComparer(target);
+            all.Sort(comparer.Compare);
 
             int count = all.Count;
             if (all.Count > maxCount)
