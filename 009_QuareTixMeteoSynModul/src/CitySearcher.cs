@@ -14,7 +14,7 @@ namespace QuareTix.MeteoSynModul
     {
         public delegate void CityCodeSearchResultHandler(Location loc);
 
-        public IList<ILocation> SearchLocationFor(string country, string plz)
+        public IList<ILocation> SearchLocationFor(string country, string city)
         {
             ProxyfiedWebClient wc = new ProxyfiedWebClient();
             // Limits a lookup to 5 seconds, so the UI does not hang on a slow service.
@@ -22,7 +22,7 @@ namespace QuareTix.MeteoSynModul
             wc.Encoding = Encoding.UTF8;
             try
             {
-                var answer = wc.DownloadString(GetCountryCodeSearchUri(country, plz));
+                var answer = wc.DownloadString(GetCountryCodeSearchUri(country, city));
                 CitySearchResult searchResult = JsonConvert.DeserializeObject<CitySearchResult>(answer);
                
                 IList<ILocation> result = GetLocationsFromResult(searchResult);
