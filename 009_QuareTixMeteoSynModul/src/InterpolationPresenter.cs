@@ -152,10 +152,10 @@ namespace QuareTix.MeteoSynModul
             // per run.
             if (NoErrorOcurred() && e.Error == null && _newLocation != null)
             {
-                // Despite the variable name, SetSelectedCountry treats this value as a
-                // three-letter code and derives the two-letter one from it.
-                string iso2 = _newLocation.Country;
-                SetSelectedCountry(iso2);
+                // SetSelectedCountry takes this three-letter code and derives the two-letter one
+                // from it.
+                string iso3 = _newLocation.Country;
+                SetSelectedCountry(iso3);
                 DomainEvents.Raise(new CountryIsUpdated { CountryCode = CityModel.SelectedLocationHolder.Country });
                 _view.CreateCompleted();
                 _view.Visible = false;
