@@ -244,7 +244,7 @@ namespace QuareTix.MeteoSynModul
             return CountryModel.AllCountries;
         }
 
-        public void PostalCodeSearch(Country _country, string text)
+        public void PostalCodeSearch(Country country, string text)
         {
             DomainEvents.Raise(new Notice { Message = "" });
             _mapApi.RemoveAllMarker();
@@ -263,7 +263,7 @@ namespace QuareTix.MeteoSynModul
             var searchThread = new BackgroundWorker();
             // The result is passed through the _postalCodeSearchResult field, which SearchSuccess
             // reads after the worker ends.
-            searchThread.DoWork += (s, e) => SearchLocation(_country, text);
+            searchThread.DoWork += (s, e) => SearchLocation(country, text);
             searchThread.RunWorkerCompleted += SearchSuccess;
             searchThread.RunWorkerAsync();
         }
@@ -295,14 +295,14 @@ namespace QuareTix.MeteoSynModul
             _view.HideBusyImage();
         }
 
-        private void SearchLocation(Country _country, string text)
+        private void SearchLocation(Country country, string text)
         {
             _mapApi.RemoveAllMarker();
             if (Thread.CurrentThread.Name == null) Thread.CurrentThread.Name = "SearchLocation";
             var searcher = new PostalCodeSearch();
             // Overwrites the previous result, so a failed search leaves null and SearchSuccess
             // reports "not found".
-            _postalCodeSearchResult = searcher.SearchLocationFor(_country.wmo2, text);
+            _postalCodeSearchResult = searcher.SearchLocationFor(country.wmo2, text);
         }
 
         public void CitySearch(Country country, string text)
