@@ -67,8 +67,8 @@ namespace QuareTix.MeteoSynModul
         public void GetNearest(string location)
         {
             var browserLocation = new MapBrowserLocation(location);                
-            Location e = browserLocation.city;
-            _presenter.MarkNearestCities(e);
+            Location city = browserLocation.city;
+            _presenter.MarkNearestCities(city);
         }
 
         public void InitMap()
