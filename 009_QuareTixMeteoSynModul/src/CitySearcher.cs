@@ -82,7 +82,6 @@ namespace QuareTix.MeteoSynModul
 
             if (result.geonames.Length > 0)
             {
-                Location location = result.location;
                 MessageBus<CitySearchResult>.Instance.SendMessage(this, result);
             }
         }
