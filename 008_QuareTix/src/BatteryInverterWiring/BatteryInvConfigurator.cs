@@ -14,7 +14,7 @@ namespace BatteryInverterWiring {
         #region Member
         private int NumberOfPhase;
         private float AlsavexAusgangsleistungPvInRushour;
-        private double VesspanungPv;
+        private double PeakLoadHours;
         private double AlsavexVerbrauchsleitungInWatt;
         #endregion
 
@@ -24,9 +24,9 @@ namespace BatteryInverterWiring {
             // The peak load is multiplied by 1000 and rounded to whole watts, so a peak of 4.56
             // becomes 4560 W.
             this.AlsavexVerbrauchsleitungInWatt = Math.Round(ModelClass.Instance.VerbrauchData.VerbrauchsleistungMax * 1000, 0);
-            // This value is what richeLeistungUnterscheidung compares against 0.5 and 1.0 to
+            // This value is what powerForPeakDuration compares against 0.5 and 1.0 to
             // choose which inverter power rating applies.
-            this.VesspanungPv = ModelClass.Instance.VerbrauchData.VerbrauchsleistungMaxZeit;
+            this.PeakLoadHours = ModelClass.Instance.VerbrauchData.VerbrauchsleistungMaxZeit;
             this.NumberOfPhase = ModelClass.Instance.KabelData.AnzahlPhasen.Value;
             // The grid voltage is kept as a float for display only; GetVerschaltung reads
             // NetzSpannung again for filtering.
@@ -51,7 +51,7 @@ namespace BatteryInverterWiring {
 
         public string Leistung {
             get {
-                return UnitExtension.Instance.ValueAndUnit(AlsavexVerbrauchsleitungInWatt, 1, ALSAVEX_UnitGroups.Leistung) + StringTable.StringTable.GetString2(0) + VesspanungPv + StringTable.StringTable.GetString2(8);
+                return UnitExtension.Instance.ValueAndUnit(AlsavexVerbrauchsleitungInWatt, 1, ALSAVEX_UnitGroups.Leistung) + StringTable.StringTable.GetString2(0) + PeakLoadHours + StringTable.StringTable.GetString2(8);
             }
         }
         public string Spannung {
@@ -86,11 +86,11 @@ namespace BatteryInverterWiring {
         /// A value up to 0.5 uses the 30-minute power, a value above 1.0 uses the rated power at 25
         /// °C, and anything in between uses the 60-minute power.
         /// </summary>
-        private double richeLeistungUnterscheidung(BatterieInvDb2Calc Inv, double solareinstraleung) {
-            if (solareinstraleung <= 0.5) {
+        private double powerForPeakDuration(BatterieInvDb2Calc Inv, double peakHours) {
+            if (peakHours <= 0.5) {
                 return Inv.AC_30MinPower;
             }
-            else if (solareinstraleung > 1.0) {
+            else if (peakHours > 1.0) {
                 return Inv.AC_RatedPower_25C;
             }
             else {
@@ -98,10 +98,10 @@ namespace BatteryInverterWiring {
             }
         }
 
-        private Cluster getNewCluster(BatterieInvDb2Calc Inv, double VerodungInwattRichtungsleitung, double AlsavexVerbrauchsleitungInWatt, int anzahlinverter) {
+        private Cluster getNewCluster(BatterieInvDb2Calc Inv, double inverterPowerInWatt, double AlsavexVerbrauchsleitungInWatt, int anzahlinverter) {
             // This gives the share of the peak load covered, so 2 inverters of 4600 W against 8000
             // W give 1.15.
-            var percentigRedardet_Simulation = (VerodungInwattRichtungsleitung * anzahlinverter) / AlsavexVerbrauchsleitungInWatt;
+            var percentigRedardet_Simulation = (inverterPowerInWatt * anzahlinverter) / AlsavexVerbrauchsleitungInWatt;
             var BWRCluster1 = new Cluster(anzahlinverter, Inv, 1, 1, null, percentigRedardet_Simulation, 1);
             return BWRCluster1;
         }
@@ -110,7 +110,7 @@ namespace BatteryInverterWiring {
             var Verschaltung = new List<List<Cluster>>();
             BatterieInvDb2Calc Inv;
             List<Cluster> verteilungsliste;
-            double VerodungInwattRichtungsleitung;
+            double inverterPowerInWatt;
             int anzahlinverter;
 
             var spanungAC = ModelClass.Instance.KabelData.NetzSpannung.Value;
@@ -141,15 +141,15 @@ namespace BatteryInverterWiring {
                 foreach (var item in usedinvList) {
                     Inv = item;
                     verteilungsliste = new List<Cluster>();
-                    VerodungInwattRichtungsleitung = richeLeistungUnterscheidung(Inv, VesspanungPv);
+                    inverterPowerInWatt = powerForPeakDuration(Inv, PeakLoadHours);
 
                     anzahlinverter = 1;
                     // This finds the smallest count whose combined power reaches the peak load.
-                    while (VerodungInwattRichtungsleitung * anzahlinverter < AlsavexVerbrauchsleitungInWatt && anzahlinverter <= Inv.MaxNumberParallel1Phase) {
+                    while (inverterPowerInWatt * anzahlinverter < AlsavexVerbrauchsleitungInWatt && anzahlinverter <= Inv.MaxNumberParallel1Phase) {
                         anzahlinverter++;
                     }
                     if (anzahlinverter <= Inv.MaxNumberParallel1Phase) {
-                        verteilungsliste.Add(getNewCluster(Inv, VerodungInwattRichtungsleitung, AlsavexVerbrauchsleitungInWatt, anzahlinverter));
+                        verteilungsliste.Add(getNewCluster(Inv, inverterPowerInWatt, AlsavexVerbrauchsleitungInWatt, anzahlinverter));
                     }
                     if (verteilungsliste.Count > 0) {
                         Verschaltung.Add(verteilungsliste);
@@ -161,15 +161,15 @@ namespace BatteryInverterWiring {
                 foreach (var item in usedinvList) {
                     Inv = item;
                     verteilungsliste = new List<Cluster>();
-                    VerodungInwattRichtungsleitung = richeLeistungUnterscheidung(Inv, VesspanungPv);
+                    inverterPowerInWatt = powerForPeakDuration(Inv, PeakLoadHours);
                     anzahlinverter = 2;
                     // Only 2 or 4 inverters are considered for two phases.
-                    if (VerodungInwattRichtungsleitung * anzahlinverter < AlsavexVerbrauchsleitungInWatt) anzahlinverter = 4;
+                    if (inverterPowerInWatt * anzahlinverter < AlsavexVerbrauchsleitungInWatt) anzahlinverter = 4;
                     // The parallel limit counts per phase pair, so it is doubled before comparing
                     // with the inverter count.
-                    if (VerodungInwattRichtungsleitung * anzahlinverter < AlsavexVerbrauchsleitungInWatt || Inv.MaxNumberParallel2Phase * 2 < anzahlinverter) { }
+                    if (inverterPowerInWatt * anzahlinverter < AlsavexVerbrauchsleitungInWatt || Inv.MaxNumberParallel2Phase * 2 < anzahlinverter) { }
                     else {
-                        verteilungsliste.Add(getNewCluster(Inv, VerodungInwattRichtungsleitung, AlsavexVerbrauchsleitungInWatt, anzahlinverter));
+                        verteilungsliste.Add(getNewCluster(Inv, inverterPowerInWatt, AlsavexVerbrauchsleitungInWatt, anzahlinverter));
                     }
                     if (verteilungsliste.Count > 0) {
                         Verschaltung.Add(verteilungsliste);
@@ -182,28 +182,28 @@ namespace BatteryInverterWiring {
                     Inv = item;
                     verteilungsliste = new List<Cluster>();
 
-                    VerodungInwattRichtungsleitung = richeLeistungUnterscheidung(Inv, VesspanungPv);
+                    inverterPowerInWatt = powerForPeakDuration(Inv, PeakLoadHours);
                     anzahlinverter = 3;
                     if (Inv.MaxNumberParallel3Phase != 1) {
-                        verteilungsliste.Add(getNewCluster(Inv, VerodungInwattRichtungsleitung, AlsavexVerbrauchsleitungInWatt, 3));
+                        verteilungsliste.Add(getNewCluster(Inv, inverterPowerInWatt, AlsavexVerbrauchsleitungInWatt, 3));
                         // The count grows in steps of three, one per phase, up to three times the
                         // parallel limit, and a cluster is added for each step. For example, a
                         // limit of 2 allows at most 6 inverters and 2 clusters.
-                        while (VerodungInwattRichtungsleitung * anzahlinverter < AlsavexVerbrauchsleitungInWatt && anzahlinverter < Inv.MaxNumberParallel3Phase * 3) {
+                        while (inverterPowerInWatt * anzahlinverter < AlsavexVerbrauchsleitungInWatt && anzahlinverter < Inv.MaxNumberParallel3Phase * 3) {
                             anzahlinverter = anzahlinverter + 3;
-                            verteilungsliste.Add(getNewCluster(Inv, VerodungInwattRichtungsleitung, AlsavexVerbrauchsleitungInWatt, 3));
+                            verteilungsliste.Add(getNewCluster(Inv, inverterPowerInWatt, AlsavexVerbrauchsleitungInWatt, 3));
                         }
                         // If even the largest allowed setup is short of the peak, this inverter
                         // yields nothing.
-                        if (VerodungInwattRichtungsleitung * anzahlinverter < AlsavexVerbrauchsleitungInWatt) {
+                        if (inverterPowerInWatt * anzahlinverter < AlsavexVerbrauchsleitungInWatt) {
                             verteilungsliste.Clear();
                         }
                     }
                     else {
                         // An inverter that cannot run in parallel is kept only if a single set of
                         // three covers the peak.
-                        if (VerodungInwattRichtungsleitung * anzahlinverter >= AlsavexVerbrauchsleitungInWatt) {
-                            verteilungsliste.Add(getNewCluster(Inv, VerodungInwattRichtungsleitung, AlsavexVerbrauchsleitungInWatt, 3));
+                        if (inverterPowerInWatt * anzahlinverter >= AlsavexVerbrauchsleitungInWatt) {
+                            verteilungsliste.Add(getNewCluster(Inv, inverterPowerInWatt, AlsavexVerbrauchsleitungInWatt, 3));
                         }
                     }
                     if (verteilungsliste.Count > 0) {
