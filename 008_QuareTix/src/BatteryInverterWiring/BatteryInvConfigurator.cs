@@ -101,9 +101,8 @@ namespace BatteryInverterWiring {
         private Cluster getNewCluster(BatterieInvDb2Calc Inv, double inverterPowerInWatt, double AlsavexVerbrauchsleitungInWatt, int anzahlinverter) {
             // This gives the share of the peak load covered, so 2 inverters of 4600 W against 8000
             // W give 1.15.
-            var percentigRedardet_Simulation = (inverterPowerInWatt * anzahlinverter) / AlsavexVerbrauchsleitungInWatt;
-            var BWRCluster1 = new Cluster(anzahlinverter, Inv, 1, 1, null, percentigRedardet_Simulation, 1);
-            return BWRCluster1;
+            var coveredShare = (inverterPowerInWatt * anzahlinverter) / AlsavexVerbrauchsleitungInWatt;
+            return new Cluster(anzahlinverter, Inv, 1, 1, null, coveredShare, 1);
         }
 
         private List<List<Cluster>> GetVerschaltung(List<BatterieInvDb2Calc> usedinvList) {
