@@ -71,8 +71,7 @@ namespace PvSimulation
 
         public Guid GetModuleId()
         {
-            Guid result = moduleId;
-            return result;
+            return moduleId;
         }
 
         /// <summary>
@@ -91,8 +90,7 @@ namespace PvSimulation
 
         public Guid GetInverterId()
         {
-            Guid result = inverterId;
-            return result;
+            return inverterId;
         }
 
         /// <summary>
@@ -109,8 +107,7 @@ namespace PvSimulation
 
         public double GetIrradiance()
         {
-            double result = irradiance;
-            return result;
+            return irradiance;
         }
 
         public void SetTemperature(double value)
@@ -124,8 +121,7 @@ namespace PvSimulation
 
         public double GetTemperature()
         {
-            double result = temperature;
-            return result;
+            return temperature;
         }
 
         /// <summary>
@@ -142,8 +138,7 @@ namespace PvSimulation
 
         public double GetVoltage()
         {
-            double result = voltage;
-            return result;
+            return voltage;
         }
 
         public void SetCurrent(double value)
@@ -157,8 +152,7 @@ namespace PvSimulation
 
         public double GetCurrent()
         {
-            double result = current;
-            return result;
+            return current;
         }
 
         public void SetDiodeVoltage(double value)
@@ -172,8 +166,7 @@ namespace PvSimulation
 
         public double GetDiodeVoltage()
         {
-            double result = diodeVoltage;
-            return result;
+            return diodeVoltage;
         }
 
         public void SetDiodeCurrent(double value)
@@ -187,8 +180,7 @@ namespace PvSimulation
 
         public double GetDiodeCurrent()
         {
-            double result = diodeCurrent;
-            return result;
+            return diodeCurrent;
         }
 
         /// <summary>
@@ -201,8 +193,7 @@ namespace PvSimulation
             {
                 u0 = controller.CalculateU0(GetModuleId(), GetTemperature(), GetIrradiance());
             }
-            double result = u0;
-            return result;
+            return u0;
         }
 
         public double GetUmpp()
@@ -211,8 +202,7 @@ namespace PvSimulation
             {
                 umpp = controller.CalculateUmpp(GetModuleId(), GetVoltage(), GetCurrent());
             }
-            double result = umpp;
-            return result;
+            return umpp;
         }
 
         /// <summary>
@@ -224,8 +214,7 @@ namespace PvSimulation
             {
                 umppDiode = controller.CalculateUmpp(GetModuleId(), GetDiodeVoltage(), GetDiodeCurrent());
             }
-            double result = umppDiode;
-            return result;
+            return umppDiode;
         }
     }
 }
