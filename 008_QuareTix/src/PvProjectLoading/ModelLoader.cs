@@ -20,12 +20,12 @@ internal static void LoadBatteryInverter ( global::QuareTix.PVexpress.Deklaratio
 {
 QuareTix.Serialization.OffGridData s;
 LoadOffGridData ( out s );
-QuareTix.Serialization.ClusterTypeBatteriewechselrichter lettput;
+QuareTix.Serialization.ClusterTypeBatteriewechselrichter xmlInverter;
 // An archive with no clusters leaves the battery inverter model unchanged.
 if ( s . ClustersData . Cluster . Length == 0 )
 return;
-lettput = s . ClustersData . Cluster [ (0)] . Batteriewechselrichter;
-new OffGridConfiguration.OffGridConfigLoader (  ) . MapBatteryInverter ( b , lettput );
+xmlInverter = s . ClustersData . Cluster [ (0)] . Batteriewechselrichter;
+new OffGridConfiguration.OffGridConfigLoader (  ) . MapBatteryInverter ( b , xmlInverter );
 }
 [ System.Runtime.CompilerServices.MethodImpl ( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ]
 internal static  string LoadProjectModel ( global::QuareTix.PVexpress.Deklarationen.ModelClass b )
@@ -78,13 +78,13 @@ return vresult;
 [ System.Runtime.CompilerServices.MethodImpl ( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ]
 internal static void LoadBattery ( global::QuareTix.PVexpress.Deklarationen.BatterieModel b )
 {
-QuareTix.Serialization.OffGridData lettput;
-LoadOffGridData ( out lettput );
+QuareTix.Serialization.OffGridData offGridData;
+LoadOffGridData ( out offGridData );
 QuareTix.Serialization.ClusterTypeBatterie battery;
 // An archive with no clusters leaves the battery model unchanged.
-if ( lettput . ClustersData . Cluster . Length == 0 )
+if ( offGridData . ClustersData . Cluster . Length == 0 )
 return;
-battery = lettput . ClustersData . Cluster [ (0)] . Batterie;
+battery = offGridData . ClustersData . Cluster [ (0)] . Batterie;
 new OffGridConfiguration.OffGridConfigLoader (  ) . MapBattery ( b , battery );
 }
 [ System.Runtime.CompilerServices.MethodImpl ( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ]
@@ -108,8 +108,8 @@ internal static void LoadPrio1 ( global::QuareTix.PVexpress.Deklarationen.Prio b
 {
 QuareTix.Serialization.OffGridData p;
 LoadOffGridData ( out p );
-QuareTix.Serialization.PrioData lettput = p . Verbrauch.Prio1;
-new OffGridConfiguration.OffGridConfigLoader (  ) . MapPriority ( b , lettput );
+QuareTix.Serialization.PrioData xmlPrio = p . Verbrauch.Prio1;
+new OffGridConfiguration.OffGridConfigLoader (  ) . MapPriority ( b , xmlPrio );
 // As in the project load, priority defaults never start with the last-start flag set.
 b.LastStart.Value = false;
 }
@@ -118,8 +118,8 @@ internal static void LoadPrio2 ( global::QuareTix.PVexpress.Deklarationen.Prio b
 {
 QuareTix.Serialization.OffGridData p;
 LoadOffGridData ( out p );
-QuareTix.Serialization.PrioData lettput = p . Verbrauch.Prio2;
-new OffGridConfiguration.OffGridConfigLoader (  ) . MapPriority ( b , lettput );
+QuareTix.Serialization.PrioData xmlPrio = p . Verbrauch.Prio2;
+new OffGridConfiguration.OffGridConfigLoader (  ) . MapPriority ( b , xmlPrio );
 b.LastStart.Value = false;
 }
 [ System.Runtime.CompilerServices.MethodImpl ( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ]
