@@ -30,7 +30,6 @@ new OffGridConfiguration.OffGridConfigLoader (  ) . MapBatteryInverter ( b , xml
 [ System.Runtime.CompilerServices.MethodImpl ( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ]
 internal static  string LoadProjectModel ( global::QuareTix.PVexpress.Deklarationen.ModelClass b )
 {
-string vresult;
 QuareTix.Serialization.PVData p;
 // d holds the archive path that this method returns.
 var d = LoadPvData ( out p );
@@ -72,8 +71,7 @@ var projectData = QuareTix.PV.SaveAndLoad.Save.SerializeProjectData ( QuareTix.P
 ModelPersistence.ProjectExporter.SavePvDataArchive ( projectData );
 }
 }
-vresult = d;
-return vresult;
+return d;
 }
 [ System.Runtime.CompilerServices.MethodImpl ( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ]
 internal static void LoadBattery ( global::QuareTix.PVexpress.Deklarationen.BatterieModel b )
