@@ -93,26 +93,26 @@ namespace QuareTix.DB.PV3 {
         {
             get
             {
-                var result = _selectedProductID != default(Guid)
-                    && !_iProductRepository.IsCompanyInFavorites(_selectedProductID);
+                var result = _selectedCompanyID != default(Guid)
+                    && !_iProductRepository.IsCompanyInFavorites(_selectedCompanyID);
                 return result;
             }
         }
 
-        private Guid _selectedProductID;
+        private Guid _selectedCompanyID;
         public Guid SelectedCompanyID
         {
             get
             {
-                return _selectedProductID;
+                return _selectedCompanyID;
             }
             set
             {
-                _selectedProductID = value;
+                _selectedCompanyID = value;
 
                 // An empty ID clears the selection but leaves _company pointing at the previous
                 // company; the Can* checks test the ID first for this reason.
-                if (_selectedProductID.Equals(Guid.Empty))
+                if (_selectedCompanyID.Equals(Guid.Empty))
                 {
                     _iDBCompanyEditView.CompanyName = Properties.Resources.RS_KeineAuswahl;
                     _iDBCompanyEditView.UpdateBtnStatus();
@@ -123,8 +123,8 @@ namespace QuareTix.DB.PV3 {
                     // First throws if the filtered list is empty.
                     List<ICompany> companies = _iProductRepository.GetAllCompaniesInSystem(OnlyFavorites, OnlyUserDefinied);
 
-                    if (companies.Exists(b => b.ID == _selectedProductID))
-                        _company = companies.FirstOrDefault(b => b.ID == _selectedProductID).GetObject() as Company;
+                    if (companies.Exists(b => b.ID == _selectedCompanyID))
+                        _company = companies.FirstOrDefault(b => b.ID == _selectedCompanyID).GetObject() as Company;
                     else
                         _company = companies.First().GetObject() as Company;
 
@@ -145,8 +145,8 @@ namespace QuareTix.DB.PV3 {
             get
             {
                 var result =
-                    _selectedProductID != default(Guid)
-                    && _iProductRepository.IsCompanyInFavorites(_selectedProductID)
+                    _selectedCompanyID != default(Guid)
+                    && _iProductRepository.IsCompanyInFavorites(_selectedCompanyID)
                     ;
                 return result;
             }
@@ -177,7 +177,7 @@ namespace QuareTix.DB.PV3 {
         {
             get
             {
-                var result = _selectedProductID != default(Guid)
+                var result = _selectedCompanyID != default(Guid)
                     && _company != null
                     && Convert.ToBoolean(_company.IsUserDefined)
                     && _company.Products.Count == 0;
@@ -190,7 +190,7 @@ namespace QuareTix.DB.PV3 {
         {
             get
             {
-                var result = _selectedProductID != default(Guid)
+                var result = _selectedCompanyID != default(Guid)
                     && _company != null
                     && Convert.ToBoolean(_company.IsUserDefined);
 
@@ -202,7 +202,7 @@ namespace QuareTix.DB.PV3 {
         {
             get
             {
-                var result = _selectedProductID != default(Guid)
+                var result = _selectedCompanyID != default(Guid)
                     && _company != null;
                 return result;
             }
@@ -212,7 +212,7 @@ namespace QuareTix.DB.PV3 {
         {
             get
             {
-                var result = _selectedProductID != Guid.Empty;
+                var result = _selectedCompanyID != Guid.Empty;
                 return result;
             }
         }
@@ -221,10 +221,10 @@ namespace QuareTix.DB.PV3 {
         {
             // Selecting through the property fills _company, which is read again further down; a
             // view must already be attached here.
-            _selectedProductID = SelectedCompanyID = DBQuareTixDefaults.Company;
+            _selectedCompanyID = SelectedCompanyID = DBQuareTixDefaults.Company;
 
             _iDBCompanyEditView.SetAllCompanies = _dataSetAllCompanies;
-            _iDBCompanyEditView.SelectCompany(_selectedProductID);
+            _iDBCompanyEditView.SelectCompany(_selectedCompanyID);
             _iDBCompanyEditView.UpdateBtnStatus();
 
             _iDBCompanyEditView.IsReadOnly = Convert.ToBoolean(!_company.IsUserDefined);
@@ -233,7 +233,7 @@ namespace QuareTix.DB.PV3 {
         public void AddCompanyToFavorites()
         {
             if (SelectedCompanyID != default(Guid))
-                _iProductRepository.AddCompanyToFavorites(_selectedProductID);
+                _iProductRepository.AddCompanyToFavorites(_selectedCompanyID);
 
             ReFillSetAllCompanies();
 
