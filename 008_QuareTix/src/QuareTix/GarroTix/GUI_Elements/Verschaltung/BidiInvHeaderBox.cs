@@ -21,18 +21,18 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
             InitializeComponent();
 
             double percentUse = 0.0;
-            int moduleCount = 0, Haeufigkeit = 0;
+            int inverterCount = 0, Haeufigkeit = 0;
             // An empty list leaves all sums at zero, and paintComBar then draws an empty bar.
             foreach (Cluster cluster in Liste)
             {
                 percentUse += cluster.PercentigeUse;
                 // Each cluster counts once per repetition, e.g. AnzahlWR 4 with Haeufigkeit 3 adds
                 // 12.
-                moduleCount += cluster.AnzahlWR * cluster.Haeufigkeit;
+                inverterCount += cluster.AnzahlWR * cluster.Haeufigkeit;
                 Haeufigkeit += cluster.Haeufigkeit;
             }
             paintComBar(percentUse);
-            LabelWR.Text = moduleCount.ToString();
+            LabelWR.Text = inverterCount.ToString();
             LabelAnzWiederholung.Text = Haeufigkeit.ToString();
         }
 
@@ -67,10 +67,10 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
         /// </summary>
         private void paintComBar(double perc)
         {
-            int with = picBox.Width;
+            int width = picBox.Width;
             int height = picBox.Height;
 
-            Bitmap bmp = new Bitmap(with, height);
+            Bitmap bmp = new Bitmap(width, height);
             using (Graphics g = Graphics.FromImage(bmp)) 
             {
                 g.Clear(Color.White);
@@ -80,10 +80,10 @@ namespace QuareTix.GarroTix.GUI_Elements.Verschaltung
                 SolidBrush otherBrush2 = new SolidBrush(ColorsPV.HeadersAndDiagram);
 
                 Pen otherPen = new Pen((Brush)otherBrush);
-                g.DrawRectangle(otherPen, 0, 0, with - 1, height - 1);
+                g.DrawRectangle(otherPen, 0, 0, width - 1, height - 1);
                 // The fill width is the inner width scaled by perc as a percentage. With a
                 // 100 px box and perc 50, the bar is 49 px wide. When perc is 0, the bar is empty.
-                g.FillRectangle(myBrush, 1, 1, Convert.ToInt32((with - 2) * perc / 100), height - 2);
+                g.FillRectangle(myBrush, 1, 1, Convert.ToInt32((width - 2) * perc / 100), height - 2);
                 // The percentage text always starts 35 px from the left, whatever the bar width.
                 g.DrawString(string.Format("{0}%", perc), GuiConfig.Instance.SmallFont, otherBrush2,
                      new PointF(35, 1));
