@@ -102,16 +102,16 @@ namespace QuareTix.Deklarationen.Controllers
         /// </summary>
         private bool IsBatterySuitable(Products_PVBattery b, ClusterModel selectedCluster)
         {
-            var condition = (int) Math.Round(selectedCluster.BattWechselrichter.Parameter.Batt_RatedInputVoltage, 0);
+            var inputVoltage = (int) Math.Round(selectedCluster.BattWechselrichter.Parameter.Batt_RatedInputVoltage, 0);
 
             var value = Convert.ToDouble(b.RatedVoltage)*Convert.ToDouble(b.NumberOfCellsSerie);
 
-            var secondCondition = (int) Math.Round(value, 0);
-            if (secondCondition == 0)
+            var stringVoltage = (int) Math.Round(value, 0);
+            if (stringVoltage == 0)
                 return false;
 
             int remainder;
-            Math.DivRem(condition, secondCondition, out remainder);
+            Math.DivRem(inputVoltage, stringVoltage, out remainder);
             if (remainder != 0)
                 return false;
             else
@@ -126,16 +126,16 @@ namespace QuareTix.Deklarationen.Controllers
         {
             foreach (var item in cluster)
             {
-                var condition = (int)Math.Round(item.WRType.Batt_RatedInputVoltage, 0);
+                var inputVoltage = (int)Math.Round(item.WRType.Batt_RatedInputVoltage, 0);
 
                 var value = Convert.ToDouble(b.RatedVoltage) * Convert.ToDouble(b.NumberOfCellsSerie);
 
-                var secondCondition = (int)Math.Round(value, 0);
-                if (secondCondition == 0)
+                var stringVoltage = (int)Math.Round(value, 0);
+                if (stringVoltage == 0)
                     return false;
 
                 int remainder;
-                Math.DivRem(condition, secondCondition, out remainder);
+                Math.DivRem(inputVoltage, stringVoltage, out remainder);
                 if (remainder != 0)
                     return false;
             }
