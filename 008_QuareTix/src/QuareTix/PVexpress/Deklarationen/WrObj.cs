@@ -17,12 +17,12 @@ namespace QuareTix.PVexpress.Deklarationen
     /// </summary>
     public class WrObj
     {
-        private int peIiFNYBl5R;
-        private double OQniFs3pR45;
-        private InverterWrapper ixAiFESMuYC;
-        private List<MPPTracker> FrviFDGDLDp;
-        private Guid ONqiFVmHU2k;
-        private int p02iFIlUbuw;
+        private int _haeufigkeit;
+        private double _dimensionierungsfaktor;
+        private InverterWrapper _inverter;
+        private List<MPPTracker> _mppListe;
+        private Guid _wrGuid;
+        private int _wrId;
         
         /// <summary>
         /// Starts with a single tracker of one string with nine modules in series on the given
@@ -56,11 +56,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return OQniFs3pR45;
+                return _dimensionierungsfaktor;
             }
             set
             {
-                OQniFs3pR45 = value;
+                _dimensionierungsfaktor = value;
             }
         }
 
@@ -68,14 +68,14 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return peIiFNYBl5R;
+                return _haeufigkeit;
             }
             set
             {
                 // Values below 1 are silently ignored, so the previous frequency stays in place
                 // and the later division results can never become zero or negative.
                 if(value >=1)
-                    peIiFNYBl5R = value;
+                    _haeufigkeit = value;
             }
         }
 
@@ -90,11 +90,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ixAiFESMuYC;
+                return _inverter;
             }
             set
             {
-                ixAiFESMuYC = value;
+                _inverter = value;
             }
         }
 
@@ -114,11 +114,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return FrviFDGDLDp;
+                return _mppListe;
             }
             set
             {
-                FrviFDGDLDp = value;
+                _mppListe = value;
             }
         }
 
@@ -184,11 +184,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ONqiFVmHU2k;
+                return _wrGuid;
             }
             set
             {
-                ONqiFVmHU2k = value;
+                _wrGuid = value;
             }
         }
 
@@ -196,11 +196,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return p02iFIlUbuw;
+                return _wrId;
             }
             set
             {
-                p02iFIlUbuw = value;
+                _wrId = value;
             }
         }
 
