@@ -176,14 +176,14 @@ namespace QuareTix.PVexpress.Deklarationen
         /// </summary>
         private bool TryDecodeCombination(int[] indices, long combinationIndex)
         {
-            long aLong = combinationIndex;
+            long rest = combinationIndex;
             _currentModuleSum = 0;
             int lStrings = 0; //relevant für maximanm zulässigen Wechselrichterstring
             for (int mpp = 0; mpp < _mppCount; mpp++)
             {
-                int value1 = Convert.ToInt32(aLong / _placeValues[mpp]);
+                int digit = Convert.ToInt32(rest / _placeValues[mpp]);
                 // Turns the per-tracker digit into a position in _allCombinations.
-                int value2 = value1 + _mppStartIndices[mpp];
+                int position = digit + _mppStartIndices[mpp];
 
                 //bei MPPTs mit unterschiedlicher Belegung wird geschaut, ob die vorherige Konfiguration einen kleineren Index hatte (die kleinere Konfiguration)
                 if (mpp != 0)
@@ -192,27 +192,27 @@ namespace QuareTix.PVexpress.Deklarationen
                     {
                         // When all trackers are equal, only non-decreasing index sequences are
                         // kept, so permutations of the same choice appear once.
-                        if (indices[mpp - 1] - _mppStartIndices[mpp - 1] > value1)
+                        if (indices[mpp - 1] - _mppStartIndices[mpp - 1] > digit)
                         {
                             return false;
                         }
                     }
                 }
 
-                _currentModuleSum += _allCombinations[value2].GetProd();
+                _currentModuleSum += _allCombinations[position].GetProd();
                 // String and module limits only apply to a single inverter; with several inverters
                 // the total is checked against the planned count instead.
                 if (_inverterCount == 1)
                 {
-                    lStrings += _allCombinations[value2].Strings;
+                    lStrings += _allCombinations[position].Strings;
                     //prüft ob die momentane Konfiguration gefüllt ist
                     if (_currentModuleSum > _maxModuleCount)
                         return false;
                     if (lStrings > _maxStringCount)
                         return false;
                 }
-                indices[mpp] = value2;
-                aLong -= (value1 * _placeValues[mpp]);
+                indices[mpp] = position;
+                rest -= (digit * _placeValues[mpp]);
             }
 
             //prüft ob die aktuelle Konfiguration für das Wr möglich ist
@@ -283,7 +283,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     //finds closest
                     foreach (IGrouping<int, IndexObj> glist in glist1)
                     {
-                        List<IndexObj> inlist = glist.OrderBy(test3 => test3.Diff).ToList();
+                        List<IndexObj> inlist = glist.OrderBy(indexObj => indexObj.Diff).ToList();
                         int aVal;
                         // Sorted by ascending Diff, so the first entry is the most evenly loaded
                         // one and the last is the least evenly loaded.
@@ -311,7 +311,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
                 foreach (IGrouping<int, IndexObj> glist in glist1)
                 {
-                    List<IndexObj> inlist = glist.OrderBy(test3 => test3.Diff).ToList();
+                    List<IndexObj> inlist = glist.OrderBy(indexObj => indexObj.Diff).ToList();
                     int aVal;
                     if (!_isMaxBelegen)
                     {
@@ -337,12 +337,12 @@ namespace QuareTix.PVexpress.Deklarationen
         private void ComputePlaceValues()
         {
             _placeValues = new int[_mppCount];
-            int aLong = 1;
+            int placeValue = 1;
 
             for (int i = 0; i < _mppCount; i++)
             {
-                _placeValues[_mppCount - 1 - i] = aLong;
-                aLong *= _mppCalcObjects[_mppCount - 1 - i].GetCount();
+                _placeValues[_mppCount - 1 - i] = placeValue;
+                placeValue *= _mppCalcObjects[_mppCount - 1 - i].GetCount();
             }
         }
 
