@@ -171,7 +171,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 return;
 
             UnLoadPage();
-            // LoadFromTemplate, unlike OponPvFile, does not store the template's path as the
+            // LoadFromTemplate, unlike OpenPvFile, does not store the template's path as the
             // project file name.
             LoadFromTemplate(filename);
 
@@ -222,7 +222,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
             UnLoadPage();
 
-            OponPvFile(fileName);
+            OpenPvFile(fileName);
 
             m_mainView.SetMainFormText();
 
@@ -246,7 +246,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
             UnLoadPage();
 
-            OponPvFile(filename);
+            OpenPvFile(filename);
 
             m_mainView.SetMainFormText();
 
@@ -269,9 +269,9 @@ namespace QuareTix.PVexpress.Deklarationen
 
             UnLoadPage();
 
-            // Templates opened here go through OponPvFile, so the template path becomes the
+            // Templates opened here go through OpenPvFile, so the template path becomes the
             // project file name and a later save writes back to the template.
-            OponPvFile(filename);
+            OpenPvFile(filename);
 
             m_mainView.SetMainFormText();
 
@@ -297,7 +297,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 return;
             #region open file
 
-            if (!OponPvFile(pluginProjectDataModel.ProjectFileName))
+            if (!OpenPvFile(pluginProjectDataModel.ProjectFileName))
                 return;
 
             m_mainView.SetMainFormText();
@@ -574,7 +574,7 @@ namespace QuareTix.PVexpress.Deklarationen
         ///  private method to open a PVsol File
         /// </summary>
         /// <param name="fileName"></param>
-        private bool OponPvFile(string fileName)
+        private bool OpenPvFile(string fileName)
         {
             // Nothing happens when the file is not loadable: the model, file name and pages stay
             // as they were.
