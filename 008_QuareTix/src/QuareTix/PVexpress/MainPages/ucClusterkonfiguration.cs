@@ -34,7 +34,7 @@ namespace QuareTix.PVexpress.MainPages
         /// <summary>
         /// Hilfsfeld bei ComboboxMulticlusterbox getriggerten Methodenaufrufe
         /// </summary>
-        private bool _eventHandlerActive;
+        private bool _comboEventsIgnored;
 
         private IContainer components = null;
         private Panel panelMain;
@@ -58,7 +58,7 @@ namespace QuareTix.PVexpress.MainPages
             // While this flag is true, cboMulticlusterbox_SelectedIndexChanged ignores the combo,
             // so assigning DataSource and SelectedIndex during setup does not write back into the
             // model.
-            _eventHandlerActive = false;
+            _comboEventsIgnored = false;
             InitializeComponent();
             GuiConfig.Instance.ConfigureControls(this);
             GuiConfig.Instance.ConfigureControls(this);
@@ -67,7 +67,7 @@ namespace QuareTix.PVexpress.MainPages
             // Kept true across UpdateMultiClusterBoxCombo so the automatic SelectedIndexChanged
             // events from rebinding are ignored; the handler only reacts once the flag is false
             // again.
-            _eventHandlerActive = true;
+            _comboEventsIgnored = true;
 
             _model = ModelClass.Instance.Clusterkonfiguration;
             this._presenter = ClustersPresenter;
@@ -76,7 +76,7 @@ namespace QuareTix.PVexpress.MainPages
             UpdateMultiClusterBoxCombo();
 
             // From here on, user selections in the combo update the model.
-            _eventHandlerActive = false;
+            _comboEventsIgnored = false;
         }
         #endregion
 
@@ -100,8 +100,8 @@ namespace QuareTix.PVexpress.MainPages
         {
             // The fallback below indexes element 0 only when the filtered list contains at least
             // one box.
-            bool previousHandlerState = _eventHandlerActive;
-            _eventHandlerActive = true;
+            bool comboEventsWereIgnored = _comboEventsIgnored;
+            _comboEventsIgnored = true;
             List<McBox> AvailableMCBoxes;
             AvailableMCBoxes = GetAvailableMCBoxInformation();
             this.cboMulticlusterbox.DataSource = AvailableMCBoxes;
@@ -117,7 +117,7 @@ namespace QuareTix.PVexpress.MainPages
                 this.cboMulticlusterbox.SelectedIndex = 0;
                 _model.selectedMcBox = AvailableMCBoxes[0];
             }
-            _eventHandlerActive = previousHandlerState;
+            _comboEventsIgnored = comboEventsWereIgnored;
 
         }
         #endregion
@@ -195,7 +195,7 @@ namespace QuareTix.PVexpress.MainPages
             // SelectedValue comes from the ValueMember set in InitializeComponent and must parse
             // as a Guid. The Id must exist in _model.McBoxes, otherwise FindIndex returns -1 and
             // the indexer throws.
-            if (!_eventHandlerActive && cboMulticlusterbox.SelectedItem != null) {
+            if (!_comboEventsIgnored && cboMulticlusterbox.SelectedItem != null) {
                 //abhängig von der Selektion wird die ausgewählte Mulicluster Box im Model gesetzt
                 int mCBoxIndex =
                     _model.McBoxes.FindIndex(
