@@ -109,10 +109,9 @@ namespace QuareTix.PVexpress.Forms
             // after loading.
             SetWerte(ModelClass.Instance.InverterData.Verschaltungsgrenzen);
 
-            // The variable is named bOnGrid but holds SystemData.OffGrid, so the curtailment
-            // controls are hidden exactly when the system is off-grid.
-            Boolean bOnGrid = ModelClass.Instance.SystemData.OffGrid;
-            if (bOnGrid)
+            // The curtailment controls are hidden exactly when the system is off-grid.
+            Boolean bOffGrid = ModelClass.Instance.SystemData.OffGrid;
+            if (bOffGrid)
             {
                 ModelClass.Instance.InverterData.Verschaltungsgrenzen.IstProzentualeAbregelung = false;
                 checkAktivProzualeAbregelung.Checked = false;
