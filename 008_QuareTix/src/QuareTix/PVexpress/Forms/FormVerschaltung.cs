@@ -34,8 +34,8 @@ namespace QuareTix.PVexpress.Forms
         private readonly PvSystemSelector _controller;
         private readonly List<ModuleArea> _flaechenList;
 
-        private int _txtVerschaltungVon;
-        private int _txtVerschaltungBis;
+        private int _verschaltungVon;
+        private int _verschaltungBis;
         private EventHandler _verschaltungMouseClick;
         private EventHandler _verschaltungDoubleClick;
         private List<AutomaticPvSystem> _temporaryVss;
@@ -302,7 +302,7 @@ namespace QuareTix.PVexpress.Forms
             {
                 // The Down key stops at the last system shown on the current page and Up stops
                 // at 1.
-                if (_Index < _txtVerschaltungBis - _txtVerschaltungVon + 1)
+                if (_Index < _verschaltungBis - _verschaltungVon + 1)
                 {
                     _Index = _Index + 1;
                 }
@@ -330,8 +330,8 @@ namespace QuareTix.PVexpress.Forms
             // Converts a 1-based page number into the 1-based range of systems on that page. For
             // example, with 5 per page and 12 visible systems, page 2 gives 6..10 and page 3 gives
             // 11..12. The upper bound is clamped to the visible count, but the lower bound is not.
-            _txtVerschaltungBis = Math.Min(aPage*_controller.GetSystemsPerPage(), _controller.GetVisibleCount());
-            _txtVerschaltungVon = aPage*_controller.GetSystemsPerPage() - _controller.GetSystemsPerPage() + 1;
+            _verschaltungBis = Math.Min(aPage*_controller.GetSystemsPerPage(), _controller.GetVisibleCount());
+            _verschaltungVon = aPage*_controller.GetSystemsPerPage() - _controller.GetSystemsPerPage() + 1;
         }
 
         private void _verschaltungLoadingForm(bool showStartHint)
@@ -375,7 +375,7 @@ namespace QuareTix.PVexpress.Forms
 
         private void _WechselrichterLeiste()
         {
-            _temporaryVss = _controller.GetSystemRange(_txtVerschaltungVon, _txtVerschaltungBis);
+            _temporaryVss = _controller.GetSystemRange(_verschaltungVon, _verschaltungBis);
 
             if (_temporaryVss.Count > 0)
             {
@@ -495,7 +495,7 @@ namespace QuareTix.PVexpress.Forms
             Cursor = Cursors.WaitCursor;
             panelInvConfigurations.SuspendLayout();
 
-            _temporaryVss = _controller.GetSystemRange(_txtVerschaltungVon, _txtVerschaltungBis);
+            _temporaryVss = _controller.GetSystemRange(_verschaltungVon, _verschaltungBis);
             _verschaltungLoadingForm(false);
 
             int top = 10;
@@ -639,17 +639,17 @@ namespace QuareTix.PVexpress.Forms
         private void btnLeft_Click(object sender, EventArgs e)
         {
             int perPage = _controller.GetSystemsPerPage();
-            // (_txtVerschaltungVon + perPage - 1) / perPage is the current page number, and one is
+            // (_verschaltungVon + perPage - 1) / perPage is the current page number, and one is
             // subtracted to step back. For example, with Von=6 and perPage=5, (6+4)/5 = 2, so page
             // 1 is shown.
-            _SeiteAnzeigen((_txtVerschaltungVon + perPage - 1) / perPage - 1);
+            _SeiteAnzeigen((_verschaltungVon + perPage - 1) / perPage - 1);
         }
 
         private void btbkNext_Click(object sender, EventArgs e)
         {
             // The next page is taken from the current upper bound. For example, with Bis=10 and
             // perPage=5, 10/5+1 = 3. The button is disabled once Bis equals the visible count.
-            _SeiteAnzeigen(_txtVerschaltungBis / _controller.GetSystemsPerPage() + 1);
+            _SeiteAnzeigen(_verschaltungBis / _controller.GetSystemsPerPage() + 1);
         }
 
         private void _SeitenleisteAnzeigen()
@@ -666,15 +666,15 @@ namespace QuareTix.PVexpress.Forms
 
             lblConfigurationInfoHeader.Text = string.Format(StringTable.StringTable.GetString2(228236),
                 QuareTix.Properties.Resources.RS_Konfiguration,
-                _txtVerschaltungVon,
-                _txtVerschaltungBis,
+                _verschaltungVon,
+                _verschaltungBis,
                 QuareTix.Properties.Resources.RS_Von,
                 total);
 
             // Page links are shown in blocks of ten. For example, with Von=56 and perPage=5,
             // ceil(55/5) = 11 and floor(11/10) = 1, so links 11..20 are listed, capped at
             // pageCount.
-            int block = Convert.ToInt32(Math.Floor(Math.Ceiling((_txtVerschaltungVon - 1) * 1d / perPage) / 10d));
+            int block = Convert.ToInt32(Math.Floor(Math.Ceiling((_verschaltungVon - 1) * 1d / perPage) / 10d));
             int pageCount = Convert.ToInt32(Math.Ceiling(count * 1d / perPage));
             int position = 0;
 
@@ -691,7 +691,7 @@ namespace QuareTix.PVexpress.Forms
 
                 // The current page's link is drawn in the red font so the user can see where they
                 // are.
-                int currentPage = (_txtVerschaltungVon + perPage - 1) / perPage;
+                int currentPage = (_verschaltungVon + perPage - 1) / perPage;
                 link.LinkColor = currentPage.ToString() == link.Text
                                      ? ColorsPV.RedFont
                                      : ColorsPV.HeadersAndDiagram;
@@ -704,8 +704,8 @@ namespace QuareTix.PVexpress.Forms
             btbkNext.Left = 44 + 26 * position;
             // Back is disabled on the first page and Next when the range reaches the last visible
             // system. The whole bar is hidden when nothing is visible.
-            btnLeft.Enabled = _txtVerschaltungVon != 1;
-            btbkNext.Enabled = _txtVerschaltungBis != count;
+            btnLeft.Enabled = _verschaltungVon != 1;
+            btbkNext.Enabled = _verschaltungBis != count;
             btnLeft.Visible = count != 0;
             btbkNext.Visible = count != 0;
             lblConfigurationInfoHeader.Visible = count != 0;
