@@ -118,9 +118,9 @@ namespace QuareTix.PVexpress.MainPages
                 return;
             }
 
-            bool b = dataGridViewResults.Rows[i].Cells[0].Value == "" || dataGridViewResults.Rows[i].Cells[1].Value != "";
+            bool plainRow = dataGridViewResults.Rows[i].Cells[0].Value == "" || dataGridViewResults.Rows[i].Cells[1].Value != "";
 
-            if (!b)
+            if (!plainRow)
             {
                     e.CellStyle.Font = GuiConfig.Instance.BoldFont;
             }
