@@ -11,10 +11,9 @@ namespace QuareTix.PVexpress.MainPages
 		/// <summary>
 		/// True only for nodes at tree level 0; child nodes always have Level of 1 or more.
 		/// </summary>
-		private static bool IsRootNode(UltraTreeNode b)
+		private static bool IsRootNode(UltraTreeNode node)
 		{
-			bool c = b.Level == 0;
-			return c;
+			return node.Level == 0;
 		}
 
 		#endregion
