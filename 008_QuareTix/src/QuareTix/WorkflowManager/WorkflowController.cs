@@ -106,9 +106,9 @@ namespace QuareTix.WorkflowManager
             // start simulation
             if (!item.BeforeSimulation)
             {
-                var success = new SimulationController().StartSimulation();
+                var aborted = new SimulationController().StartSimulation();
 
-                if (success)
+                if (aborted)
                 {
                     MainPageItem pageSimulation;
                     pageSimulation = PageCatalog.GetMainPage(MainPagesEnum.ucSimulation);
