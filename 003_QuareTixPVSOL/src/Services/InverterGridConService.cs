@@ -105,16 +105,16 @@ namespace QuareTix.PVSOL.Services
         /// Every tracker after the first is replaced by a copy of tracker 0, keeping only its own
         /// position index and receiving a fresh ID. The list must contain at least one tracker.
         /// </summary>
-        public void EqualizeAllMppTrackerValues(DbInverterGridConViewModel dbBatterieViewModel)
+        public void EqualizeAllMppTrackerValues(DbInverterGridConViewModel dbInverterGridConViewModel)
         {
-            DBMppTracker primaryMPPTracker = dbBatterieViewModel.MppTracker[0];
+            DBMppTracker primaryMPPTracker = dbInverterGridConViewModel.MppTracker[0];
             Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBMppTracker, DBMppTracker>());
-            for (int i = 1; i < dbBatterieViewModel.MppTracker.Count; i++)
+            for (int i = 1; i < dbInverterGridConViewModel.MppTracker.Count; i++)
             {
                 DBMppTracker destination = Mapper.Map<DBMppTracker, DBMppTracker>(primaryMPPTracker);
                 destination.ID = Guid.NewGuid();
                 destination.Postion = i;
-                dbBatterieViewModel.MppTracker[i] = destination;
+                dbInverterGridConViewModel.MppTracker[i] = destination;
             }
         }
 
@@ -258,28 +258,28 @@ namespace QuareTix.PVSOL.Services
         /// copies of tracker 0, each with a fresh ID and the next position. Growing therefore needs
         /// at least one existing tracker.
         /// </summary>
-        public void SetNumberOfMPPTRacker(DbInverterGridConViewModel dbBatterieViewModel)
+        public void SetNumberOfMPPTRacker(DbInverterGridConViewModel dbInverterGridConViewModel)
         {
-            if (dbBatterieViewModel.NumberOfMppTracker < dbBatterieViewModel.MppTracker.Count())
+            if (dbInverterGridConViewModel.NumberOfMppTracker < dbInverterGridConViewModel.MppTracker.Count())
             {
-                int count = dbBatterieViewModel.MppTracker.Count();
-                for (int i = count; i > dbBatterieViewModel.NumberOfMppTracker; i--)
+                int count = dbInverterGridConViewModel.MppTracker.Count();
+                for (int i = count; i > dbInverterGridConViewModel.NumberOfMppTracker; i--)
                 {
-                    dbBatterieViewModel.MppTracker.RemoveAt(i - 1);
+                    dbInverterGridConViewModel.MppTracker.RemoveAt(i - 1);
                 }
             }
-            if (dbBatterieViewModel.NumberOfMppTracker > dbBatterieViewModel.MppTracker.Count())
+            if (dbInverterGridConViewModel.NumberOfMppTracker > dbInverterGridConViewModel.MppTracker.Count())
             {
-                int count = dbBatterieViewModel.MppTracker.Count();
+                int count = dbInverterGridConViewModel.MppTracker.Count();
                 
                 Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBMppTracker, DBMppTracker>());
-                DBMppTracker source = dbBatterieViewModel.MppTracker[0];
-                for (int i = count; i < dbBatterieViewModel.NumberOfMppTracker; i++)
+                DBMppTracker source = dbInverterGridConViewModel.MppTracker[0];
+                for (int i = count; i < dbInverterGridConViewModel.NumberOfMppTracker; i++)
                 {
                     DBMppTracker dest = Mapper.Map<DBMppTracker, DBMppTracker>(source);
                     dest.ID = Guid.NewGuid();
                     dest.Postion = i;
-                    dbBatterieViewModel.MppTracker.Add(dest);
+                    dbInverterGridConViewModel.MppTracker.Add(dest);
                 }
             }
         }

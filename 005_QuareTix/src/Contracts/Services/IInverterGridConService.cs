@@ -16,7 +16,7 @@ namespace QuareTix.Contracts.Services
 		/// <summary>
 		/// Gives every MPP tracker the same values.
 		/// </summary>
-		void EqualizeAllMppTrackerValues(DbInverterGridConViewModel dbBatterieViewModel);
+		void EqualizeAllMppTrackerValues(DbInverterGridConViewModel dbInverterGridConViewModel);
 		DBBasicDataViewModel GetDBBasicDataViewModel(Guid id);
 		DbInverterGridConViewModel GetInverterGridConViewModel(Guid id);
 		void SaveDbBasicDataViewModel(DBBasicDataViewModel dbBasicDataViewModel);
@@ -25,7 +25,7 @@ namespace QuareTix.Contracts.Services
 		/// Recomputes the spline values shown for the capacity and current curve.
 		/// </summary>
 		void SetCapactiyCurrentSplineValues(DbInverterGridConViewModel dbInvGridViewModel);
-		void SetNumberOfMPPTRacker(DbInverterGridConViewModel dbBatterieViewModel);
+		void SetNumberOfMPPTRacker(DbInverterGridConViewModel dbInverterGridConViewModel);
 		/// <summary>
 		/// Returns validation errors keyed by field name; an empty dictionary means no errors.
 		/// </summary>
