@@ -64,7 +64,7 @@ namespace QuareTix.Tests.Program.Pages
                 DialogAnswerer.Find<UltraNumericEditor>(f, "Q6BD2gXZx7").Value = 4000.0; // consumption
                 DialogAnswerer.Find<UltraNumericEditor>(f, "FymDSnc4Op").Value = 50.0; // coverage
                 DialogAnswerer.Find<ComboBox>(f, "tZCDuojrEq").SelectedIndex = 0;
-                DialogAnswerer.Find<Button>(f, "rDND8rs47K").PerformClick();
+                DialogAnswerer.Find<Button>(f, "buttonOk").PerformClick();
                 return true;
             }))
             {

@@ -118,10 +118,10 @@ namespace QuareTix.Source.Forms {
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModulAnzahlAusVerbrauchForm));
             this.m5cDVo7pG5 = new System.Windows.Forms.TableLayoutPanel();
-            this.BhKDIQj17b = new System.Windows.Forms.Panel();
-            this.l6sVWiZORP = new System.Windows.Forms.Button();
-            this.CSDDwNQQ2v = new System.Windows.Forms.Button();
-            this.rDND8rs47K = new System.Windows.Forms.Button();
+            this.panelButtons = new System.Windows.Forms.Panel();
+            this.buttonHelp = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
+            this.buttonOk = new System.Windows.Forms.Button();
             this.olXD1lRhqu = new System.Windows.Forms.TableLayoutPanel();
             this.NNtDaOX35c = new System.Windows.Forms.Panel();
             this.zxIDZoUiLE = new System.Windows.Forms.Panel();
@@ -139,7 +139,7 @@ namespace QuareTix.Source.Forms {
             this.IVjDloPxvD = new System.Windows.Forms.Label();
             this.Pk1VovpD5N = new System.Windows.Forms.Label();
             this.m5cDVo7pG5.SuspendLayout();
-            this.BhKDIQj17b.SuspendLayout();
+            this.panelButtons.SuspendLayout();
             this.olXD1lRhqu.SuspendLayout();
             this.NNtDaOX35c.SuspendLayout();
             this.zxIDZoUiLE.SuspendLayout();
@@ -153,32 +153,32 @@ namespace QuareTix.Source.Forms {
             // m5cDVo7pG5
             this.m5cDVo7pG5.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.m5cDVo7pG5, "m5cDVo7pG5");
-            this.m5cDVo7pG5.Controls.Add(this.BhKDIQj17b, 0, 1);
+            this.m5cDVo7pG5.Controls.Add(this.panelButtons, 0, 1);
             this.m5cDVo7pG5.Controls.Add(this.olXD1lRhqu, 0, 0);
             this.m5cDVo7pG5.Name = "m5cDVo7pG5";
-            // BhKDIQj17b
-            this.BhKDIQj17b.Controls.Add(this.l6sVWiZORP);
-            this.BhKDIQj17b.Controls.Add(this.CSDDwNQQ2v);
-            this.BhKDIQj17b.Controls.Add(this.rDND8rs47K);
-            resources.ApplyResources(this.BhKDIQj17b, "BhKDIQj17b");
-            this.BhKDIQj17b.Name = "BhKDIQj17b";
-            // l6sVWiZORP
-            resources.ApplyResources(this.l6sVWiZORP, "l6sVWiZORP");
-            this.l6sVWiZORP.Image = global::QuareTix.Images.help;
-            this.l6sVWiZORP.Name = "l6sVWiZORP";
-            this.l6sVWiZORP.UseVisualStyleBackColor = true;
-            this.l6sVWiZORP.Click += new System.EventHandler(this.OnHelp_Click);
-            // CSDDwNQQ2v
-            resources.ApplyResources(this.CSDDwNQQ2v, "CSDDwNQQ2v");
-            this.CSDDwNQQ2v.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.CSDDwNQQ2v.Name = "CSDDwNQQ2v";
-            this.CSDDwNQQ2v.UseVisualStyleBackColor = true;
-            this.CSDDwNQQ2v.Click += new System.EventHandler(this.ShowJahresverbrauchForm);
-            // rDND8rs47K
-            resources.ApplyResources(this.rDND8rs47K, "rDND8rs47K");
-            this.rDND8rs47K.Name = "rDND8rs47K";
-            this.rDND8rs47K.UseVisualStyleBackColor = true;
-            this.rDND8rs47K.Click += new System.EventHandler(this.OnOk_Click);
+            // panelButtons
+            this.panelButtons.Controls.Add(this.buttonHelp);
+            this.panelButtons.Controls.Add(this.buttonCancel);
+            this.panelButtons.Controls.Add(this.buttonOk);
+            resources.ApplyResources(this.panelButtons, "panelButtons");
+            this.panelButtons.Name = "panelButtons";
+            // buttonHelp
+            resources.ApplyResources(this.buttonHelp, "buttonHelp");
+            this.buttonHelp.Image = global::QuareTix.Images.help;
+            this.buttonHelp.Name = "buttonHelp";
+            this.buttonHelp.UseVisualStyleBackColor = true;
+            this.buttonHelp.Click += new System.EventHandler(this.OnHelp_Click);
+            // buttonCancel
+            resources.ApplyResources(this.buttonCancel, "buttonCancel");
+            this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new System.EventHandler(this.ShowJahresverbrauchForm);
+            // buttonOk
+            resources.ApplyResources(this.buttonOk, "buttonOk");
+            this.buttonOk.Name = "buttonOk";
+            this.buttonOk.UseVisualStyleBackColor = true;
+            this.buttonOk.Click += new System.EventHandler(this.OnOk_Click);
             // olXD1lRhqu
             resources.ApplyResources(this.olXD1lRhqu, "olXD1lRhqu");
             this.olXD1lRhqu.Controls.Add(this.NNtDaOX35c, 1, 2);
@@ -263,7 +263,7 @@ namespace QuareTix.Source.Forms {
             this.Name = "ModulAnzahlAusVerbrauchForm";
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.ViewHelpRequested);
             this.m5cDVo7pG5.ResumeLayout(false);
-            this.BhKDIQj17b.ResumeLayout(false);
+            this.panelButtons.ResumeLayout(false);
             this.olXD1lRhqu.ResumeLayout(false);
             this.olXD1lRhqu.PerformLayout();
             this.NNtDaOX35c.ResumeLayout(false);
@@ -282,9 +282,9 @@ namespace QuareTix.Source.Forms {
         }
         #endregion
         private TableLayoutPanel m5cDVo7pG5;
-        private Panel BhKDIQj17b;
-        private Button CSDDwNQQ2v;
-        private Button rDND8rs47K;
+        private Panel panelButtons;
+        private Button buttonCancel;
+        private Button buttonOk;
         private TableLayoutPanel olXD1lRhqu;
         private Panel NNtDaOX35c;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor FymDSnc4Op;
@@ -300,7 +300,7 @@ namespace QuareTix.Source.Forms {
         private Label IR9Vd8QhAN;
         private TableLayoutPanel IAgViZKieH;
         private TableLayoutPanel ELKVtEN1kq;
-        private Button l6sVWiZORP;
+        private Button buttonHelp;
         private Label Pk1VovpD5N;
     }
 }
