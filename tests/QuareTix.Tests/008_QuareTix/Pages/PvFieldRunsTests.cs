@@ -62,7 +62,7 @@ namespace QuareTix.Tests.Program.Pages
             {
                 if (!(f is ModulAnzahlAusVerbrauchForm)) return false;
                 DialogAnswerer.Find<UltraNumericEditor>(f, "Q6BD2gXZx7").Value = 4000.0; // consumption
-                DialogAnswerer.Find<UltraNumericEditor>(f, "FymDSnc4Op").Value = 50.0; // coverage
+                DialogAnswerer.Find<UltraNumericEditor>(f, "ultraNumericEditorRatio").Value = 50.0; // coverage
                 DialogAnswerer.Find<ComboBox>(f, "tZCDuojrEq").SelectedIndex = 0;
                 DialogAnswerer.Find<Button>(f, "buttonOk").PerformClick();
                 return true;

@@ -27,14 +27,14 @@ namespace QuareTix.Source.Forms {
         #region Methods
 
         private void Init() {
-            FymDSnc4Op.MinValue = mData.RatioPVToConsumption.Min.ToFloat();
-            FymDSnc4Op.MaxValue = mData.RatioPVToConsumption.Max.ToFloat();
+            ultraNumericEditorRatio.MinValue = mData.RatioPVToConsumption.Min.ToFloat();
+            ultraNumericEditorRatio.MaxValue = mData.RatioPVToConsumption.Max.ToFloat();
             Q6BD2gXZx7.MinValue = mData.OwnConsumtion.Min.ToFloat();
             Q6BD2gXZx7.MaxValue = mData.OwnConsumtion.Max.ToFloat();
 
-            Pk1VovpD5N.Text = mData.RatioPVToConsumption.Unit;
+            labelRatioUnit.Text = mData.RatioPVToConsumption.Unit;
             L9wD5GQc4e.Text = mData.OwnConsumtion.Unit;
-            FymDSnc4Op.Value = mData.RatioPVToConsumption.Value;
+            ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
             Q6BD2gXZx7.Value = mData.OwnConsumtion.Value;
             tZCDuojrEq.DataSource = mPresenter.GetZeitRaeume();
             tZCDuojrEq.SelectedIndex = VerbrauchData.SolarAuslegungszeitraum;
@@ -72,13 +72,13 @@ namespace QuareTix.Source.Forms {
         ///  Eingaben übernehmen und Modulanzahl berechnen
         /// </summary>
         private void OnOk_Click(object sender, EventArgs e) {
-            mData.RatioPVToConsumption.Value = (double)FymDSnc4Op.Value;
+            mData.RatioPVToConsumption.Value = (double)ultraNumericEditorRatio.Value;
             mData.OwnConsumtion.Value = (double)Q6BD2gXZx7.Value;
             VerbrauchData.SolarAuslegungszeitraum = tZCDuojrEq.SelectedIndex;
             string info;
             mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(tZCDuojrEq.SelectedIndex, out info);
             if (info != null) {
-                FymDSnc4Op.Value = mData.RatioPVToConsumption.Value;
+                ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
                 IR9Vd8QhAN.Text = info;
             }
             else {
@@ -135,9 +135,9 @@ namespace QuareTix.Source.Forms {
             this.tZCDuojrEq = new System.Windows.Forms.ComboBox();
             this.ha4Dzh7uVt = new System.Windows.Forms.Panel();
             this.IR9Vd8QhAN = new System.Windows.Forms.Label();
-            this.FymDSnc4Op = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.IVjDloPxvD = new System.Windows.Forms.Label();
-            this.Pk1VovpD5N = new System.Windows.Forms.Label();
+            this.ultraNumericEditorRatio = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.labelRatio = new System.Windows.Forms.Label();
+            this.labelRatioUnit = new System.Windows.Forms.Label();
             this.m5cDVo7pG5.SuspendLayout();
             this.panelButtons.SuspendLayout();
             this.olXD1lRhqu.SuspendLayout();
@@ -148,7 +148,7 @@ namespace QuareTix.Source.Forms {
             this.onnDgFflpm.SuspendLayout();
             this.ELKVtEN1kq.SuspendLayout();
             this.ha4Dzh7uVt.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.FymDSnc4Op)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).BeginInit();
             this.SuspendLayout();
             // m5cDVo7pG5
             this.m5cDVo7pG5.BackColor = System.Drawing.Color.Transparent;
@@ -183,9 +183,9 @@ namespace QuareTix.Source.Forms {
             resources.ApplyResources(this.olXD1lRhqu, "olXD1lRhqu");
             this.olXD1lRhqu.Controls.Add(this.NNtDaOX35c, 1, 2);
             this.olXD1lRhqu.Controls.Add(this.ha4Dzh7uVt, 1, 3);
-            this.olXD1lRhqu.Controls.Add(this.FymDSnc4Op, 2, 1);
-            this.olXD1lRhqu.Controls.Add(this.IVjDloPxvD, 1, 1);
-            this.olXD1lRhqu.Controls.Add(this.Pk1VovpD5N, 3, 1);
+            this.olXD1lRhqu.Controls.Add(this.ultraNumericEditorRatio, 2, 1);
+            this.olXD1lRhqu.Controls.Add(this.labelRatio, 1, 1);
+            this.olXD1lRhqu.Controls.Add(this.labelRatioUnit, 3, 1);
             this.olXD1lRhqu.Name = "olXD1lRhqu";
             // NNtDaOX35c
             resources.ApplyResources(this.NNtDaOX35c, "NNtDaOX35c");
@@ -239,20 +239,20 @@ namespace QuareTix.Source.Forms {
             // IR9Vd8QhAN
             resources.ApplyResources(this.IR9Vd8QhAN, "IR9Vd8QhAN");
             this.IR9Vd8QhAN.Name = "IR9Vd8QhAN";
-            // FymDSnc4Op
-            resources.ApplyResources(this.FymDSnc4Op, "FymDSnc4Op");
-            this.FymDSnc4Op.MaskInput = "{LOC}nnn.nn";
-            this.FymDSnc4Op.MaxValue = 1000D;
-            this.FymDSnc4Op.MinValue = 0;
-            this.FymDSnc4Op.Name = "FymDSnc4Op";
-            this.FymDSnc4Op.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
-            this.FymDSnc4Op.PromptChar = ' ';
-            // IVjDloPxvD
-            resources.ApplyResources(this.IVjDloPxvD, "IVjDloPxvD");
-            this.IVjDloPxvD.Name = "IVjDloPxvD";
-            // Pk1VovpD5N
-            resources.ApplyResources(this.Pk1VovpD5N, "Pk1VovpD5N");
-            this.Pk1VovpD5N.Name = "Pk1VovpD5N";
+            // ultraNumericEditorRatio
+            resources.ApplyResources(this.ultraNumericEditorRatio, "ultraNumericEditorRatio");
+            this.ultraNumericEditorRatio.MaskInput = "{LOC}nnn.nn";
+            this.ultraNumericEditorRatio.MaxValue = 1000D;
+            this.ultraNumericEditorRatio.MinValue = 0;
+            this.ultraNumericEditorRatio.Name = "ultraNumericEditorRatio";
+            this.ultraNumericEditorRatio.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
+            this.ultraNumericEditorRatio.PromptChar = ' ';
+            // labelRatio
+            resources.ApplyResources(this.labelRatio, "labelRatio");
+            this.labelRatio.Name = "labelRatio";
+            // labelRatioUnit
+            resources.ApplyResources(this.labelRatioUnit, "labelRatioUnit");
+            this.labelRatioUnit.Name = "labelRatioUnit";
             // ModulAnzahlAusVerbrauchForm
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -276,7 +276,7 @@ namespace QuareTix.Source.Forms {
             this.ELKVtEN1kq.PerformLayout();
             this.ha4Dzh7uVt.ResumeLayout(false);
             this.ha4Dzh7uVt.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.FymDSnc4Op)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -287,8 +287,8 @@ namespace QuareTix.Source.Forms {
         private Button buttonOk;
         private TableLayoutPanel olXD1lRhqu;
         private Panel NNtDaOX35c;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor FymDSnc4Op;
-        private Label IVjDloPxvD;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorRatio;
+        private Label labelRatio;
         private ComboBox tZCDuojrEq;
         private Label GiIDvKljnN;
         private Panel onnDgFflpm;
@@ -301,6 +301,6 @@ namespace QuareTix.Source.Forms {
         private TableLayoutPanel IAgViZKieH;
         private TableLayoutPanel ELKVtEN1kq;
         private Button buttonHelp;
-        private Label Pk1VovpD5N;
+        private Label labelRatioUnit;
     }
 }
