@@ -61,7 +61,7 @@ namespace QuareTix.Tests.Program.Pages
             using (new DialogAnswerer(f =>
             {
                 if (!(f is ModulAnzahlAusVerbrauchForm)) return false;
-                DialogAnswerer.Find<UltraNumericEditor>(f, "Q6BD2gXZx7").Value = 4000.0; // consumption
+                DialogAnswerer.Find<UltraNumericEditor>(f, "ultraNumericEditorConsumption").Value = 4000.0; // consumption
                 DialogAnswerer.Find<UltraNumericEditor>(f, "ultraNumericEditorRatio").Value = 50.0; // coverage
                 DialogAnswerer.Find<ComboBox>(f, "tZCDuojrEq").SelectedIndex = 0;
                 DialogAnswerer.Find<Button>(f, "buttonOk").PerformClick();

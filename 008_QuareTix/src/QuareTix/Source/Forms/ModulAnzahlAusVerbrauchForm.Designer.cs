@@ -20,7 +20,7 @@ namespace QuareTix.Source.Forms {
             mView = view;
             mData = data;
             onnDgFflpm.Visible = ModelClass.Instance.SystemData.HasConsumption;
-            zxIDZoUiLE.Visible = !ModelClass.Instance.SystemData.HasConsumption;
+            panelConsumption.Visible = !ModelClass.Instance.SystemData.HasConsumption;
             Init();
         }
 
@@ -29,13 +29,13 @@ namespace QuareTix.Source.Forms {
         private void Init() {
             ultraNumericEditorRatio.MinValue = mData.RatioPVToConsumption.Min.ToFloat();
             ultraNumericEditorRatio.MaxValue = mData.RatioPVToConsumption.Max.ToFloat();
-            Q6BD2gXZx7.MinValue = mData.OwnConsumtion.Min.ToFloat();
-            Q6BD2gXZx7.MaxValue = mData.OwnConsumtion.Max.ToFloat();
+            ultraNumericEditorConsumption.MinValue = mData.OwnConsumtion.Min.ToFloat();
+            ultraNumericEditorConsumption.MaxValue = mData.OwnConsumtion.Max.ToFloat();
 
             labelRatioUnit.Text = mData.RatioPVToConsumption.Unit;
-            L9wD5GQc4e.Text = mData.OwnConsumtion.Unit;
+            labelConsumptionUnit.Text = mData.OwnConsumtion.Unit;
             ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
-            Q6BD2gXZx7.Value = mData.OwnConsumtion.Value;
+            ultraNumericEditorConsumption.Value = mData.OwnConsumtion.Value;
             tZCDuojrEq.DataSource = mPresenter.GetZeitRaeume();
             tZCDuojrEq.SelectedIndex = VerbrauchData.SolarAuslegungszeitraum;
         }
@@ -73,7 +73,7 @@ namespace QuareTix.Source.Forms {
         /// </summary>
         private void OnOk_Click(object sender, EventArgs e) {
             mData.RatioPVToConsumption.Value = (double)ultraNumericEditorRatio.Value;
-            mData.OwnConsumtion.Value = (double)Q6BD2gXZx7.Value;
+            mData.OwnConsumtion.Value = (double)ultraNumericEditorConsumption.Value;
             VerbrauchData.SolarAuslegungszeitraum = tZCDuojrEq.SelectedIndex;
             string info;
             mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(tZCDuojrEq.SelectedIndex, out info);
@@ -124,11 +124,11 @@ namespace QuareTix.Source.Forms {
             this.buttonOk = new System.Windows.Forms.Button();
             this.olXD1lRhqu = new System.Windows.Forms.TableLayoutPanel();
             this.NNtDaOX35c = new System.Windows.Forms.Panel();
-            this.zxIDZoUiLE = new System.Windows.Forms.Panel();
-            this.IAgViZKieH = new System.Windows.Forms.TableLayoutPanel();
-            this.L9wD5GQc4e = new System.Windows.Forms.Label();
-            this.Q6BD2gXZx7 = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.qcbDxNIRHm = new System.Windows.Forms.Label();
+            this.panelConsumption = new System.Windows.Forms.Panel();
+            this.tableLayoutPanelConsumption = new System.Windows.Forms.TableLayoutPanel();
+            this.labelConsumptionUnit = new System.Windows.Forms.Label();
+            this.ultraNumericEditorConsumption = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.labelConsumption = new System.Windows.Forms.Label();
             this.onnDgFflpm = new System.Windows.Forms.Panel();
             this.ELKVtEN1kq = new System.Windows.Forms.TableLayoutPanel();
             this.GiIDvKljnN = new System.Windows.Forms.Label();
@@ -142,9 +142,9 @@ namespace QuareTix.Source.Forms {
             this.panelButtons.SuspendLayout();
             this.olXD1lRhqu.SuspendLayout();
             this.NNtDaOX35c.SuspendLayout();
-            this.zxIDZoUiLE.SuspendLayout();
-            this.IAgViZKieH.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Q6BD2gXZx7)).BeginInit();
+            this.panelConsumption.SuspendLayout();
+            this.tableLayoutPanelConsumption.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorConsumption)).BeginInit();
             this.onnDgFflpm.SuspendLayout();
             this.ELKVtEN1kq.SuspendLayout();
             this.ha4Dzh7uVt.SuspendLayout();
@@ -190,31 +190,31 @@ namespace QuareTix.Source.Forms {
             // NNtDaOX35c
             resources.ApplyResources(this.NNtDaOX35c, "NNtDaOX35c");
             this.olXD1lRhqu.SetColumnSpan(this.NNtDaOX35c, 3);
-            this.NNtDaOX35c.Controls.Add(this.zxIDZoUiLE);
+            this.NNtDaOX35c.Controls.Add(this.panelConsumption);
             this.NNtDaOX35c.Controls.Add(this.onnDgFflpm);
             this.NNtDaOX35c.Name = "NNtDaOX35c";
-            // zxIDZoUiLE
-            this.zxIDZoUiLE.Controls.Add(this.IAgViZKieH);
-            resources.ApplyResources(this.zxIDZoUiLE, "zxIDZoUiLE");
-            this.zxIDZoUiLE.Name = "zxIDZoUiLE";
-            // IAgViZKieH
-            resources.ApplyResources(this.IAgViZKieH, "IAgViZKieH");
-            this.IAgViZKieH.Controls.Add(this.L9wD5GQc4e, 2, 0);
-            this.IAgViZKieH.Controls.Add(this.Q6BD2gXZx7, 1, 0);
-            this.IAgViZKieH.Controls.Add(this.qcbDxNIRHm, 0, 0);
-            this.IAgViZKieH.Name = "IAgViZKieH";
-            // L9wD5GQc4e
-            resources.ApplyResources(this.L9wD5GQc4e, "L9wD5GQc4e");
-            this.L9wD5GQc4e.Name = "L9wD5GQc4e";
-            // Q6BD2gXZx7
-            resources.ApplyResources(this.Q6BD2gXZx7, "Q6BD2gXZx7");
-            this.Q6BD2gXZx7.MaxValue = 100000;
-            this.Q6BD2gXZx7.MinValue = 0;
-            this.Q6BD2gXZx7.Name = "Q6BD2gXZx7";
-            this.Q6BD2gXZx7.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
-            // qcbDxNIRHm
-            resources.ApplyResources(this.qcbDxNIRHm, "qcbDxNIRHm");
-            this.qcbDxNIRHm.Name = "qcbDxNIRHm";
+            // panelConsumption
+            this.panelConsumption.Controls.Add(this.tableLayoutPanelConsumption);
+            resources.ApplyResources(this.panelConsumption, "panelConsumption");
+            this.panelConsumption.Name = "panelConsumption";
+            // tableLayoutPanelConsumption
+            resources.ApplyResources(this.tableLayoutPanelConsumption, "tableLayoutPanelConsumption");
+            this.tableLayoutPanelConsumption.Controls.Add(this.labelConsumptionUnit, 2, 0);
+            this.tableLayoutPanelConsumption.Controls.Add(this.ultraNumericEditorConsumption, 1, 0);
+            this.tableLayoutPanelConsumption.Controls.Add(this.labelConsumption, 0, 0);
+            this.tableLayoutPanelConsumption.Name = "tableLayoutPanelConsumption";
+            // labelConsumptionUnit
+            resources.ApplyResources(this.labelConsumptionUnit, "labelConsumptionUnit");
+            this.labelConsumptionUnit.Name = "labelConsumptionUnit";
+            // ultraNumericEditorConsumption
+            resources.ApplyResources(this.ultraNumericEditorConsumption, "ultraNumericEditorConsumption");
+            this.ultraNumericEditorConsumption.MaxValue = 100000;
+            this.ultraNumericEditorConsumption.MinValue = 0;
+            this.ultraNumericEditorConsumption.Name = "ultraNumericEditorConsumption";
+            this.ultraNumericEditorConsumption.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
+            // labelConsumption
+            resources.ApplyResources(this.labelConsumption, "labelConsumption");
+            this.labelConsumption.Name = "labelConsumption";
             // onnDgFflpm
             this.onnDgFflpm.Controls.Add(this.ELKVtEN1kq);
             resources.ApplyResources(this.onnDgFflpm, "onnDgFflpm");
@@ -267,10 +267,10 @@ namespace QuareTix.Source.Forms {
             this.olXD1lRhqu.ResumeLayout(false);
             this.olXD1lRhqu.PerformLayout();
             this.NNtDaOX35c.ResumeLayout(false);
-            this.zxIDZoUiLE.ResumeLayout(false);
-            this.IAgViZKieH.ResumeLayout(false);
-            this.IAgViZKieH.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Q6BD2gXZx7)).EndInit();
+            this.panelConsumption.ResumeLayout(false);
+            this.tableLayoutPanelConsumption.ResumeLayout(false);
+            this.tableLayoutPanelConsumption.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorConsumption)).EndInit();
             this.onnDgFflpm.ResumeLayout(false);
             this.ELKVtEN1kq.ResumeLayout(false);
             this.ELKVtEN1kq.PerformLayout();
@@ -292,13 +292,13 @@ namespace QuareTix.Source.Forms {
         private ComboBox tZCDuojrEq;
         private Label GiIDvKljnN;
         private Panel onnDgFflpm;
-        private Panel zxIDZoUiLE;
-        private Label qcbDxNIRHm;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor Q6BD2gXZx7;
-        private Label L9wD5GQc4e;
+        private Panel panelConsumption;
+        private Label labelConsumption;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorConsumption;
+        private Label labelConsumptionUnit;
         private Panel ha4Dzh7uVt;
         private Label IR9Vd8QhAN;
-        private TableLayoutPanel IAgViZKieH;
+        private TableLayoutPanel tableLayoutPanelConsumption;
         private TableLayoutPanel ELKVtEN1kq;
         private Button buttonHelp;
         private Label labelRatioUnit;
