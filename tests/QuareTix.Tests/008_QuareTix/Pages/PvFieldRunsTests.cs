@@ -63,7 +63,7 @@ namespace QuareTix.Tests.Program.Pages
                 if (!(f is ModulAnzahlAusVerbrauchForm)) return false;
                 DialogAnswerer.Find<UltraNumericEditor>(f, "ultraNumericEditorConsumption").Value = 4000.0; // consumption
                 DialogAnswerer.Find<UltraNumericEditor>(f, "ultraNumericEditorRatio").Value = 50.0; // coverage
-                DialogAnswerer.Find<ComboBox>(f, "tZCDuojrEq").SelectedIndex = 0;
+                DialogAnswerer.Find<ComboBox>(f, "comboBoxPeriod").SelectedIndex = 0;
                 DialogAnswerer.Find<Button>(f, "buttonOk").PerformClick();
                 return true;
             }))

@@ -19,7 +19,7 @@ namespace QuareTix.Source.Forms {
             mPresenter = presenter;
             mView = view;
             mData = data;
-            onnDgFflpm.Visible = ModelClass.Instance.SystemData.HasConsumption;
+            panelPeriod.Visible = ModelClass.Instance.SystemData.HasConsumption;
             panelConsumption.Visible = !ModelClass.Instance.SystemData.HasConsumption;
             Init();
         }
@@ -36,8 +36,8 @@ namespace QuareTix.Source.Forms {
             labelConsumptionUnit.Text = mData.OwnConsumtion.Unit;
             ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
             ultraNumericEditorConsumption.Value = mData.OwnConsumtion.Value;
-            tZCDuojrEq.DataSource = mPresenter.GetZeitRaeume();
-            tZCDuojrEq.SelectedIndex = VerbrauchData.SolarAuslegungszeitraum;
+            comboBoxPeriod.DataSource = mPresenter.GetZeitRaeume();
+            comboBoxPeriod.SelectedIndex = VerbrauchData.SolarAuslegungszeitraum;
         }
 
         private void AcceptAndClose() {
@@ -74,9 +74,9 @@ namespace QuareTix.Source.Forms {
         private void OnOk_Click(object sender, EventArgs e) {
             mData.RatioPVToConsumption.Value = (double)ultraNumericEditorRatio.Value;
             mData.OwnConsumtion.Value = (double)ultraNumericEditorConsumption.Value;
-            VerbrauchData.SolarAuslegungszeitraum = tZCDuojrEq.SelectedIndex;
+            VerbrauchData.SolarAuslegungszeitraum = comboBoxPeriod.SelectedIndex;
             string info;
-            mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(tZCDuojrEq.SelectedIndex, out info);
+            mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(comboBoxPeriod.SelectedIndex, out info);
             if (info != null) {
                 ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
                 IR9Vd8QhAN.Text = info;
@@ -129,10 +129,10 @@ namespace QuareTix.Source.Forms {
             this.labelConsumptionUnit = new System.Windows.Forms.Label();
             this.ultraNumericEditorConsumption = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.labelConsumption = new System.Windows.Forms.Label();
-            this.onnDgFflpm = new System.Windows.Forms.Panel();
-            this.ELKVtEN1kq = new System.Windows.Forms.TableLayoutPanel();
-            this.GiIDvKljnN = new System.Windows.Forms.Label();
-            this.tZCDuojrEq = new System.Windows.Forms.ComboBox();
+            this.panelPeriod = new System.Windows.Forms.Panel();
+            this.tableLayoutPanelPeriod = new System.Windows.Forms.TableLayoutPanel();
+            this.labelPeriod = new System.Windows.Forms.Label();
+            this.comboBoxPeriod = new System.Windows.Forms.ComboBox();
             this.ha4Dzh7uVt = new System.Windows.Forms.Panel();
             this.IR9Vd8QhAN = new System.Windows.Forms.Label();
             this.ultraNumericEditorRatio = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
@@ -145,8 +145,8 @@ namespace QuareTix.Source.Forms {
             this.panelConsumption.SuspendLayout();
             this.tableLayoutPanelConsumption.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorConsumption)).BeginInit();
-            this.onnDgFflpm.SuspendLayout();
-            this.ELKVtEN1kq.SuspendLayout();
+            this.panelPeriod.SuspendLayout();
+            this.tableLayoutPanelPeriod.SuspendLayout();
             this.ha4Dzh7uVt.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).BeginInit();
             this.SuspendLayout();
@@ -191,7 +191,7 @@ namespace QuareTix.Source.Forms {
             resources.ApplyResources(this.NNtDaOX35c, "NNtDaOX35c");
             this.olXD1lRhqu.SetColumnSpan(this.NNtDaOX35c, 3);
             this.NNtDaOX35c.Controls.Add(this.panelConsumption);
-            this.NNtDaOX35c.Controls.Add(this.onnDgFflpm);
+            this.NNtDaOX35c.Controls.Add(this.panelPeriod);
             this.NNtDaOX35c.Name = "NNtDaOX35c";
             // panelConsumption
             this.panelConsumption.Controls.Add(this.tableLayoutPanelConsumption);
@@ -215,22 +215,22 @@ namespace QuareTix.Source.Forms {
             // labelConsumption
             resources.ApplyResources(this.labelConsumption, "labelConsumption");
             this.labelConsumption.Name = "labelConsumption";
-            // onnDgFflpm
-            this.onnDgFflpm.Controls.Add(this.ELKVtEN1kq);
-            resources.ApplyResources(this.onnDgFflpm, "onnDgFflpm");
-            this.onnDgFflpm.Name = "onnDgFflpm";
-            // ELKVtEN1kq
-            resources.ApplyResources(this.ELKVtEN1kq, "ELKVtEN1kq");
-            this.ELKVtEN1kq.Controls.Add(this.GiIDvKljnN, 0, 0);
-            this.ELKVtEN1kq.Controls.Add(this.tZCDuojrEq, 1, 0);
-            this.ELKVtEN1kq.Name = "ELKVtEN1kq";
-            // GiIDvKljnN
-            resources.ApplyResources(this.GiIDvKljnN, "GiIDvKljnN");
-            this.GiIDvKljnN.Name = "GiIDvKljnN";
-            // tZCDuojrEq
-            resources.ApplyResources(this.tZCDuojrEq, "tZCDuojrEq");
-            this.tZCDuojrEq.FormattingEnabled = true;
-            this.tZCDuojrEq.Name = "tZCDuojrEq";
+            // panelPeriod
+            this.panelPeriod.Controls.Add(this.tableLayoutPanelPeriod);
+            resources.ApplyResources(this.panelPeriod, "panelPeriod");
+            this.panelPeriod.Name = "panelPeriod";
+            // tableLayoutPanelPeriod
+            resources.ApplyResources(this.tableLayoutPanelPeriod, "tableLayoutPanelPeriod");
+            this.tableLayoutPanelPeriod.Controls.Add(this.labelPeriod, 0, 0);
+            this.tableLayoutPanelPeriod.Controls.Add(this.comboBoxPeriod, 1, 0);
+            this.tableLayoutPanelPeriod.Name = "tableLayoutPanelPeriod";
+            // labelPeriod
+            resources.ApplyResources(this.labelPeriod, "labelPeriod");
+            this.labelPeriod.Name = "labelPeriod";
+            // comboBoxPeriod
+            resources.ApplyResources(this.comboBoxPeriod, "comboBoxPeriod");
+            this.comboBoxPeriod.FormattingEnabled = true;
+            this.comboBoxPeriod.Name = "comboBoxPeriod";
             // ha4Dzh7uVt
             this.olXD1lRhqu.SetColumnSpan(this.ha4Dzh7uVt, 3);
             this.ha4Dzh7uVt.Controls.Add(this.IR9Vd8QhAN);
@@ -271,9 +271,9 @@ namespace QuareTix.Source.Forms {
             this.tableLayoutPanelConsumption.ResumeLayout(false);
             this.tableLayoutPanelConsumption.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorConsumption)).EndInit();
-            this.onnDgFflpm.ResumeLayout(false);
-            this.ELKVtEN1kq.ResumeLayout(false);
-            this.ELKVtEN1kq.PerformLayout();
+            this.panelPeriod.ResumeLayout(false);
+            this.tableLayoutPanelPeriod.ResumeLayout(false);
+            this.tableLayoutPanelPeriod.PerformLayout();
             this.ha4Dzh7uVt.ResumeLayout(false);
             this.ha4Dzh7uVt.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).EndInit();
@@ -289,9 +289,9 @@ namespace QuareTix.Source.Forms {
         private Panel NNtDaOX35c;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorRatio;
         private Label labelRatio;
-        private ComboBox tZCDuojrEq;
-        private Label GiIDvKljnN;
-        private Panel onnDgFflpm;
+        private ComboBox comboBoxPeriod;
+        private Label labelPeriod;
+        private Panel panelPeriod;
         private Panel panelConsumption;
         private Label labelConsumption;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorConsumption;
@@ -299,7 +299,7 @@ namespace QuareTix.Source.Forms {
         private Panel ha4Dzh7uVt;
         private Label IR9Vd8QhAN;
         private TableLayoutPanel tableLayoutPanelConsumption;
-        private TableLayoutPanel ELKVtEN1kq;
+        private TableLayoutPanel tableLayoutPanelPeriod;
         private Button buttonHelp;
         private Label labelRatioUnit;
     }
