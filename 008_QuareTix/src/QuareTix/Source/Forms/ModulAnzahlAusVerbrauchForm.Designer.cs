@@ -14,7 +14,7 @@ namespace QuareTix.Source.Forms {
         public ModulAnzahlAusVerbrauchForm(IPvFieldView view, IPvFieldPresenter presenter, ModuleArea data) {
             InitializeComponent();
             QuareTix.Common.GuiConfig.Instance.ConfigureControls(this);
-            m5cDVo7pG5.BackColor = QuareTix.PVSOL.Configuration.ColorsPV.BackGround;
+            tableLayoutPanelMain.BackColor = QuareTix.PVSOL.Configuration.ColorsPV.BackGround;
             VerbrauchData = ModelClass.Instance.VerbrauchData;
             mPresenter = presenter;
             mView = view;
@@ -79,7 +79,7 @@ namespace QuareTix.Source.Forms {
             mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(comboBoxPeriod.SelectedIndex, out info);
             if (info != null) {
                 ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
-                IR9Vd8QhAN.Text = info;
+                labelInfo.Text = info;
             }
             else {
                 AcceptAndClose();
@@ -117,13 +117,13 @@ namespace QuareTix.Source.Forms {
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModulAnzahlAusVerbrauchForm));
-            this.m5cDVo7pG5 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanelMain = new System.Windows.Forms.TableLayoutPanel();
             this.panelButtons = new System.Windows.Forms.Panel();
             this.buttonHelp = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonOk = new System.Windows.Forms.Button();
-            this.olXD1lRhqu = new System.Windows.Forms.TableLayoutPanel();
-            this.NNtDaOX35c = new System.Windows.Forms.Panel();
+            this.tableLayoutPanelInput = new System.Windows.Forms.TableLayoutPanel();
+            this.panelConsumptionOrPeriod = new System.Windows.Forms.Panel();
             this.panelConsumption = new System.Windows.Forms.Panel();
             this.tableLayoutPanelConsumption = new System.Windows.Forms.TableLayoutPanel();
             this.labelConsumptionUnit = new System.Windows.Forms.Label();
@@ -133,29 +133,29 @@ namespace QuareTix.Source.Forms {
             this.tableLayoutPanelPeriod = new System.Windows.Forms.TableLayoutPanel();
             this.labelPeriod = new System.Windows.Forms.Label();
             this.comboBoxPeriod = new System.Windows.Forms.ComboBox();
-            this.ha4Dzh7uVt = new System.Windows.Forms.Panel();
-            this.IR9Vd8QhAN = new System.Windows.Forms.Label();
+            this.panelInfo = new System.Windows.Forms.Panel();
+            this.labelInfo = new System.Windows.Forms.Label();
             this.ultraNumericEditorRatio = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.labelRatio = new System.Windows.Forms.Label();
             this.labelRatioUnit = new System.Windows.Forms.Label();
-            this.m5cDVo7pG5.SuspendLayout();
+            this.tableLayoutPanelMain.SuspendLayout();
             this.panelButtons.SuspendLayout();
-            this.olXD1lRhqu.SuspendLayout();
-            this.NNtDaOX35c.SuspendLayout();
+            this.tableLayoutPanelInput.SuspendLayout();
+            this.panelConsumptionOrPeriod.SuspendLayout();
             this.panelConsumption.SuspendLayout();
             this.tableLayoutPanelConsumption.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorConsumption)).BeginInit();
             this.panelPeriod.SuspendLayout();
             this.tableLayoutPanelPeriod.SuspendLayout();
-            this.ha4Dzh7uVt.SuspendLayout();
+            this.panelInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).BeginInit();
             this.SuspendLayout();
-            // m5cDVo7pG5
-            this.m5cDVo7pG5.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.m5cDVo7pG5, "m5cDVo7pG5");
-            this.m5cDVo7pG5.Controls.Add(this.panelButtons, 0, 1);
-            this.m5cDVo7pG5.Controls.Add(this.olXD1lRhqu, 0, 0);
-            this.m5cDVo7pG5.Name = "m5cDVo7pG5";
+            // tableLayoutPanelMain
+            this.tableLayoutPanelMain.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.tableLayoutPanelMain, "tableLayoutPanelMain");
+            this.tableLayoutPanelMain.Controls.Add(this.panelButtons, 0, 1);
+            this.tableLayoutPanelMain.Controls.Add(this.tableLayoutPanelInput, 0, 0);
+            this.tableLayoutPanelMain.Name = "tableLayoutPanelMain";
             // panelButtons
             this.panelButtons.Controls.Add(this.buttonHelp);
             this.panelButtons.Controls.Add(this.buttonCancel);
@@ -179,20 +179,20 @@ namespace QuareTix.Source.Forms {
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.OnOk_Click);
-            // olXD1lRhqu
-            resources.ApplyResources(this.olXD1lRhqu, "olXD1lRhqu");
-            this.olXD1lRhqu.Controls.Add(this.NNtDaOX35c, 1, 2);
-            this.olXD1lRhqu.Controls.Add(this.ha4Dzh7uVt, 1, 3);
-            this.olXD1lRhqu.Controls.Add(this.ultraNumericEditorRatio, 2, 1);
-            this.olXD1lRhqu.Controls.Add(this.labelRatio, 1, 1);
-            this.olXD1lRhqu.Controls.Add(this.labelRatioUnit, 3, 1);
-            this.olXD1lRhqu.Name = "olXD1lRhqu";
-            // NNtDaOX35c
-            resources.ApplyResources(this.NNtDaOX35c, "NNtDaOX35c");
-            this.olXD1lRhqu.SetColumnSpan(this.NNtDaOX35c, 3);
-            this.NNtDaOX35c.Controls.Add(this.panelConsumption);
-            this.NNtDaOX35c.Controls.Add(this.panelPeriod);
-            this.NNtDaOX35c.Name = "NNtDaOX35c";
+            // tableLayoutPanelInput
+            resources.ApplyResources(this.tableLayoutPanelInput, "tableLayoutPanelInput");
+            this.tableLayoutPanelInput.Controls.Add(this.panelConsumptionOrPeriod, 1, 2);
+            this.tableLayoutPanelInput.Controls.Add(this.panelInfo, 1, 3);
+            this.tableLayoutPanelInput.Controls.Add(this.ultraNumericEditorRatio, 2, 1);
+            this.tableLayoutPanelInput.Controls.Add(this.labelRatio, 1, 1);
+            this.tableLayoutPanelInput.Controls.Add(this.labelRatioUnit, 3, 1);
+            this.tableLayoutPanelInput.Name = "tableLayoutPanelInput";
+            // panelConsumptionOrPeriod
+            resources.ApplyResources(this.panelConsumptionOrPeriod, "panelConsumptionOrPeriod");
+            this.tableLayoutPanelInput.SetColumnSpan(this.panelConsumptionOrPeriod, 3);
+            this.panelConsumptionOrPeriod.Controls.Add(this.panelConsumption);
+            this.panelConsumptionOrPeriod.Controls.Add(this.panelPeriod);
+            this.panelConsumptionOrPeriod.Name = "panelConsumptionOrPeriod";
             // panelConsumption
             this.panelConsumption.Controls.Add(this.tableLayoutPanelConsumption);
             resources.ApplyResources(this.panelConsumption, "panelConsumption");
@@ -231,14 +231,14 @@ namespace QuareTix.Source.Forms {
             resources.ApplyResources(this.comboBoxPeriod, "comboBoxPeriod");
             this.comboBoxPeriod.FormattingEnabled = true;
             this.comboBoxPeriod.Name = "comboBoxPeriod";
-            // ha4Dzh7uVt
-            this.olXD1lRhqu.SetColumnSpan(this.ha4Dzh7uVt, 3);
-            this.ha4Dzh7uVt.Controls.Add(this.IR9Vd8QhAN);
-            resources.ApplyResources(this.ha4Dzh7uVt, "ha4Dzh7uVt");
-            this.ha4Dzh7uVt.Name = "ha4Dzh7uVt";
-            // IR9Vd8QhAN
-            resources.ApplyResources(this.IR9Vd8QhAN, "IR9Vd8QhAN");
-            this.IR9Vd8QhAN.Name = "IR9Vd8QhAN";
+            // panelInfo
+            this.tableLayoutPanelInput.SetColumnSpan(this.panelInfo, 3);
+            this.panelInfo.Controls.Add(this.labelInfo);
+            resources.ApplyResources(this.panelInfo, "panelInfo");
+            this.panelInfo.Name = "panelInfo";
+            // labelInfo
+            resources.ApplyResources(this.labelInfo, "labelInfo");
+            this.labelInfo.Name = "labelInfo";
             // ultraNumericEditorRatio
             resources.ApplyResources(this.ultraNumericEditorRatio, "ultraNumericEditorRatio");
             this.ultraNumericEditorRatio.MaskInput = "{LOC}nnn.nn";
@@ -256,17 +256,17 @@ namespace QuareTix.Source.Forms {
             // ModulAnzahlAusVerbrauchForm
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.m5cDVo7pG5);
+            this.Controls.Add(this.tableLayoutPanelMain);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ModulAnzahlAusVerbrauchForm";
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.ViewHelpRequested);
-            this.m5cDVo7pG5.ResumeLayout(false);
+            this.tableLayoutPanelMain.ResumeLayout(false);
             this.panelButtons.ResumeLayout(false);
-            this.olXD1lRhqu.ResumeLayout(false);
-            this.olXD1lRhqu.PerformLayout();
-            this.NNtDaOX35c.ResumeLayout(false);
+            this.tableLayoutPanelInput.ResumeLayout(false);
+            this.tableLayoutPanelInput.PerformLayout();
+            this.panelConsumptionOrPeriod.ResumeLayout(false);
             this.panelConsumption.ResumeLayout(false);
             this.tableLayoutPanelConsumption.ResumeLayout(false);
             this.tableLayoutPanelConsumption.PerformLayout();
@@ -274,19 +274,19 @@ namespace QuareTix.Source.Forms {
             this.panelPeriod.ResumeLayout(false);
             this.tableLayoutPanelPeriod.ResumeLayout(false);
             this.tableLayoutPanelPeriod.PerformLayout();
-            this.ha4Dzh7uVt.ResumeLayout(false);
-            this.ha4Dzh7uVt.PerformLayout();
+            this.panelInfo.ResumeLayout(false);
+            this.panelInfo.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).EndInit();
             this.ResumeLayout(false);
 
         }
         #endregion
-        private TableLayoutPanel m5cDVo7pG5;
+        private TableLayoutPanel tableLayoutPanelMain;
         private Panel panelButtons;
         private Button buttonCancel;
         private Button buttonOk;
-        private TableLayoutPanel olXD1lRhqu;
-        private Panel NNtDaOX35c;
+        private TableLayoutPanel tableLayoutPanelInput;
+        private Panel panelConsumptionOrPeriod;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorRatio;
         private Label labelRatio;
         private ComboBox comboBoxPeriod;
@@ -296,8 +296,8 @@ namespace QuareTix.Source.Forms {
         private Label labelConsumption;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorConsumption;
         private Label labelConsumptionUnit;
-        private Panel ha4Dzh7uVt;
-        private Label IR9Vd8QhAN;
+        private Panel panelInfo;
+        private Label labelInfo;
         private TableLayoutPanel tableLayoutPanelConsumption;
         private TableLayoutPanel tableLayoutPanelPeriod;
         private Button buttonHelp;
