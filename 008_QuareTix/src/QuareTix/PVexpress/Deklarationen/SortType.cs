@@ -10,7 +10,7 @@ namespace QuareTix.PVexpress.Deklarationen
     {
         private Guid tAhiFZFRMvZ;
         private int uhYiFxhBXsc;
-        private int VPAiF2gENqy;
+        private int _wrCount;
 
         public SortType()
         {
@@ -47,11 +47,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return VPAiF2gENqy;
+                return _wrCount;
             }
             set
             {
-                VPAiF2gENqy = value;
+                _wrCount = value;
             }
         }
     }
