@@ -8,8 +8,8 @@ namespace QuareTix.PVexpress.Deklarationen
     /// </summary>
     public class SortType
     {
-        private Guid tAhiFZFRMvZ;
-        private int uhYiFxhBXsc;
+        private Guid _firstInv;
+        private int _wrAnzahl;
         private int _wrCount;
 
         public SortType()
@@ -20,11 +20,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tAhiFZFRMvZ;
+                return _firstInv;
             }
             set
             {
-                tAhiFZFRMvZ = value;
+                _firstInv = value;
             }
         }
 
@@ -35,11 +35,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return uhYiFxhBXsc;
+                return _wrAnzahl;
             }
             set
             {
-                uhYiFxhBXsc = value;
+                _wrAnzahl = value;
             }
         }
 
