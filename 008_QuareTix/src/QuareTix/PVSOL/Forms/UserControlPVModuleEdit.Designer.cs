@@ -313,13 +313,13 @@ namespace QuareTix.PVSOL.Forms
         /// </returns>
         private bool IsNotKnownGuid(Guid objectType)
         {
-            bool ro0Y829O9S = objectType != new Guid("85C10718-4B9E-4b18-B332-BF37F63DE83A") &&
+            bool notListed = objectType != new Guid("85C10718-4B9E-4b18-B332-BF37F63DE83A") &&
                               objectType != new Guid("B670E5E6-3F7F-4308-AFB2-BBDD6AC10CE5") &&
                               objectType != new Guid("C49EA155-076E-4081-845C-A45F947D4ED3") &&
                               objectType != new Guid("BB75A623-7CD2-41b9-AA95-1A059C16627D") &&
                               objectType != new Guid("7F707BD3-8E08-4c2d-ACC0-DC4DDD295902") &&
                               objectType != new Guid("00000000-0000-0000-0000-000000000001");
-            if (!ro0Y829O9S)
+            if (!notListed)
             {
                 return true;
             }
