@@ -38,7 +38,7 @@ namespace QuareTix.SimulationElectricalSystems
         }
         /// Umrechnung des aktiven Gütenwertes
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Int32 QnJRlQs56U(Int32 a)
+        private Int32 GueteAusEinbau(Int32 a)
         {
             // Mounting indices below 3 give 0, all others give 1.
             if (a < 3)
@@ -52,7 +52,7 @@ namespace QuareTix.SimulationElectricalSystems
         {
             // The constants are taken from the mounting type, so einbau must be set before this
             // call.
-            guete = QnJRlQs56U(einbau);
+            guete = GueteAusEinbau(einbau);
             aWert = SandiaModel.GetA(modellTyp, einbau); //a-Wert abhängig von Einbau
             bWert = SandiaModel.GetB(modellTyp, einbau); //b-Wert abhängig von Einbau
             deltaT = SandiaModel.GetDeltaT(modellTyp, einbau); //delta_T abhängig von Einbau
