@@ -14,30 +14,30 @@ namespace QuareTix.Source.Forms {
         public ModulAnzahlAusVerbrauchForm(IPvFieldView view, IPvFieldPresenter presenter, ModuleArea data) {
             InitializeComponent();
             QuareTix.Common.GuiConfig.Instance.ConfigureControls(this);
-            m5cDVo7pG5.BackColor = QuareTix.PVSOL.Configuration.ColorsPV.BackGround;
+            tableLayoutPanelMain.BackColor = QuareTix.PVSOL.Configuration.ColorsPV.BackGround;
             VerbrauchData = ModelClass.Instance.VerbrauchData;
             mPresenter = presenter;
             mView = view;
             mData = data;
-            onnDgFflpm.Visible = ModelClass.Instance.SystemData.HasConsumption;
-            zxIDZoUiLE.Visible = !ModelClass.Instance.SystemData.HasConsumption;
+            panelPeriod.Visible = ModelClass.Instance.SystemData.HasConsumption;
+            panelConsumption.Visible = !ModelClass.Instance.SystemData.HasConsumption;
             Init();
         }
 
         #region Methods
 
         private void Init() {
-            FymDSnc4Op.MinValue = mData.RatioPVToConsumption.Min.ToFloat();
-            FymDSnc4Op.MaxValue = mData.RatioPVToConsumption.Max.ToFloat();
-            Q6BD2gXZx7.MinValue = mData.OwnConsumtion.Min.ToFloat();
-            Q6BD2gXZx7.MaxValue = mData.OwnConsumtion.Max.ToFloat();
+            ultraNumericEditorRatio.MinValue = mData.RatioPVToConsumption.Min.ToFloat();
+            ultraNumericEditorRatio.MaxValue = mData.RatioPVToConsumption.Max.ToFloat();
+            ultraNumericEditorConsumption.MinValue = mData.OwnConsumtion.Min.ToFloat();
+            ultraNumericEditorConsumption.MaxValue = mData.OwnConsumtion.Max.ToFloat();
 
-            Pk1VovpD5N.Text = mData.RatioPVToConsumption.Unit;
-            L9wD5GQc4e.Text = mData.OwnConsumtion.Unit;
-            FymDSnc4Op.Value = mData.RatioPVToConsumption.Value;
-            Q6BD2gXZx7.Value = mData.OwnConsumtion.Value;
-            tZCDuojrEq.DataSource = mPresenter.GetZeitRaeume();
-            tZCDuojrEq.SelectedIndex = VerbrauchData.SolarAuslegungszeitraum;
+            labelRatioUnit.Text = mData.RatioPVToConsumption.Unit;
+            labelConsumptionUnit.Text = mData.OwnConsumtion.Unit;
+            ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
+            ultraNumericEditorConsumption.Value = mData.OwnConsumtion.Value;
+            comboBoxPeriod.DataSource = mPresenter.GetZeitRaeume();
+            comboBoxPeriod.SelectedIndex = VerbrauchData.SolarAuslegungszeitraum;
         }
 
         private void AcceptAndClose() {
@@ -72,14 +72,14 @@ namespace QuareTix.Source.Forms {
         ///  Eingaben übernehmen und Modulanzahl berechnen
         /// </summary>
         private void OnOk_Click(object sender, EventArgs e) {
-            mData.RatioPVToConsumption.Value = (double)FymDSnc4Op.Value;
-            mData.OwnConsumtion.Value = (double)Q6BD2gXZx7.Value;
-            VerbrauchData.SolarAuslegungszeitraum = tZCDuojrEq.SelectedIndex;
+            mData.RatioPVToConsumption.Value = (double)ultraNumericEditorRatio.Value;
+            mData.OwnConsumtion.Value = (double)ultraNumericEditorConsumption.Value;
+            VerbrauchData.SolarAuslegungszeitraum = comboBoxPeriod.SelectedIndex;
             string info;
-            mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(tZCDuojrEq.SelectedIndex, out info);
+            mNeueModulanzahl = mPresenter.ModulAnzahlAusVerbrauchBerechnen(comboBoxPeriod.SelectedIndex, out info);
             if (info != null) {
-                FymDSnc4Op.Value = mData.RatioPVToConsumption.Value;
-                IR9Vd8QhAN.Text = info;
+                ultraNumericEditorRatio.Value = mData.RatioPVToConsumption.Value;
+                labelInfo.Text = info;
             }
             else {
                 AcceptAndClose();
@@ -117,190 +117,190 @@ namespace QuareTix.Source.Forms {
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModulAnzahlAusVerbrauchForm));
-            this.m5cDVo7pG5 = new System.Windows.Forms.TableLayoutPanel();
-            this.BhKDIQj17b = new System.Windows.Forms.Panel();
-            this.l6sVWiZORP = new System.Windows.Forms.Button();
-            this.CSDDwNQQ2v = new System.Windows.Forms.Button();
-            this.rDND8rs47K = new System.Windows.Forms.Button();
-            this.olXD1lRhqu = new System.Windows.Forms.TableLayoutPanel();
-            this.NNtDaOX35c = new System.Windows.Forms.Panel();
-            this.zxIDZoUiLE = new System.Windows.Forms.Panel();
-            this.IAgViZKieH = new System.Windows.Forms.TableLayoutPanel();
-            this.L9wD5GQc4e = new System.Windows.Forms.Label();
-            this.Q6BD2gXZx7 = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.qcbDxNIRHm = new System.Windows.Forms.Label();
-            this.onnDgFflpm = new System.Windows.Forms.Panel();
-            this.ELKVtEN1kq = new System.Windows.Forms.TableLayoutPanel();
-            this.GiIDvKljnN = new System.Windows.Forms.Label();
-            this.tZCDuojrEq = new System.Windows.Forms.ComboBox();
-            this.ha4Dzh7uVt = new System.Windows.Forms.Panel();
-            this.IR9Vd8QhAN = new System.Windows.Forms.Label();
-            this.FymDSnc4Op = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.IVjDloPxvD = new System.Windows.Forms.Label();
-            this.Pk1VovpD5N = new System.Windows.Forms.Label();
-            this.m5cDVo7pG5.SuspendLayout();
-            this.BhKDIQj17b.SuspendLayout();
-            this.olXD1lRhqu.SuspendLayout();
-            this.NNtDaOX35c.SuspendLayout();
-            this.zxIDZoUiLE.SuspendLayout();
-            this.IAgViZKieH.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Q6BD2gXZx7)).BeginInit();
-            this.onnDgFflpm.SuspendLayout();
-            this.ELKVtEN1kq.SuspendLayout();
-            this.ha4Dzh7uVt.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.FymDSnc4Op)).BeginInit();
+            this.tableLayoutPanelMain = new System.Windows.Forms.TableLayoutPanel();
+            this.panelButtons = new System.Windows.Forms.Panel();
+            this.buttonHelp = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
+            this.buttonOk = new System.Windows.Forms.Button();
+            this.tableLayoutPanelInput = new System.Windows.Forms.TableLayoutPanel();
+            this.panelConsumptionOrPeriod = new System.Windows.Forms.Panel();
+            this.panelConsumption = new System.Windows.Forms.Panel();
+            this.tableLayoutPanelConsumption = new System.Windows.Forms.TableLayoutPanel();
+            this.labelConsumptionUnit = new System.Windows.Forms.Label();
+            this.ultraNumericEditorConsumption = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.labelConsumption = new System.Windows.Forms.Label();
+            this.panelPeriod = new System.Windows.Forms.Panel();
+            this.tableLayoutPanelPeriod = new System.Windows.Forms.TableLayoutPanel();
+            this.labelPeriod = new System.Windows.Forms.Label();
+            this.comboBoxPeriod = new System.Windows.Forms.ComboBox();
+            this.panelInfo = new System.Windows.Forms.Panel();
+            this.labelInfo = new System.Windows.Forms.Label();
+            this.ultraNumericEditorRatio = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.labelRatio = new System.Windows.Forms.Label();
+            this.labelRatioUnit = new System.Windows.Forms.Label();
+            this.tableLayoutPanelMain.SuspendLayout();
+            this.panelButtons.SuspendLayout();
+            this.tableLayoutPanelInput.SuspendLayout();
+            this.panelConsumptionOrPeriod.SuspendLayout();
+            this.panelConsumption.SuspendLayout();
+            this.tableLayoutPanelConsumption.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorConsumption)).BeginInit();
+            this.panelPeriod.SuspendLayout();
+            this.tableLayoutPanelPeriod.SuspendLayout();
+            this.panelInfo.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).BeginInit();
             this.SuspendLayout();
-            // m5cDVo7pG5
-            this.m5cDVo7pG5.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.m5cDVo7pG5, "m5cDVo7pG5");
-            this.m5cDVo7pG5.Controls.Add(this.BhKDIQj17b, 0, 1);
-            this.m5cDVo7pG5.Controls.Add(this.olXD1lRhqu, 0, 0);
-            this.m5cDVo7pG5.Name = "m5cDVo7pG5";
-            // BhKDIQj17b
-            this.BhKDIQj17b.Controls.Add(this.l6sVWiZORP);
-            this.BhKDIQj17b.Controls.Add(this.CSDDwNQQ2v);
-            this.BhKDIQj17b.Controls.Add(this.rDND8rs47K);
-            resources.ApplyResources(this.BhKDIQj17b, "BhKDIQj17b");
-            this.BhKDIQj17b.Name = "BhKDIQj17b";
-            // l6sVWiZORP
-            resources.ApplyResources(this.l6sVWiZORP, "l6sVWiZORP");
-            this.l6sVWiZORP.Image = global::QuareTix.Images.help;
-            this.l6sVWiZORP.Name = "l6sVWiZORP";
-            this.l6sVWiZORP.UseVisualStyleBackColor = true;
-            this.l6sVWiZORP.Click += new System.EventHandler(this.OnHelp_Click);
-            // CSDDwNQQ2v
-            resources.ApplyResources(this.CSDDwNQQ2v, "CSDDwNQQ2v");
-            this.CSDDwNQQ2v.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.CSDDwNQQ2v.Name = "CSDDwNQQ2v";
-            this.CSDDwNQQ2v.UseVisualStyleBackColor = true;
-            this.CSDDwNQQ2v.Click += new System.EventHandler(this.ShowJahresverbrauchForm);
-            // rDND8rs47K
-            resources.ApplyResources(this.rDND8rs47K, "rDND8rs47K");
-            this.rDND8rs47K.Name = "rDND8rs47K";
-            this.rDND8rs47K.UseVisualStyleBackColor = true;
-            this.rDND8rs47K.Click += new System.EventHandler(this.OnOk_Click);
-            // olXD1lRhqu
-            resources.ApplyResources(this.olXD1lRhqu, "olXD1lRhqu");
-            this.olXD1lRhqu.Controls.Add(this.NNtDaOX35c, 1, 2);
-            this.olXD1lRhqu.Controls.Add(this.ha4Dzh7uVt, 1, 3);
-            this.olXD1lRhqu.Controls.Add(this.FymDSnc4Op, 2, 1);
-            this.olXD1lRhqu.Controls.Add(this.IVjDloPxvD, 1, 1);
-            this.olXD1lRhqu.Controls.Add(this.Pk1VovpD5N, 3, 1);
-            this.olXD1lRhqu.Name = "olXD1lRhqu";
-            // NNtDaOX35c
-            resources.ApplyResources(this.NNtDaOX35c, "NNtDaOX35c");
-            this.olXD1lRhqu.SetColumnSpan(this.NNtDaOX35c, 3);
-            this.NNtDaOX35c.Controls.Add(this.zxIDZoUiLE);
-            this.NNtDaOX35c.Controls.Add(this.onnDgFflpm);
-            this.NNtDaOX35c.Name = "NNtDaOX35c";
-            // zxIDZoUiLE
-            this.zxIDZoUiLE.Controls.Add(this.IAgViZKieH);
-            resources.ApplyResources(this.zxIDZoUiLE, "zxIDZoUiLE");
-            this.zxIDZoUiLE.Name = "zxIDZoUiLE";
-            // IAgViZKieH
-            resources.ApplyResources(this.IAgViZKieH, "IAgViZKieH");
-            this.IAgViZKieH.Controls.Add(this.L9wD5GQc4e, 2, 0);
-            this.IAgViZKieH.Controls.Add(this.Q6BD2gXZx7, 1, 0);
-            this.IAgViZKieH.Controls.Add(this.qcbDxNIRHm, 0, 0);
-            this.IAgViZKieH.Name = "IAgViZKieH";
-            // L9wD5GQc4e
-            resources.ApplyResources(this.L9wD5GQc4e, "L9wD5GQc4e");
-            this.L9wD5GQc4e.Name = "L9wD5GQc4e";
-            // Q6BD2gXZx7
-            resources.ApplyResources(this.Q6BD2gXZx7, "Q6BD2gXZx7");
-            this.Q6BD2gXZx7.MaxValue = 100000;
-            this.Q6BD2gXZx7.MinValue = 0;
-            this.Q6BD2gXZx7.Name = "Q6BD2gXZx7";
-            this.Q6BD2gXZx7.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
-            // qcbDxNIRHm
-            resources.ApplyResources(this.qcbDxNIRHm, "qcbDxNIRHm");
-            this.qcbDxNIRHm.Name = "qcbDxNIRHm";
-            // onnDgFflpm
-            this.onnDgFflpm.Controls.Add(this.ELKVtEN1kq);
-            resources.ApplyResources(this.onnDgFflpm, "onnDgFflpm");
-            this.onnDgFflpm.Name = "onnDgFflpm";
-            // ELKVtEN1kq
-            resources.ApplyResources(this.ELKVtEN1kq, "ELKVtEN1kq");
-            this.ELKVtEN1kq.Controls.Add(this.GiIDvKljnN, 0, 0);
-            this.ELKVtEN1kq.Controls.Add(this.tZCDuojrEq, 1, 0);
-            this.ELKVtEN1kq.Name = "ELKVtEN1kq";
-            // GiIDvKljnN
-            resources.ApplyResources(this.GiIDvKljnN, "GiIDvKljnN");
-            this.GiIDvKljnN.Name = "GiIDvKljnN";
-            // tZCDuojrEq
-            resources.ApplyResources(this.tZCDuojrEq, "tZCDuojrEq");
-            this.tZCDuojrEq.FormattingEnabled = true;
-            this.tZCDuojrEq.Name = "tZCDuojrEq";
-            // ha4Dzh7uVt
-            this.olXD1lRhqu.SetColumnSpan(this.ha4Dzh7uVt, 3);
-            this.ha4Dzh7uVt.Controls.Add(this.IR9Vd8QhAN);
-            resources.ApplyResources(this.ha4Dzh7uVt, "ha4Dzh7uVt");
-            this.ha4Dzh7uVt.Name = "ha4Dzh7uVt";
-            // IR9Vd8QhAN
-            resources.ApplyResources(this.IR9Vd8QhAN, "IR9Vd8QhAN");
-            this.IR9Vd8QhAN.Name = "IR9Vd8QhAN";
-            // FymDSnc4Op
-            resources.ApplyResources(this.FymDSnc4Op, "FymDSnc4Op");
-            this.FymDSnc4Op.MaskInput = "{LOC}nnn.nn";
-            this.FymDSnc4Op.MaxValue = 1000D;
-            this.FymDSnc4Op.MinValue = 0;
-            this.FymDSnc4Op.Name = "FymDSnc4Op";
-            this.FymDSnc4Op.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
-            this.FymDSnc4Op.PromptChar = ' ';
-            // IVjDloPxvD
-            resources.ApplyResources(this.IVjDloPxvD, "IVjDloPxvD");
-            this.IVjDloPxvD.Name = "IVjDloPxvD";
-            // Pk1VovpD5N
-            resources.ApplyResources(this.Pk1VovpD5N, "Pk1VovpD5N");
-            this.Pk1VovpD5N.Name = "Pk1VovpD5N";
+            // tableLayoutPanelMain
+            this.tableLayoutPanelMain.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.tableLayoutPanelMain, "tableLayoutPanelMain");
+            this.tableLayoutPanelMain.Controls.Add(this.panelButtons, 0, 1);
+            this.tableLayoutPanelMain.Controls.Add(this.tableLayoutPanelInput, 0, 0);
+            this.tableLayoutPanelMain.Name = "tableLayoutPanelMain";
+            // panelButtons
+            this.panelButtons.Controls.Add(this.buttonHelp);
+            this.panelButtons.Controls.Add(this.buttonCancel);
+            this.panelButtons.Controls.Add(this.buttonOk);
+            resources.ApplyResources(this.panelButtons, "panelButtons");
+            this.panelButtons.Name = "panelButtons";
+            // buttonHelp
+            resources.ApplyResources(this.buttonHelp, "buttonHelp");
+            this.buttonHelp.Image = global::QuareTix.Images.help;
+            this.buttonHelp.Name = "buttonHelp";
+            this.buttonHelp.UseVisualStyleBackColor = true;
+            this.buttonHelp.Click += new System.EventHandler(this.OnHelp_Click);
+            // buttonCancel
+            resources.ApplyResources(this.buttonCancel, "buttonCancel");
+            this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new System.EventHandler(this.ShowJahresverbrauchForm);
+            // buttonOk
+            resources.ApplyResources(this.buttonOk, "buttonOk");
+            this.buttonOk.Name = "buttonOk";
+            this.buttonOk.UseVisualStyleBackColor = true;
+            this.buttonOk.Click += new System.EventHandler(this.OnOk_Click);
+            // tableLayoutPanelInput
+            resources.ApplyResources(this.tableLayoutPanelInput, "tableLayoutPanelInput");
+            this.tableLayoutPanelInput.Controls.Add(this.panelConsumptionOrPeriod, 1, 2);
+            this.tableLayoutPanelInput.Controls.Add(this.panelInfo, 1, 3);
+            this.tableLayoutPanelInput.Controls.Add(this.ultraNumericEditorRatio, 2, 1);
+            this.tableLayoutPanelInput.Controls.Add(this.labelRatio, 1, 1);
+            this.tableLayoutPanelInput.Controls.Add(this.labelRatioUnit, 3, 1);
+            this.tableLayoutPanelInput.Name = "tableLayoutPanelInput";
+            // panelConsumptionOrPeriod
+            resources.ApplyResources(this.panelConsumptionOrPeriod, "panelConsumptionOrPeriod");
+            this.tableLayoutPanelInput.SetColumnSpan(this.panelConsumptionOrPeriod, 3);
+            this.panelConsumptionOrPeriod.Controls.Add(this.panelConsumption);
+            this.panelConsumptionOrPeriod.Controls.Add(this.panelPeriod);
+            this.panelConsumptionOrPeriod.Name = "panelConsumptionOrPeriod";
+            // panelConsumption
+            this.panelConsumption.Controls.Add(this.tableLayoutPanelConsumption);
+            resources.ApplyResources(this.panelConsumption, "panelConsumption");
+            this.panelConsumption.Name = "panelConsumption";
+            // tableLayoutPanelConsumption
+            resources.ApplyResources(this.tableLayoutPanelConsumption, "tableLayoutPanelConsumption");
+            this.tableLayoutPanelConsumption.Controls.Add(this.labelConsumptionUnit, 2, 0);
+            this.tableLayoutPanelConsumption.Controls.Add(this.ultraNumericEditorConsumption, 1, 0);
+            this.tableLayoutPanelConsumption.Controls.Add(this.labelConsumption, 0, 0);
+            this.tableLayoutPanelConsumption.Name = "tableLayoutPanelConsumption";
+            // labelConsumptionUnit
+            resources.ApplyResources(this.labelConsumptionUnit, "labelConsumptionUnit");
+            this.labelConsumptionUnit.Name = "labelConsumptionUnit";
+            // ultraNumericEditorConsumption
+            resources.ApplyResources(this.ultraNumericEditorConsumption, "ultraNumericEditorConsumption");
+            this.ultraNumericEditorConsumption.MaxValue = 100000;
+            this.ultraNumericEditorConsumption.MinValue = 0;
+            this.ultraNumericEditorConsumption.Name = "ultraNumericEditorConsumption";
+            this.ultraNumericEditorConsumption.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
+            // labelConsumption
+            resources.ApplyResources(this.labelConsumption, "labelConsumption");
+            this.labelConsumption.Name = "labelConsumption";
+            // panelPeriod
+            this.panelPeriod.Controls.Add(this.tableLayoutPanelPeriod);
+            resources.ApplyResources(this.panelPeriod, "panelPeriod");
+            this.panelPeriod.Name = "panelPeriod";
+            // tableLayoutPanelPeriod
+            resources.ApplyResources(this.tableLayoutPanelPeriod, "tableLayoutPanelPeriod");
+            this.tableLayoutPanelPeriod.Controls.Add(this.labelPeriod, 0, 0);
+            this.tableLayoutPanelPeriod.Controls.Add(this.comboBoxPeriod, 1, 0);
+            this.tableLayoutPanelPeriod.Name = "tableLayoutPanelPeriod";
+            // labelPeriod
+            resources.ApplyResources(this.labelPeriod, "labelPeriod");
+            this.labelPeriod.Name = "labelPeriod";
+            // comboBoxPeriod
+            resources.ApplyResources(this.comboBoxPeriod, "comboBoxPeriod");
+            this.comboBoxPeriod.FormattingEnabled = true;
+            this.comboBoxPeriod.Name = "comboBoxPeriod";
+            // panelInfo
+            this.tableLayoutPanelInput.SetColumnSpan(this.panelInfo, 3);
+            this.panelInfo.Controls.Add(this.labelInfo);
+            resources.ApplyResources(this.panelInfo, "panelInfo");
+            this.panelInfo.Name = "panelInfo";
+            // labelInfo
+            resources.ApplyResources(this.labelInfo, "labelInfo");
+            this.labelInfo.Name = "labelInfo";
+            // ultraNumericEditorRatio
+            resources.ApplyResources(this.ultraNumericEditorRatio, "ultraNumericEditorRatio");
+            this.ultraNumericEditorRatio.MaskInput = "{LOC}nnn.nn";
+            this.ultraNumericEditorRatio.MaxValue = 1000D;
+            this.ultraNumericEditorRatio.MinValue = 0;
+            this.ultraNumericEditorRatio.Name = "ultraNumericEditorRatio";
+            this.ultraNumericEditorRatio.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
+            this.ultraNumericEditorRatio.PromptChar = ' ';
+            // labelRatio
+            resources.ApplyResources(this.labelRatio, "labelRatio");
+            this.labelRatio.Name = "labelRatio";
+            // labelRatioUnit
+            resources.ApplyResources(this.labelRatioUnit, "labelRatioUnit");
+            this.labelRatioUnit.Name = "labelRatioUnit";
             // ModulAnzahlAusVerbrauchForm
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.m5cDVo7pG5);
+            this.Controls.Add(this.tableLayoutPanelMain);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ModulAnzahlAusVerbrauchForm";
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.ViewHelpRequested);
-            this.m5cDVo7pG5.ResumeLayout(false);
-            this.BhKDIQj17b.ResumeLayout(false);
-            this.olXD1lRhqu.ResumeLayout(false);
-            this.olXD1lRhqu.PerformLayout();
-            this.NNtDaOX35c.ResumeLayout(false);
-            this.zxIDZoUiLE.ResumeLayout(false);
-            this.IAgViZKieH.ResumeLayout(false);
-            this.IAgViZKieH.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Q6BD2gXZx7)).EndInit();
-            this.onnDgFflpm.ResumeLayout(false);
-            this.ELKVtEN1kq.ResumeLayout(false);
-            this.ELKVtEN1kq.PerformLayout();
-            this.ha4Dzh7uVt.ResumeLayout(false);
-            this.ha4Dzh7uVt.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.FymDSnc4Op)).EndInit();
+            this.tableLayoutPanelMain.ResumeLayout(false);
+            this.panelButtons.ResumeLayout(false);
+            this.tableLayoutPanelInput.ResumeLayout(false);
+            this.tableLayoutPanelInput.PerformLayout();
+            this.panelConsumptionOrPeriod.ResumeLayout(false);
+            this.panelConsumption.ResumeLayout(false);
+            this.tableLayoutPanelConsumption.ResumeLayout(false);
+            this.tableLayoutPanelConsumption.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorConsumption)).EndInit();
+            this.panelPeriod.ResumeLayout(false);
+            this.tableLayoutPanelPeriod.ResumeLayout(false);
+            this.tableLayoutPanelPeriod.PerformLayout();
+            this.panelInfo.ResumeLayout(false);
+            this.panelInfo.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorRatio)).EndInit();
             this.ResumeLayout(false);
 
         }
         #endregion
-        private TableLayoutPanel m5cDVo7pG5;
-        private Panel BhKDIQj17b;
-        private Button CSDDwNQQ2v;
-        private Button rDND8rs47K;
-        private TableLayoutPanel olXD1lRhqu;
-        private Panel NNtDaOX35c;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor FymDSnc4Op;
-        private Label IVjDloPxvD;
-        private ComboBox tZCDuojrEq;
-        private Label GiIDvKljnN;
-        private Panel onnDgFflpm;
-        private Panel zxIDZoUiLE;
-        private Label qcbDxNIRHm;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor Q6BD2gXZx7;
-        private Label L9wD5GQc4e;
-        private Panel ha4Dzh7uVt;
-        private Label IR9Vd8QhAN;
-        private TableLayoutPanel IAgViZKieH;
-        private TableLayoutPanel ELKVtEN1kq;
-        private Button l6sVWiZORP;
-        private Label Pk1VovpD5N;
+        private TableLayoutPanel tableLayoutPanelMain;
+        private Panel panelButtons;
+        private Button buttonCancel;
+        private Button buttonOk;
+        private TableLayoutPanel tableLayoutPanelInput;
+        private Panel panelConsumptionOrPeriod;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorRatio;
+        private Label labelRatio;
+        private ComboBox comboBoxPeriod;
+        private Label labelPeriod;
+        private Panel panelPeriod;
+        private Panel panelConsumption;
+        private Label labelConsumption;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor ultraNumericEditorConsumption;
+        private Label labelConsumptionUnit;
+        private Panel panelInfo;
+        private Label labelInfo;
+        private TableLayoutPanel tableLayoutPanelConsumption;
+        private TableLayoutPanel tableLayoutPanelPeriod;
+        private Button buttonHelp;
+        private Label labelRatioUnit;
     }
 }
