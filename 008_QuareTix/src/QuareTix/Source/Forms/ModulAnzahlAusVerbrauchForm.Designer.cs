@@ -107,7 +107,7 @@ namespace QuareTix.Source.Forms {
         #region Windows Form Designer generierter Code
         private System.ComponentModel.IContainer components = null;
 
-        private void ShowJahresverbrauchForm(object sender, EventArgs e) {
+        private void OnCancel_Click(object sender, EventArgs e) {
             Close();
         }
 
@@ -173,7 +173,7 @@ namespace QuareTix.Source.Forms {
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new System.EventHandler(this.ShowJahresverbrauchForm);
+            this.buttonCancel.Click += new System.EventHandler(this.OnCancel_Click);
             // buttonOk
             resources.ApplyResources(this.buttonOk, "buttonOk");
             this.buttonOk.Name = "buttonOk";
