@@ -166,25 +166,25 @@ namespace QuareTix.PVSOL
             // so the arrays already assigned are not emptied.
             List<string> list = new List<string>();
             float item;
-            foreach (float num in EconomyModel.EconomyResult.Zahlungsfolgen)
+            foreach (float payment in EconomyModel.EconomyResult.Zahlungsfolgen)
             {
-                item = num;
+                item = payment;
                 list.Add(item.ToInvString());
             }
             model.Results.ZahlungsFolgen = list.ToArray();
             list.Clear();
             // Monthly values are narrowed from double to float before formatting, so precision
             // beyond float is lost in the file.
-            foreach (double num2 in EconomyModel.MonatlicheEinsparungen)
+            foreach (double monthlyValue in EconomyModel.MonatlicheEinsparungen)
             {
-                item = (float)num2;
+                item = (float)monthlyValue;
                 list.Add(item.ToInvString());
             }
             model.Input.MonatlicheEinsparungen = list.ToArray();
             list.Clear();
-            foreach (double num2 in EconomyModel.MonatlicheVerguetung)
+            foreach (double monthlyValue in EconomyModel.MonatlicheVerguetung)
             {
-                item = (float)num2;
+                item = (float)monthlyValue;
                 list.Add(item.ToInvString());
             }
             model.Input.MonatlicheVerguetung = list.ToArray();
