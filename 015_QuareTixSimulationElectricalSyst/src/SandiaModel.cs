@@ -71,59 +71,59 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetA(int idModuleType, int idConstructionType)
         {
-            double num = 0.0;
+            double a = 0.0;
             if (idModuleType == 0)
             {
                 if (idConstructionType == 0)
                 {
-                    num = -2.98;
+                    a = -2.98;
                 }
                 if (idConstructionType == 1)
                 {
-                    num = -3.47;
+                    a = -3.47;
                 }
             }
             if (idModuleType == 1)
             {
                 if (idConstructionType == 0)
                 {
-                    num = -2.81;
+                    a = -2.81;
                 }
                 if (idConstructionType == 1)
                 {
-                    num = -3.56;
+                    a = -3.56;
                 }
             }
-            return num;
+            return a;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetB(int idModuleType, int idConstructionType)
         {
-            double num = 0.0;
+            double b = 0.0;
             if (idModuleType == 0)
             {
                 if (idConstructionType == 0)
                 {
-                    num = -0.0471;
+                    b = -0.0471;
                 }
                 if (idConstructionType == 1)
                 {
-                    num = -0.0594;
+                    b = -0.0594;
                 }
             }
             if (idModuleType == 1)
             {
                 if (idConstructionType == 0)
                 {
-                    num = -0.0455;
+                    b = -0.0455;
                 }
                 if (idConstructionType == 1)
                 {
-                    num = -0.075;
+                    b = -0.075;
                 }
             }
-            return num;
+            return b;
         }
 
         /// <summary>
@@ -132,30 +132,30 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetDeltaT(int idModuleType, int idConstructionType)
         {
-            double num = 0.0;
+            double deltaT = 0.0;
             if (idModuleType == 0)
             {
                 if (idConstructionType == 0)
                 {
-                    num = 3.0;
+                    deltaT = 3.0;
                 }
                 if (idConstructionType == 1)
                 {
-                    num = 1.0;
+                    deltaT = 1.0;
                 }
             }
             if (idModuleType == 1)
             {
                 if (idConstructionType == 0)
                 {
-                    num = 3.0;
+                    deltaT = 3.0;
                 }
                 if (idConstructionType == 1)
                 {
-                    num = 0.0;
+                    deltaT = 0.0;
                 }
             }
-            return num;
+            return deltaT;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -197,14 +197,14 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetTheta(double alphaMDEG, double gammaMDEG, double alphaSDEG, double gammaSDEG)
         {
-            double angleRAD = GetAngleRAD(alphaMDEG);
-            double num2 = GetAngleRAD(gammaMDEG);
-            double num3 = GetAngleRAD(alphaSDEG);
-            double num4 = GetAngleRAD(gammaSDEG);
+            double alphaMRAD = GetAngleRAD(alphaMDEG);
+            double gammaMRAD = GetAngleRAD(gammaMDEG);
+            double alphaSRAD = GetAngleRAD(alphaSDEG);
+            double gammaSRAD = GetAngleRAD(gammaSDEG);
             // Cosine of the angle between the module normal and the sun direction, from both tilts
             // and the azimuth difference. Floating-point rounding can push the Acos argument
             // slightly past 1, which makes Acos return NaN.
-            return GetAngleDEG(Math.Acos((Math.Cos(num2) * Math.Cos(num4)) + (((Math.Sin(num2) * Math.Sin(num4)) * Math.Cos(num3 - angleRAD)))));
+            return GetAngleDEG(Math.Acos((Math.Cos(gammaMRAD) * Math.Cos(gammaSRAD)) + (((Math.Sin(gammaMRAD) * Math.Sin(gammaSRAD)) * Math.Cos(alphaSRAD - alphaMRAD)))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
