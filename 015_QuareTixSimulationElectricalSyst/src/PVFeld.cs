@@ -45,14 +45,14 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal double GetFieldCurrent()
         {
-            double num = 0.0;
+            double fieldCurrent = 0.0;
             // stringLosses must hold at least as many entries as there are strings before this is
             // called, because GetStringCurrent indexes into it.
             for (int i = 0; i < this.moduleStrings.Count<List<PVModul>>(); i++)
             {
-                num += this.GetStringCurrent(i);
+                fieldCurrent += this.GetStringCurrent(i);
             }
-            return num;
+            return fieldCurrent;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double GetStringCurrent(int stringIndex)
