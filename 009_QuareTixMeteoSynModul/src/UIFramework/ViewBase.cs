@@ -37,10 +37,10 @@ namespace QuareTix.MeteoSynModul.UIFramework
                 {
                     button.Click += ClickAction;
                 }
-                var text = control as TextBox;
-                if (text != null)
+                var textBox = control as TextBox;
+                if (textBox != null)
                 {
-                    text.TextChanged += ChangedAction;
+                    textBox.TextChanged += ChangedAction;
                 }
 
                 var cb = control as ComboBox;
