@@ -19,12 +19,12 @@ namespace QuareTix.DB
                 {
                     ObjectContext context = null;
                     ObjectStateEntry stateEntry = null;
-                    context.ObjectStateManager.TryGetObjectStateEntry((object)entity, out stateEntry);
+                    context.ObjectStateManager.TryGetObjectStateEntry(entity, out stateEntry);
                     if (stateEntry != null) return (T)stateEntry.OriginalValues.GetValue(stateEntry.OriginalValues.GetOrdinal(propertyName));
                 }
                 // Fallback reads the live value by reflection; a property name that does not exist
                 // on the type fails here.
-                return (T)entity.GetType().GetProperty(propertyName).GetValue((object)entity, (object[])null);
+                return (T)entity.GetType().GetProperty(propertyName).GetValue(entity, (object[])null);
             }
         }
     }
