@@ -73,10 +73,10 @@ namespace Planner
         {
             // The copy keeps the fresh WrGuid of the new object rather than the source's, so both
             // can sit in the system side by side.
-            WrObj obj2 = new WrObj();
-            obj2.Copy(this.GetCurrentWr(), obj2.WrGuid);
-            InverterWiringController.GetInstance().AddWrToCurrentSystem(obj2);
-            InverterWiringController.GetInstance().RecalculateWr(false, obj2);
+            WrObj copy = new WrObj();
+            copy.Copy(this.GetCurrentWr(), copy.WrGuid);
+            InverterWiringController.GetInstance().AddWrToCurrentSystem(copy);
+            InverterWiringController.GetInstance().RecalculateWr(false, copy);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
