@@ -90,21 +90,21 @@ namespace SystemFiltering
         {
             if (this.GetSystems().Count != 0)
             {
-                AnlagenWrPunkteObj obj2 = null;
+                AnlagenWrPunkteObj points = null;
 
                 var anlagenWr = InverterWiringController.GetInstance().Verschaltung.IsAnlagenWr;
                 if (anlagenWr)
                 {
                     // Whole-system inverters use their own scoring object; both are filled and
                     // then handed to the selector.
-                    obj2 = new AnlagenWrPunkteObj(this.GetSystems());
+                    points = new AnlagenWrPunkteObj(this.GetSystems());
                 }
                 else
                 {
-                    obj2 = new PunkteObj(this.GetSystems());
+                    points = new PunkteObj(this.GetSystems());
                 }
-                obj2.Fill();
-                PvSystemSelector.Instance().SetInverterPoints(obj2);
+                points.Fill();
+                PvSystemSelector.Instance().SetInverterPoints(points);
             }
         }
 
