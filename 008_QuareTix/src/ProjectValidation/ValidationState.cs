@@ -144,9 +144,7 @@ namespace ProjectValidation
             {
                 result.Add(new ErrorObj(string.Format(ErrorMessages.BitteEinspeisetarifAuswaehlen, GetTariffText()), ErrorType.Warnung));
             }
-            List<ErrorObj> result2 = result;
-
-            return result2;
+            return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
