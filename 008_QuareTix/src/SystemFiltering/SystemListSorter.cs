@@ -66,8 +66,7 @@ namespace SystemFiltering
 
             // OrderByDescending is a stable sort, so systems with equal points keep their order
             // after filtering.
-            List<AutomaticPvSystem> list4 = newList.OrderByDescending(_pointsSelector).ToList<AutomaticPvSystem>();
-            return list4;
+            return newList.OrderByDescending(_pointsSelector).ToList<AutomaticPvSystem>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
