@@ -121,18 +121,18 @@ namespace SystemFiltering
 
                 // ToList materialises the groups before Clear, because GroupBy runs lazily over
                 // the same list.
-                List<IGrouping<int, AutomaticPvSystem>> list2 = list.GroupBy(_sortTypeSelector).ToList<IGrouping<int, AutomaticPvSystem>>();
+                List<IGrouping<int, AutomaticPvSystem>> groups = list.GroupBy(_sortTypeSelector).ToList<IGrouping<int, AutomaticPvSystem>>();
                 this.GetSystems().Clear();
-                foreach (IGrouping<int, AutomaticPvSystem> grouping in list2)
+                foreach (IGrouping<int, AutomaticPvSystem> grouping in groups)
                 {
-                    PointsFilter class2 = new PointsFilter();
+                    PointsFilter filter = new PointsFilter();
 
                     if (_groupPointsSelector == null)
                         _groupPointsSelector = new Func<AutomaticPvSystem, int>(GetGroupPoints);
 
-                    class2.MaxPoints = grouping.Max(_groupPointsSelector);
+                    filter.MaxPoints = grouping.Max(_groupPointsSelector);
 
-                    AutomaticPvSystem item = grouping.First<AutomaticPvSystem>(new Func<AutomaticPvSystem, bool>(class2.MatchesMaxPoints));
+                    AutomaticPvSystem item = grouping.First<AutomaticPvSystem>(new Func<AutomaticPvSystem, bool>(filter.MatchesMaxPoints));
                     this.GetSystems().Add(item);
                 }
             }
