@@ -144,11 +144,11 @@ namespace App.Startup
                 //PVDB35 Entities
                 QuareTix.DB.PV3.EntitiesAdapter.Instance().Context = QuareTix.Infrastructure.IoCFactory.Resolve<PVDB3Context>();
             }
-            catch (Exception e2)
+            catch (Exception e)
             {
                 // Sends the splash screen behind so it does not cover the message box.
                 firstForm.SendToBack();
-                MessageBox.Show(string.Format("{0}:\n\n{1}\n\n{2} \n\n{3}", QuareTix.Properties.Resources.RS_Fehler, e2.Message, QuareTix.Properties.Resources.RS_MicrosoftSQLServerCompactError, QuareTix.Properties.Resources.RS_DieAnwendungWirdJetztBeendet));
+                MessageBox.Show(string.Format("{0}:\n\n{1}\n\n{2} \n\n{3}", QuareTix.Properties.Resources.RS_Fehler, e.Message, QuareTix.Properties.Resources.RS_MicrosoftSQLServerCompactError, QuareTix.Properties.Resources.RS_DieAnwendungWirdJetztBeendet));
                 System.Environment.Exit(-1);
             }
             #endregion
