@@ -240,10 +240,9 @@ namespace PvSystemData
                     AutomaticPvSystem Versschaltungn = new AutomaticPvSystem();
                     WrObj lok = new WrObj() { Haeufigkeit = 1 };
                     List<MPPTracker> ver = new List<MPPTracker>();
-                    int[] array = k;
-                    for (int j = 0; j < array.Length; ++j)
+                    for (int j = 0; j < k.Length; ++j)
                     {
-                        int value = array[j];
+                        int value = k[j];
                         int[] kq = this.Kombinationen[value];
                         int index = this.getIndex(value);
                         lok.Inverter = this._Wrs[index].GetInverter;
