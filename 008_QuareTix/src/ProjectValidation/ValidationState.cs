@@ -19,9 +19,7 @@ namespace ProjectValidation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetTariffText()
         {
-            string result = _tariffText;
-
-            return result;
+            return _tariffText;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -33,9 +31,7 @@ namespace ProjectValidation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsTariffMissing()
         {
-            bool result = _isTariffMissing;
-
-            return result;
+            return _isTariffMissing;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,9 +45,7 @@ namespace ProjectValidation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsMeteoDataReplaced()
         {
-            bool result = _isMeteoDataReplaced;
-
-            return result;
+            return _isMeteoDataReplaced;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,9 +59,7 @@ namespace ProjectValidation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsProjectDataOutdated()
         {
-            bool result = _isProjectDataOutdated;
-
-            return result;
+            return _isProjectDataOutdated;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,9 +109,7 @@ namespace ProjectValidation
             {
                 _instance = new ValidationState();
             }
-            ValidationState result = _instance;
-
-            return result;
+            return _instance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
