@@ -29,8 +29,7 @@ namespace DbImport
     [MethodImpl(MethodImplOptions.NoInlining)]
     public QuareTix.DB.IDBImportView GetView()
     {
-      QuareTix.DB.IDBImportView result = view;
-      return result;
+      return view;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -42,8 +41,7 @@ namespace DbImport
     [MethodImpl(MethodImplOptions.NoInlining)]
     public QuareTix.DB.IDBUpdateProgress GetUpdateProgress()
     {
-      QuareTix.DB.IDBUpdateProgress result = updateProgress;
-      return result;
+      return updateProgress;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,8 +53,7 @@ namespace DbImport
     [MethodImpl(MethodImplOptions.NoInlining)]
     public QuareTix.DB.IDBViewLoader GetViewLoader()
     {
-      QuareTix.DB.IDBViewLoader result = viewLoader;
-      return result;
+      return viewLoader;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,8 +78,7 @@ namespace DbImport
     [MethodImpl(MethodImplOptions.NoInlining)]
     public QuareTix.DB.IDBVersionChecker GetVersionChecker()
     {
-      QuareTix.DB.IDBVersionChecker result = versionChecker;
-      return result;
+      return versionChecker;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,16 +90,13 @@ namespace DbImport
     [MethodImpl(MethodImplOptions.NoInlining)]
     public IFeaturesManager GetFeaturesManager()
     {
-      IFeaturesManager result = featuresManager;
-      return result;
+      return featuresManager;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string GetNullFileFilter()
     {
-      string result;
-      result = null;
-      return result;
+      return null;
     }
 
     /// <summary>
@@ -115,8 +108,7 @@ namespace DbImport
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        string result = fileName;
-        return result;
+        return fileName;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
@@ -143,8 +135,7 @@ namespace DbImport
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        string result = defaultDir;
-        return result;
+        return defaultDir;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
