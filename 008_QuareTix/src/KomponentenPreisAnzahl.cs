@@ -20,8 +20,7 @@ public class KomponentenPreisAnzahl
     {
         get
         {
-            TypeOfProduct komponente = this.komponente;
-            return komponente;
+            return this.komponente;
         }
         set
         {
@@ -33,8 +32,7 @@ public class KomponentenPreisAnzahl
     {
         get
         {
-            string id = this.id;
-            return id;
+            return this.id;
         }
         set
         {
@@ -46,8 +44,7 @@ public class KomponentenPreisAnzahl
     {
         get
         {
-            double kosten = this.kosten;
-            return kosten;
+            return this.kosten;
         }
         set
         {
@@ -59,8 +56,7 @@ public class KomponentenPreisAnzahl
     {
         get
         {
-            double lebensdauer = this.lebensdauer;
-            return lebensdauer;
+            return this.lebensdauer;
         }
         set
         {
