@@ -36,8 +36,7 @@ public class ProduktMitPreis
     {
         get
         {
-            TypeOfProduct typeOfProduct = this.typeOfProduct;
-            return typeOfProduct;
+            return this.typeOfProduct;
         }
         set
         {
@@ -49,8 +48,7 @@ public class ProduktMitPreis
     {
         get
         {
-            string productName = this.productName;
-            return productName;
+            return this.productName;
         }
         set
         {
@@ -62,8 +60,7 @@ public class ProduktMitPreis
     {
         get
         {
-            double kosten = this.kosten;
-            return kosten;
+            return this.kosten;
         }
         set
         {
@@ -75,8 +72,7 @@ public class ProduktMitPreis
     {
         get
         {
-            double lebensdauer = this.lebensdauer;
-            return lebensdauer;
+            return this.lebensdauer;
         }
         set
         {
@@ -88,8 +84,7 @@ public class ProduktMitPreis
     {
         get
         {
-            int installedElements = this.installedElements;
-            return installedElements;
+            return this.installedElements;
         }
         set
         {
@@ -102,8 +97,7 @@ public class ProduktMitPreis
         get
         {
             // Cost of one full set of the installed elements.
-            double getResult = this.InstalledElements * this.Kosten;
-            return getResult;
+            return this.InstalledElements * this.Kosten;
         }
     }
 
@@ -111,14 +105,12 @@ public class ProduktMitPreis
     {
         // Units bought over the period, first purchase included; a lifetime of 0 or less counts as
         // never bought. Example: 20 years, 8-year life, 4 units gives ceil(2.5)=3 sets, 12 units.
-        int getResult = (this.Lebensdauer <= 0.0) ? 0 : Convert.ToInt32(this.InstalledElements * Math.Ceiling(betrachtungszeitraum / this.Lebensdauer));
-        return getResult;
+        return (this.Lebensdauer <= 0.0) ? 0 : Convert.ToInt32(this.InstalledElements * Math.Ceiling(betrachtungszeitraum / this.Lebensdauer));
     }
 
     public double KostenLebensdauer(int betrachtungszeitraum)
     {
-        double getResult = this.Kosten * this.AnzahlLebensdauer(betrachtungszeitraum);
-        return getResult;
+        return this.Kosten * this.AnzahlLebensdauer(betrachtungszeitraum);
     }
 
     /// <summary>
