@@ -13,8 +13,7 @@ namespace PanelButtons
     {
       get
       {
-        UltraButton b = button;
-        return b;
+        return button;
       }
       set
       {
@@ -26,8 +25,7 @@ namespace PanelButtons
     {
       get
       {
-        bool b = buttonEnabled;
-        return b;
+        return buttonEnabled;
       }
       set
       {
@@ -40,8 +38,7 @@ namespace PanelButtons
     {
       get
       {
-        bool b = buttonVisible;
-        return b;
+        return buttonVisible;
       }
       set
       {
