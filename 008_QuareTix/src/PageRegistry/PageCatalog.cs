@@ -80,9 +80,7 @@ namespace PageRegistry
             // Only the class name is passed in, and it is the lookup key; an unknown name gives
             // null.
             mainPages.TryGetValue(name, out MainPageItem found);
-            MainPageItem result = found;
-
-            return result;
+            return found;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -91,18 +89,14 @@ namespace PageRegistry
             // The enum member's name serves as the class name, so each member must spell a
             // ClassName used in FillMainPages or the result is null.
             mainPages.TryGetValue(name.ToString(), out MainPageItem found);
-            MainPageItem result = found;
-
-            return result;
+            return found;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Page GetPage(string name)
         {
             pageCache.TryGetValue(name, out Page found);
-            Page result = found;
-
-            return result;
+            return found;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
