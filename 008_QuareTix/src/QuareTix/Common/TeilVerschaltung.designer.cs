@@ -107,18 +107,18 @@ namespace QuareTix.Common
             var iconBild = new Font("Arial", 7f);
             mppPicture.Visible = false;
             moduleFieldLabel.Visible = false;
-            int num = 0;
-            int num2 = 0;
+            int mppIndex = 0;
+            int totalProduction = 0;
             foreach (var current in Inverter.MppListe)
             {
-                num2 += current.GetProd();
+                totalProduction += current.GetProd();
                 var pictureBox = new PictureBox
                 {
                     Image = mppPicture.Image,
                     Width = mppPicture.Width,
                     Height = mppPicture.Height,
                     Left = mppPicture.Left,
-                    Top = mppPicture.Top + num*(mppPicture.Height + 1)
+                    Top = mppPicture.Top + mppIndex*(mppPicture.Height + 1)
                 };
                 toolTip.SetToolTip(pictureBox, current.GetHint());
                 pictureBox.Click += ClickEvent;
@@ -132,9 +132,9 @@ namespace QuareTix.Common
                 ultraLabel.Click += ClickEvent;
                 ultraLabel.DoubleClick += DoubleClickEvent;
                 ultraLabel.Left = moduleFieldLabel.Left;
-                ultraLabel.Top = moduleFieldLabel.Top + num*(mppPicture.Height + 1);
+                ultraLabel.Top = moduleFieldLabel.Top + mppIndex*(mppPicture.Height + 1);
                 fillPanel.Controls.Add(ultraLabel);
-                num++;
+                mppIndex++;
                 if (Inverter.MppListe.Count == 1)
                 {
                     pictureBox.Top = 10;
@@ -149,7 +149,7 @@ namespace QuareTix.Common
                     dimensioningFactorLabel.Top = productionLabel.Top;
                 }
             }
-            productionLabel.Text = num2.ToString();
+            productionLabel.Text = totalProduction.ToString();
         }
 
         protected override void Dispose(bool disposing)
