@@ -1013,20 +1013,20 @@ namespace QuareTix.PV.SaveAndLoad
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void SaveRoofs(string RoofPath)
         {
-            int num = 0;
+            int roofIndex = 0;
             foreach (ModuleArea current in ModelClass.Instance.PVModule.Modulfelder)
             {
                 string fileName = Path.GetFileName(RoofPath);
                 // If the file name has no dot, IndexOf returns -1 and Insert throws.
-                int num2 = fileName.IndexOf('.');
-                string value = fileName.Insert(num2, num.ToString());
-                string text = RoofPath.Replace(fileName, value);
-                using (TextWriter textWriter = new StreamWriter(text))
+                int dotIndex = fileName.IndexOf('.');
+                string numberedFileName = fileName.Insert(dotIndex, roofIndex.ToString());
+                string roofFilePath = RoofPath.Replace(fileName, numberedFileName);
+                using (TextWriter textWriter = new StreamWriter(roofFilePath))
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Roof2D));
                     xmlSerializer.Serialize(textWriter, current.Roof2D);
                 }
-                num++;
+                roofIndex++;
             }
         }
 
