@@ -479,11 +479,11 @@ namespace QuareTix.PVSOL.Configuration
             // after a parse error, keeps a defined value. Colours parsed before an exception stay
             // applied.
             InitializeDefaultColors();
-            var flag = TryReadColors();
+            var baseColorsRead = TryReadColors();
             // The vendor colour file is read only when the base colour file loaded fully. One
             // error message covers a failure in either file.
-            var flag2 = flag && TryReadColorsFsw();
-            if (!flag2) MessageBox.Show(Resources.RS_FehlerBeimLadenDerFarben);
+            var allColorsRead = baseColorsRead && TryReadColorsFsw();
+            if (!allColorsRead) MessageBox.Show(Resources.RS_FehlerBeimLadenDerFarben);
             // This runs even when loading failed, so paint colours are always derived from
             // whatever ColorsPV holds at this point.
             ColorsPV.InitializePaintColors();
