@@ -469,8 +469,7 @@ namespace QuareTix.PVSOL.Configuration
 
         private string SayIfFileNotExists(string s)
         {
-            var text = !File.Exists(s) ? s + "; " : string.Empty;
-            return text;
+            return !File.Exists(s) ? s + "; " : string.Empty;
         }
 
         private void InitializeColors()
