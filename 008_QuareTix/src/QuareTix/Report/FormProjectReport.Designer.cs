@@ -71,11 +71,11 @@ namespace QuareTix.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRtfFileOk(object sender, CancelEventArgs e)
         {
-            SaveFileDialog local1 = sender as SaveFileDialog;
+            SaveFileDialog dialog = sender as SaveFileDialog;
             try
             {
-                FileStream stream1 = File.OpenWrite(local1.FileName);
-                stream1.Close();
+                FileStream stream = File.OpenWrite(dialog.FileName);
+                stream.Close();
                 e.Cancel = false;
             }
             catch
@@ -114,12 +114,12 @@ namespace QuareTix.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPageChanged(object sender, ListLabelPreviewControl.PageChangedEventArgs e)
         {
-            bool flag1 = e.NewIndex == 0;
-            bool flag2 = e.NewIndex == (this.llpv_Preview.PageCount - 1);
-            this.tsmi_GotoFirst.Enabled = !flag1;
-            this.tsmi_GotoPrev.Enabled = !flag1;
-            this.tsmi_GotoNext.Enabled = !flag2;
-            this.tsmi_GotoLast.Enabled = !flag2;
+            bool isFirstPage = e.NewIndex == 0;
+            bool isLastPage = e.NewIndex == (this.llpv_Preview.PageCount - 1);
+            this.tsmi_GotoFirst.Enabled = !isFirstPage;
+            this.tsmi_GotoPrev.Enabled = !isFirstPage;
+            this.tsmi_GotoNext.Enabled = !isLastPage;
+            this.tsmi_GotoLast.Enabled = !isLastPage;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
