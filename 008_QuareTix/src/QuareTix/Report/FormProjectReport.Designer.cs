@@ -182,15 +182,14 @@ namespace QuareTix.Report
             dialog.InitialDirectory = this._printer.Dir;
             dialog.Filter = Resources.RS_RTFSpeicherTypen;
             dialog.FilterIndex = 1;
-            SaveFileDialog dialog2 = dialog;
-            dialog2.FileOk += new CancelEventHandler(this.OnRtfFileOk);
-            dialog2.FileName = this._printer.RtfFilename;
-            dialog2.RestoreDirectory = true;
-            if (dialog2.ShowDialog() != DialogResult.OK)
+            dialog.FileOk += new CancelEventHandler(this.OnRtfFileOk);
+            dialog.FileName = this._printer.RtfFilename;
+            dialog.RestoreDirectory = true;
+            if (dialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            filename = dialog2.FileName;
+            filename = dialog.FileName;
             this._printer.RtfFilename = Path.GetFileName(filename);
             this._printer.Dir = Path.GetDirectoryName(filename);
             if (!this._printer.Print(true))
