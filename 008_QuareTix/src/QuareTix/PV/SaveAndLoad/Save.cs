@@ -513,26 +513,26 @@ namespace QuareTix.PV.SaveAndLoad
                     xElement.Add(Save.DbElements[((Product)current.Modul).ID]);
                 }
             }
-            foreach (WrObj current2 in ModelClass.Instance.InverterData.UsedInverters)
+            foreach (WrObj usedInverter in ModelClass.Instance.InverterData.UsedInverters)
             {
-                if (Save.DbElements.ContainsKey(current2.Inverter.Id))
+                if (Save.DbElements.ContainsKey(usedInverter.Inverter.Id))
                 {
-                    xElement.Add(Save.DbElements[current2.Inverter.Id]);
+                    xElement.Add(Save.DbElements[usedInverter.Inverter.Id]);
                 }
             }
             // Battery, battery inverter and generator entries are included only for off-grid
             // systems.
             if (ModelClass.Instance.SystemData.OffGrid)
             {
-                foreach (ClusterModel current3 in ModelClass.Instance.Clusterkonfiguration.Clusters)
+                foreach (ClusterModel cluster in ModelClass.Instance.Clusterkonfiguration.Clusters)
                 {
-                    if (Save.DbElements.ContainsKey(current3.Batterie.Parameter.ID))
+                    if (Save.DbElements.ContainsKey(cluster.Batterie.Parameter.ID))
                     {
-                        xElement.Add(Save.DbElements[current3.Batterie.Parameter.ID]);
+                        xElement.Add(Save.DbElements[cluster.Batterie.Parameter.ID]);
                     }
-                    if (Save.DbElements.ContainsKey(current3.BattWechselrichter.Parameter.ID))
+                    if (Save.DbElements.ContainsKey(cluster.BattWechselrichter.Parameter.ID))
                     {
-                        xElement.Add(Save.DbElements[current3.BattWechselrichter.Parameter.ID]);
+                        xElement.Add(Save.DbElements[cluster.BattWechselrichter.Parameter.ID]);
                     }
                 }
                 if (Save.DbElements.ContainsKey(ModelClass.Instance.ZusatzgeneratorData.Parameter.ID))
