@@ -347,9 +347,9 @@ namespace QuareTix.DB.PV3
         {
             var objList = (from p in Context.PV_CellTypeSet
                            select p).OrderBy(ct => ct.Position).ToList();
-            List<ICellType> list2 = new List<ICellType>();
-            objList.ForEach(ct => list2.Add(ct));
-            return list2;
+            List<ICellType> cellTypes = new List<ICellType>();
+            objList.ForEach(ct => cellTypes.Add(ct));
+            return cellTypes;
         }
 
         public List<ICompany> GetAllCompanies(bool onlyFavorites, bool onlyUserDefined)
@@ -435,9 +435,9 @@ namespace QuareTix.DB.PV3
         {
             var objList = (from p in Context.CountrySet
                            select p).OrderBy(ct => ct.Name).ToList();
-            List<ICountry> list2 = new List<ICountry>();
-            objList.ForEach(ct => list2.Add(ct));
-            return list2;
+            List<ICountry> countries = new List<ICountry>();
+            objList.ForEach(ct => countries.Add(ct));
+            return countries;
         }
 
         public List<ICountry> GetAllCountriesForProductType()
