@@ -427,8 +427,7 @@ namespace QuareTix.DB.PV3
 
         public List<ICompany> GetAllCompaniesInSystem(bool onlyFavorites, bool onlyUserDefined)
         {
-            var v = GetAllCompanies(onlyFavorites, onlyUserDefined);
-            return v;
+            return GetAllCompanies(onlyFavorites, onlyUserDefined);
         }
 
         public List<ICountry> GetAllCountries()
