@@ -164,9 +164,8 @@ namespace QuareTix.Common
                 // last column.
                 for (int i = 0; i < node.Override.ColumnSet.Columns.Count - 1; i = i + 1)
                 {
-                    int wi1 = wi;
                     Size preferredCellSize = node.Override.ColumnSet.Columns[i].LayoutInfo.PreferredCellSize;
-                    wi = wi1 - preferredCellSize.Width;
+                    wi -= preferredCellSize.Width;
                 }
                 treeNodeColumn = node.Override.ColumnSet.Columns[node.Override.ColumnSet.Columns.Count - 1];
                 // If the other columns already use all the width, the last column keeps its
@@ -174,9 +173,8 @@ namespace QuareTix.Common
                 if (wi > 0)
                 {
                     UltraTreeNodeLayoutInfo layoutInfo = treeNodeColumn.LayoutInfo;
-                    int wi2 = wi;
-                    Size preferredCellSize2 = treeNodeColumn.LayoutInfo.PreferredCellSize;
-                    layoutInfo.PreferredCellSize = new Size(wi2, preferredCellSize2.Height);
+                    Size preferredCellSize = treeNodeColumn.LayoutInfo.PreferredCellSize;
+                    layoutInfo.PreferredCellSize = new Size(wi, preferredCellSize.Height);
                 }
             }
 
