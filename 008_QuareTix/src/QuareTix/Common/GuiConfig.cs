@@ -178,9 +178,9 @@ namespace QuareTix.Common
                 }
             }
 
-            foreach (UltraTreeNode node1 in node.Nodes)
+            foreach (UltraTreeNode childNode in node.Nodes)
             {
-                ResizeNodeLastColumn(node1, tree);
+                ResizeNodeLastColumn(childNode, tree);
             }
         }
 
@@ -215,21 +215,21 @@ namespace QuareTix.Common
         /// This overload auto-sizes the last column from its content, unlike the width-filling
         /// overload above. Nodes without a column set only have their metrics refreshed.
         /// </summary>
-        private static void ResizeNodeLastColumn(UltraTreeNode node1)
+        private static void ResizeNodeLastColumn(UltraTreeNode node)
         {
             UltraTreeNodeColumn treeNodeColumn;
-            if (null != node1.Override.ColumnSet)
+            if (null != node.Override.ColumnSet)
             {
-                treeNodeColumn = node1.Override.ColumnSet.Columns[node1.Override.ColumnSet.Columns.Count - 1];
+                treeNodeColumn = node.Override.ColumnSet.Columns[node.Override.ColumnSet.Columns.Count - 1];
                 treeNodeColumn.PerformAutoResize(ColumnAutoSizeMode.AllNodes);
             }
             else
             {
-                node1.RefreshMetrics();
+                node.RefreshMetrics();
             }
-            foreach (UltraTreeNode node in node1.Nodes)
+            foreach (UltraTreeNode childNode in node.Nodes)
             {
-                ResizeNodeLastColumn(node);
+                ResizeNodeLastColumn(childNode);
             }
         }
 
