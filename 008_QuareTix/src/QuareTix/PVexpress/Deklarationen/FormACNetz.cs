@@ -239,12 +239,12 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             int key = this.comboBoxVoltage.SelectedIndex;
             this.comboBoxVoltage.Items.Clear();
-            double num2;
+            double voltage;
             if (this.comboBoxPhases.SelectedIndex == 1)
             {
                 // Split-phase is fixed to key 0, which is 120 V.
-                this.voltageOptions.TryGetValue(0, out num2);
-                this.comboBoxVoltage.Items.Add(num2.ToString() + " V");
+                this.voltageOptions.TryGetValue(0, out voltage);
+                this.comboBoxVoltage.Items.Add(voltage.ToString() + " V");
                 this.comboBoxVoltage.SelectedIndex = 0;
             }
             else
@@ -278,11 +278,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             // Inverse of the mapping used when loading: index 0, 1, 2 gives 1, 2, 3 phases.
             cable.AnzahlPhasen.Value = this.comboBoxPhases.SelectedIndex + 1;
-            double num2;
-            this.voltageOptions.TryGetValue(this.comboBoxVoltage.SelectedIndex, out num2);
-            cable.NetzSpannung.Value = num2;
+            double voltage;
+            this.voltageOptions.TryGetValue(this.comboBoxVoltage.SelectedIndex, out voltage);
+            cable.NetzSpannung.Value = voltage;
             // Percent back to a fraction rounded to five places; 5.5 is stored as 0.055.
-            cable.Gesamtverlust.Value = Math.Round((double)(this.numericTotalLoss.Value.ToFloat() / 100.0), 5);
+            cable.Gesamtverlust.Value = Math.Round(this.numericTotalLoss.Value.ToFloat() / 100.0, 5);
         }
 
         private void ButtonHelp_Click(object sender, EventArgs e)
