@@ -135,20 +135,20 @@ namespace QuareTix.PVexpress.Forms {
         void InitButtonImage(UltraButtonBase button, string r) {
             FileInfo fileInfo = new FileInfo(r);
             string extension = fileInfo.Extension;
-            bool flag = System.IO.File.Exists(r);
-            if (flag) {
+            bool imageExists = System.IO.File.Exists(r);
+            if (imageExists) {
                 button.Appearance.Image = new Bitmap(r);
             }
             // For "bat.png" this looks for "bath.png" as the hot-track image and "batc.png" as the
             // pressed image. A file that is missing leaves that appearance unchanged.
             string text = r.Replace(extension, "h" + extension);
-            flag = System.IO.File.Exists(text);
-            if (flag) {
+            imageExists = System.IO.File.Exists(text);
+            if (imageExists) {
                 button.HotTrackAppearance.Image = new Bitmap(text);
             }
             text = r.Replace(extension, "c" + extension);
-            flag = System.IO.File.Exists(text);
-            if (flag) {
+            imageExists = System.IO.File.Exists(text);
+            if (imageExists) {
                 button.PressedAppearance.Image = new Bitmap(text);
             }
         }
