@@ -143,21 +143,21 @@ namespace QuareTix.PVexpress
 				graphics.DrawString(Math.Round(wrLimits.RelMaxStromWR, 1).ToString(), GuiConfig.Instance.SmallFont, labelBrush, relMaxCurrentX - 6f, 56f);
 				float currentX = Convert.ToSingle((new ValidationWr(wr).StromWr - currentStart) * currentScale);
 				markerX = currentX;
-				string text2 = Math.Round(new ValidationWr(wr).StromWr, 1).ToString();
+				string currentText = Math.Round(new ValidationWr(wr).StromWr, 1).ToString();
 				if (currentX > 450f)
 				{
 					markerX = 450f;
-					text2 = Resources.RS_GrEcktKl + text2;
+					currentText = Resources.RS_GrEcktKl + currentText;
 				}
 				// Unlike the sizing bar, the low clamp applies only at or below 0 px, yet the
 				// marker is moved to 10 px.
 				if (currentX <= 0f)
 				{
 					markerX = 10f;
-					text2 = text2 + Resources.RS_KlEcktKl;
+					currentText = currentText + Resources.RS_KlEcktKl;
 				}
 				graphics.DrawLine(markerPen, markerX, 48f, markerX, 55f);
-				graphics.DrawString(text2, GuiConfig.Instance.SmallFont, blackBrush, markerX - 20f, 56f);
+				graphics.DrawString(currentText, GuiConfig.Instance.SmallFont, blackBrush, markerX - 20f, 56f);
 			}
 			finally
 			{
