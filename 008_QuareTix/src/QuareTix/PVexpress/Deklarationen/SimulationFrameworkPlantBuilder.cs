@@ -1512,13 +1512,13 @@ namespace QuareTix.PVexpress.Deklarationen
             double time1to2 = 86400.0 - time2 + time1;
             double time2to1 = time2 - time1;
 
-            double value1, value2;
-            value1 = (socStart1 + socStart2) / 2.0;
-            value2 = (socStart3 + socStart4) / 2.0;
+            double averageSoc12, averageSoc34;
+            averageSoc12 = (socStart1 + socStart2) / 2.0;
+            averageSoc34 = (socStart3 + socStart4) / 2.0;
 
             // The divisor always sums to 86400, so there is no division by zero even when Time1
             // equals Time2.
-            double result = (value1 * time1to2 + value2 * time2to1) / (time1to2 + time2to1);
+            double result = (averageSoc12 * time1to2 + averageSoc34 * time2to1) / (time1to2 + time2to1);
 
             //Angabe in Prozent wird runtergerechnet auf 0 bis 1
             result = Math.Round(result / 100.0, 4);
