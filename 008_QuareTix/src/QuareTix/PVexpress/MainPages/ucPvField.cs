@@ -221,7 +221,7 @@ namespace QuareTix.PVexpress.MainPages
       // for 30 years in half-year steps.
       this.lossChart.Axis.X.RangeMax = (double) Math.Max(this.moduleArea.Jahr1.Value, 30);
       // Errors gathered while building the degradation table are sent at once.
-      this.lossChart.ScatterLineChart.ScatterData.DataSource = (object) new Moduldegradation(this.moduleArea, Schrittweite.HalbJaehrlich).GenerateDataTable(30);
+      this.lossChart.ScatterLineChart.ScatterData.DataSource = new Moduldegradation(this.moduleArea, Schrittweite.HalbJaehrlich).GenerateDataTable(30);
       FehlerController.Instance.SendErrors();
     }
 
@@ -245,7 +245,7 @@ namespace QuareTix.PVexpress.MainPages
       // DataSource could write a transient SelectedIndex back into Einbausituation.Value before
       // RefreshData sets the real one.
       this.SetIsLoading(true);
-      this.installationComboBox.DataSource = (object) this.moduleArea.GetEinbausituationen();
+      this.installationComboBox.DataSource = this.moduleArea.GetEinbausituationen();
       this.SetIsLoading(false);
       this.RefreshData();
       this.LoadModuleAreaTree();
@@ -259,8 +259,7 @@ namespace QuareTix.PVexpress.MainPages
 
     private bool GetIsLoading()
     {
-      bool flag = this.isLoading;
-      return flag;
+      return this.isLoading;
     }
 
     private void SetIsLoading(bool value)
@@ -285,21 +284,21 @@ namespace QuareTix.PVexpress.MainPages
       }
       else
       {
-        this.tiltEditor.Value = (object) this.moduleArea.Modulneigung.Value;
-        this.orientationEditor.Value = (object) this.moduleArea.Modulausrichtung.Value;
+        this.tiltEditor.Value = this.moduleArea.Modulneigung.Value;
+        this.orientationEditor.Value = this.moduleArea.Modulausrichtung.Value;
         this.installationComboBox.SelectedIndex = this.moduleArea.Einbausituation.Value;
-        this.moduleCountEditor.Value = (object) this.moduleArea.Modulanzahl.Value;
+        this.moduleCountEditor.Value = this.moduleArea.Modulanzahl.Value;
         ((Control) this.moduleTypeLabel).Text = this.moduleArea.Modul.TypenText();
         this.toolTip.SetToolTip((Control) this.moduleTypeLabel, this.moduleArea.Modul.TypenText());
         this.powerLabel.Text = this.moduleArea.Modul.LeistungsText();
         // Shading is shown rounded to one decimal, for example 3.456 becomes 3.5. The model value
         // itself is not changed here.
-        this.shadingEditor.Value = (object) Math.Round(this.moduleArea.Verschattung.Value, 1);
+        this.shadingEditor.Value = Math.Round(this.moduleArea.Verschattung.Value, 1);
         this.degradationOptionSet.CheckedIndex = (int) this.moduleArea.IdxModuldegradation;
-        this.year1Editor.Value = (object) this.moduleArea.Jahr1.Value;
-        this.year2Editor.Value = (object) this.moduleArea.Jahr2.Value;
-        this.loss1Editor.Value = (object) this.moduleArea.Verlust1.Value;
-        this.loss2Editor.Value = (object) this.moduleArea.Verlust2.Value;
+        this.year1Editor.Value = this.moduleArea.Jahr1.Value;
+        this.year2Editor.Value = this.moduleArea.Jahr2.Value;
+        this.loss1Editor.Value = this.moduleArea.Verlust1.Value;
+        this.loss2Editor.Value = this.moduleArea.Verlust2.Value;
         this.SetInformationText();
       }
     }
