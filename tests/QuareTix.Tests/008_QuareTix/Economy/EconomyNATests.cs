@@ -137,5 +137,24 @@ namespace QuareTix.Tests.MainProgram.Economy
             }
             Assert.Equal(0.005, data.REC.Degradation, 6);
         }
+
+        /// <summary>
+        /// The page's loan dialog (btLoan_Click) edits the project's loan itself: switching between
+        /// percentage and amount and then pressing Cancel leaves the loan as it was.
+        /// </summary>
+        [Fact]
+        public void LoanDialogCancelKeepsThePaymentChoice()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var loan = ModelClass.Instance.EconomyNAModel.Loan;
+            bool before = loan.PaymentAmountNotPercentFinanced;
+            using (var form = new FormLoan(loan, ModelClass.Instance.EconomyNAModel.SystemLive, true))
+            {
+                form.Show();
+                DialogAnswerer.Find<RadioButton>(form, before ? "radioButtonLoanAmount" : "radioButtonPercentageLoan").Checked = true;
+                DialogAnswerer.Find<Button>(form, "buttonCancel").PerformClick();
+            }
+            Assert.Equal(before, loan.PaymentAmountNotPercentFinanced);
+        }
     }
 }

@@ -196,9 +196,6 @@ namespace QuareTix.PVexpress.Forms
         /// <param name="e">Die Ereignisparameter.</param>
         private void radioButtonPercentageLoanCheckedChanged(object sender, EventArgs e)
         {
-            // The flag in the loan object follows the percentage radio button as soon as it
-            // changes.
-            _data.PaymentAmountNotPercentFinanced = radioButtonPercentageLoan.Checked;
             UpdateLoanAmountUi(radioButtonLoanAmount.Checked);
         }
 
