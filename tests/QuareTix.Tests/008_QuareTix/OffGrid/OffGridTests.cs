@@ -205,6 +205,23 @@ namespace QuareTix.Tests.MainProgram.OffGrid
             Assert.Equal(35, inverter.SOCStufe1.Value);
         }
 
+        /// <summary>Battery protection mode: an SOC level the user changes and leaves is dropped on Cancel.</summary>
+        [Fact]
+        public void BatteryProtectionCancelKeepsTheInverterSocLevel()
+        {
+            Load.LoadNewProjectTemplate();
+            var inverter = ModelClass.Instance.Clusterkonfiguration.Clusters[0].BattWechselrichter;
+            int before = inverter.SOCStufe1.Value;
+            using (var form = new FormBatterieschonbetrieb(ModelClass.Instance.Clusterkonfiguration, 0))
+            {
+                form.Show();
+                Field<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(form, "UltraNumericEditorValue2").Value = before + 15;
+                form.ValidateChildren();
+                Field<Button>(form, "ButtonEx2").PerformClick();
+            }
+            Assert.Equal(before, inverter.SOCStufe1.Value);
+        }
+
         /// <summary>
         /// The results note on protection-mode hours counts the hours of every cluster: one hour
         /// at level 1 in the first cluster and two in the second give 3 hours.

@@ -196,9 +196,9 @@ namespace QuareTix.PVexpress.Forms
 		}
 		private void dataExchangeStart(ClusterModel data)
 		{
-			UltraNumericEditorValue2.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe1, "Value"));
-			UltraNumericEditorValue3.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe2, "Value"));
-			UltraNumericEditorValue4.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe3, "Value"));
+			UltraNumericEditorValue2.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe1, "Value", false, DataSourceUpdateMode.Never));
+			UltraNumericEditorValue3.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe2, "Value", false, DataSourceUpdateMode.Never));
+			UltraNumericEditorValue4.DataBindings.Add(new Binding("Value", data.BattWechselrichter.SOCStufe3, "Value", false, DataSourceUpdateMode.Never));
 		}
 		/// <summary>
 		/// Sets the controls directly and then caches the four times as minutes. Those cached
