@@ -70,6 +70,8 @@ namespace QuareTix.SimulationElectricalSystems
                         // its default.
                         kapazitaetPack = kapazitaetBatterie * BattParal.Value;
                         OutU.NewValue = spannungPack;
+                        // Every cell has the same state of charge, so the pack has it too.
+                        OutSOC.NewValue = InSOC.NewValue;
                         loop++;
                         result = SimulationStatus.InProgress;
                     }

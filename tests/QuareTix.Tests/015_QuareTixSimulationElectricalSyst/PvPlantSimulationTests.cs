@@ -153,6 +153,28 @@ namespace QuareTix.Tests.SimulationElectricalSystems
         }
 
         /// <summary>
+        /// A battery pack (4 cells in series, 2 strings in parallel) between constant sources of
+        /// a cell voltage of 2 V, a current of 10 A and a state of charge of 0.6: it gives 8 V,
+        /// 5 A per string and the cells' state of charge 0.6 in every hour.
+        /// </summary>
+        [Fact]
+        public void BatteryPackHandsOnTheStateOfCharge()
+        {
+            var plant = new TestPlant();
+            foreach (string[] source in new[] { new[] { "U", "2", "InUbatt" }, new[] { "I", "10", "InI" }, new[] { "SOC", "0.6", "InSOC" } })
+            {
+                plant.Add(new[] { source[0], "Konstante", "QuareTix.SimulationGeneral" }, "").P("Wert", source[1]);
+                plant.Connect(source[0], "Pack", "WertOut", source[2]);
+            }
+            plant.Add(new[] { "Pack", "Batterienpack", "QuareTix.SimulationElectricalSystems" }, "").P("BattReihe", "4").P("BattParal", "2");
+            SimulationFrameworkManager manager = Run(plant, 3600, new[] { "Pack", "OutU" }, new[] { "Pack", "OutIbatt" }, new[] { "Pack", "OutSOC" });
+
+            Assert.All(Result(manager, "Pack", "OutU"), u => Assert.Equal(8.0, u));
+            Assert.All(Result(manager, "Pack", "OutIbatt"), i => Assert.Equal(5.0, i));
+            Assert.All(Result(manager, "Pack", "OutSOC"), soc => Assert.Equal(0.6, soc));
+        }
+
+        /// <summary>
         /// The off-grid plant with the cluster's battery care stage 1 from 8:00 (28800 s) to 18:00
         /// (64800 s) below a state of charge of 1, that is at any state of charge, and stages 2 and
         /// 3 only at 0: in hourly steps (minimal step 3600 s) the cluster is in stage 1 in the ten
