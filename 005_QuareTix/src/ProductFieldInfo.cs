@@ -169,10 +169,14 @@ public class ProductFieldInfo :IProductFieldInfo
         string[] split = this.FieldMask.Split('.');
         if (this.UnitDictionary.TryGetValue(ext.CurrentSystem, out eByUnit))
         {
-            return ext.ValueFIX(baseData, split[split.Length - 1].Length, UnitGroupID, eByUnit).ToString();
+            return ext.GetBasicValue(baseData, eByUnit).ToString();
         }
         else
-            return ext.Value(baseData, split[split.Length - 1].Length, UnitGroupID, ref unitId).ToString();
+        {
+            // The value is taken back from the unit UnitExtension chooses for it.
+            ext.Value(baseData, split[split.Length - 1].Length, UnitGroupID, ref unitId);
+            return ext.GetBasicValue(baseData, unitId).ToString();
+        }
     }
 
     public ProductFieldInfo()

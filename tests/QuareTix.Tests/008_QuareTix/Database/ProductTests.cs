@@ -181,6 +181,26 @@ namespace QuareTix.Tests.MainProgram.Database
             }
         }
 
+        /// <summary>A value typed in the field's display unit goes back to the stored unit: 68 °F is 20 °C.</summary>
+        [Fact]
+        public void A_field_value_entered_in_fahrenheit_is_stored_in_celsius()
+        {
+            var units = QuareTix.Common.UnitExtension.Instance;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            var field = new ProductFieldInfo { UnitGroupID = new Guid("852cc208-e64a-4b0a-9320-7713aca868ac") };
+            field.UnitDictionary[units.CurrentSystem] = new Guid("6f6da637-219d-4ddb-ad5f-143db51c5662");
+            try
+            {
+                Assert.Equal("68", field.ValueGui("20"));
+                Assert.Equal(20.0, double.Parse(field.ValueBasic("68")), 4);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         /// <summary>The demo edition refuses new products; constraints.xml takes the PV modules' new button away.</summary>
         [Fact]
         public void The_demo_edition_refuses_new_products()
