@@ -1,4 +1,5 @@
 using System.Data;
+using System.Reflection;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 
@@ -17,7 +18,9 @@ namespace QuareTix.DB
             {
                 if (entity.EntityState == EntityState.Modified)
                 {
-                    ObjectContext context = null;
+                    // A modified entity is attached: the wrapper its relationship manager keeps holds its context.
+                    object owner = typeof(RelationshipManager).GetProperty("WrappedOwner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(((IEntityWithRelationships)entity).RelationshipManager, null);
+                    ObjectContext context = (ObjectContext)owner.GetType().GetProperty("Context").GetValue(owner, null);
                     ObjectStateEntry stateEntry = null;
                     context.ObjectStateManager.TryGetObjectStateEntry(entity, out stateEntry);
                     if (stateEntry != null) return (T)stateEntry.OriginalValues.GetValue(stateEntry.OriginalValues.GetOrdinal(propertyName));

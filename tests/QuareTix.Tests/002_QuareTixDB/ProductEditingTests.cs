@@ -56,6 +56,24 @@ namespace QuareTix.Tests.DB
         }
 
         [Fact]
+        public void A_changed_module_gives_the_name_it_was_loaded_with_as_its_original_value()
+        {
+            using (var db = new ProductDatabase())
+            {
+                var module = db.Context.Products.OfType<Products_PVModule>().First(p => p.ID == DBQuareTixDefaults.PvModule);
+                string loaded = module.Name;
+                module.Name = "LX-255P";
+
+                // GetOriginalValue is internal to QuareTix.DB.
+                var getOriginalValue = typeof(QuareTix.DB.EntityObjectExtensions)
+                    .GetMethod("GetOriginalValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .MakeGenericMethod(typeof(string));
+
+                Assert.Equal(loaded, getOriginalValue.Invoke(null, new object[] { module, "Name" }));
+            }
+        }
+
+        [Fact]
         public void A_company_specification_finds_the_user_defined_companies()
         {
             using (var db = new ProductDatabase())
