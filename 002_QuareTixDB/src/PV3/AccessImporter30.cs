@@ -246,8 +246,7 @@ namespace QuareTix.DB.PV3
             oda.Fill(ds);
             try
             {
-                // UpdatePV_Module catches errors per row, so it only throws for problems outside
-                // the row loop.
+                // A row that fails in UpdatePV_Module throws here, so the modules are not saved.
                 UpdatePV_Module(ds.Tables[0]);           
             }
             catch (Exception)
@@ -598,9 +597,8 @@ namespace QuareTix.DB.PV3
         }
 
         /// <summary>
-        /// Creates or updates one PV module per source row. Any exception in a row is swallowed and
-        /// the loop goes on with the next row. Properties set on the module before the failing line
-        /// keep their new values and are written by the next SaveChanges.
+        /// Creates or updates one PV module per source row. An exception in a row is passed on to
+        /// the caller, as in the other import loops, and ends the import of the modules.
         /// </summary>
         private void UpdatePV_Module(DataTable dt)
         {
@@ -671,7 +669,7 @@ namespace QuareTix.DB.PV3
 
                       p => p.ID.Equals(herstellerGuid)).Select(p => p).FirstOrDefault();
                     // If the manufacturer is missing, company is null, and the progress report
-                    // below throws. The catch then skips the rest of the row.
+                    // below throws.
                     if (company != null)
                     {
                         pv_module.Company = company;
@@ -688,7 +686,7 @@ namespace QuareTix.DB.PV3
                         cellTypeId = 0;
                     }
                     // A NULL cell type number maps to 0. First throws when no PV_CellType with the
-                    // mapped ID exists, which skips the row.
+                    // mapped ID exists.
                     Guid cTId = PVCellTypNames.GetGuidForCellType(cellTypeId);
                     pv_module.PV_CellType = _entities.PV_CellTypeSet.Where(e => e.ID.Equals(cTId)).Select(m => m).First();
 
@@ -829,6 +827,7 @@ namespace QuareTix.DB.PV3
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
             }
