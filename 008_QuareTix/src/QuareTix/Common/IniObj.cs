@@ -108,10 +108,10 @@ namespace QuareTix.Common
             LastWrid = new List<string>();
             LastBatIDs = new List<Guid>();
             RecentProjects = new List<string>();
-            DefaultLoad();
             ProjectNew = new ProjectNewConfig();
             UserData = new Benutzerdaten();
             Update = new Internet_Update();
+            DefaultLoad();
             Load();
         }
 

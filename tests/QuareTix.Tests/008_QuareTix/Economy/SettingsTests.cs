@@ -86,5 +86,34 @@ namespace QuareTix.Tests.MainProgram.Economy
                 IniObj.Instance.Save();
             }
         }
+
+        /// <summary>
+        /// On the first start there is no user ini yet: the settings object takes the user data and
+        /// the language from the defaults file.
+        /// </summary>
+        [Fact]
+        public void FirstStartTakesTheDefaultsFile()
+        {
+            string defaults = ConfigInfo.IniDefaultPath, user = ConfigInfo.IniPath;
+            string folder = Path.Combine(Path.GetTempPath(), "008-defaults-" + Guid.NewGuid());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                ConfigInfo.IniDefaultPath = Path.Combine(folder, "Dokumente");
+                ConfigInfo.IniPath = Path.Combine(folder, "no user ini");
+                File.WriteAllText(ConfigInfo.IniDefaultPath, "<RootIni IsProjectStatus=\"True\"><UserData Unternehmen=\"Solarteur Muster\" />" +
+                    "<SelectedLanguage SelectedLanguage=\"en\" /></RootIni>");
+
+                var firstStart = (IniObj)Activator.CreateInstance(typeof(IniObj), true);
+                Assert.Equal("Solarteur Muster", firstStart.UserData.Unternehmen);
+                Assert.Equal("en", firstStart.Sprache);
+            }
+            finally
+            {
+                ConfigInfo.IniDefaultPath = defaults;
+                ConfigInfo.IniPath = user;
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
