@@ -73,6 +73,7 @@ namespace QuareTix.Common
                 try
                 {
                     UnitExtension.Instance.UnitSystemID = new Guid(value);
+                    unitSystemId = value;
                 }
                 catch 
                 {

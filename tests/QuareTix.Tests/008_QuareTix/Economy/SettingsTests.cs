@@ -57,6 +57,31 @@ namespace QuareTix.Tests.MainProgram.Economy
         }
 
         /// <summary>
+        /// The unit system chosen is written to the user ini, so the next start (a new settings
+        /// object, the program starting on its first unit system) takes it again.
+        /// </summary>
+        [Fact]
+        public void ChosenUnitSystemIsReadBackAtTheNextStart()
+        {
+            var units = UnitExtension.Instance;
+            Guid before = units.UnitSystemID, us = units.Systems.First(s => s.System == UnitEnum.US).ID;
+            try
+            {
+                IniObj.Instance.UserUnitSystem = us.ToString();
+                IniObj.Instance.Save();
+                units.UnitSystemID = units.Systems[0].ID;
+
+                Activator.CreateInstance(typeof(IniObj), true);
+                Assert.Equal(us, units.UnitSystemID);
+            }
+            finally
+            {
+                IniObj.Instance.UserUnitSystem = before.ToString();
+                IniObj.Instance.Save();
+            }
+        }
+
+        /// <summary>
         /// The projects folder chosen in the options is read by the next start's settings object
         /// (a new IniObj reads the defaults and the user ini); the start takes it as the projects
         /// folder (ConfigController.SetConfigValues). The folder the tests run with is put back.
