@@ -95,6 +95,19 @@ namespace QuareTix.Tests.MainProgram.Database
             }
         }
 
+        /// <summary>A star in the search box stands for any text, at both ends or in the middle.</summary>
+        [Fact]
+        public void A_star_in_the_search_stands_for_any_text()
+        {
+            using (var browser = new ProductBrowser(typeof(Products_PVModule), null, false, ProgramInfo.PrototypePvModule))
+            {
+                browser.Presenter.FilterProduct("*SW 250*");
+                Assert.Equal(new[] { "Sunmodule Plus SW 250 mono", "Sunmodule SW 250 poly" }, browser.Names.OrderBy(n => n));
+                browser.Presenter.FilterProduct("Sunmodule*mono");
+                Assert.Equal(new[] { "Sunmodule Plus SW 250 mono" }, browser.Names);
+            }
+        }
+
         /// <summary>New, edit, delete as a registered user; the change is there in a context opened afresh.</summary>
         [Theory]
         [InlineData(0)]

@@ -16,6 +16,7 @@ using QuareTix.DB;
 using QuareTix.Contracts.Infrastructure;
 using System.Diagnostics;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 namespace QuareTix.DB.PV3
 {
@@ -169,13 +170,15 @@ namespace QuareTix.DB.PV3
             string[] searchArray = queryString.Split('*');
             // A leading '*' matches names ending with the rest and a trailing '*' matches names
             // starting with it, both ignoring case; "*abc" gives EndsWith("abc") and "abc*" gives
-            // StartsWith("abc"). Without '*' the name must contain the whole search text. The
-            // candidates are non-favourite-restricted only by onlyFavorites, with no company
-            // filter and available products only.
+            // StartsWith("abc"). Any other '*' stands for any text in the same way: "*abc*" finds
+            // names containing "abc", "ab*c" names starting with "ab" and ending with "c". Without
+            // '*' the name must contain the whole search text. The candidates are
+            // non-favourite-restricted only by onlyFavorites, with no company filter and available
+            // products only.
             var query = from p in GetEntities(onlyFavorites, Guid.Empty, false)
                         where (productName.Contains("*")) ? (idx == 0) ? p.Name.EndsWith(sz, StringComparison.CurrentCultureIgnoreCase) :
-                                                               (idx == productName.Length - 1) ? p.Name.StartsWith(sz, StringComparison.CurrentCultureIgnoreCase) :
-                                                               p.Name.IndexOf(productName.ToLower(), StringComparison.CurrentCultureIgnoreCase) != -1
+                                                               (idx == productName.Length - 1 && z == 1) ? p.Name.StartsWith(sz, StringComparison.CurrentCultureIgnoreCase) :
+                                                               Regex.IsMatch(p.Name, "^" + string.Join(".*", searchArray.Select(Regex.Escape)) + "$", RegexOptions.IgnoreCase)
                         : p.Name.IndexOf(productName.ToLower(), StringComparison.CurrentCultureIgnoreCase) != -1
                         select p;
 
