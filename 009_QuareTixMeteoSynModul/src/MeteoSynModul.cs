@@ -555,8 +555,8 @@ namespace QuareTix.MeteoSynModul
                 Log.Debug("selection changed");
                 ILocation location = this._citiesModel.SelectedLocationHolder;
                 // If the chosen file is missing, only a WMO location gets a file created. It is
-                // created asynchronously, and WmoCreated finishes the dialog. Any other location
-                // returns here with nothing written, and the dialog stays open.
+                // created asynchronously, and WmoCreated finishes the dialog once the file exists.
+                // Any other location returns here with nothing written, and the dialog stays open.
                 if (!File.Exists(location.FileName))
                 {
                     Log.Debug("file not exist");
@@ -611,7 +611,7 @@ namespace QuareTix.MeteoSynModul
 
         /// <summary>
         /// Runs on the UI thread after CreateWbvForWmo. The selection is written only while the
-        /// model still reports a change.
+        /// model still reports a change and its file exists; otherwise the dialog stays open.
         /// </summary>
         private void WmoCreated(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -621,6 +621,12 @@ namespace QuareTix.MeteoSynModul
             if (cm.SelectedLocationsIsChanged)
             {
                 ILocation loc = cm.SelectedLocationHolder;
+                if (!File.Exists(loc.FileName))
+                {
+                    this._splash.Close();
+                    return;
+                }
+
                 this._meteoSynApi.WriteSelectedLocation(loc);
                 this._meteoSynApi.SetLastSelectionOk();
                 this._splash.Close();

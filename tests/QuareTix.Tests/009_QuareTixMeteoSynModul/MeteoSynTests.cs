@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Resources;
 using System.Text;
+using System.Threading;
 using NHibernate.Criterion;
 using QuareTix.Common;
 using QuareTix.MeteoSynModul;
@@ -258,6 +260,48 @@ namespace QuareTix.Tests.MeteoSynModul
 
             api.SetLastSelectionFalse();
             Assert.Equal("0", ini.ReadValue("MeteoSyn.exe", "WBVDateiOption"));
+        }
+
+        [Fact]
+        public void AWmoStationWhoseFileCannotBeMadeIsNotHandedOver()
+        {
+            var api = MeteoIoC.Resolve<IMeteoSynApi>();
+            var cities = MeteoIoC.Resolve<ICitiesModel>();
+            var before = cities.SelectedLocationHolder;
+            api.SetLastSelectionFalse();
+            // A station without a country: CreateWbv cannot place its file.
+            var station = new Location { Name = "Landlos", WmoId = "99999", Lat = 50, Lon = 10, TZone = 1, FileName = "" };
+            cities.SelectedLocationHolder = station;
+
+            // What OK's background worker runs for the station and then hands to WmoCreated, on a
+            // thread of its own so the form's event handlers go with it.
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                try
+                {
+                    using (var form = new global::QuareTix.MeteoSynModul.MeteoSynModul())
+                    {
+                        var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                        var type = form.GetType();
+                        type.GetField("_meteoSynApi", flags).SetValue(form, api);
+                        var worker = new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true };
+                        var error = Record.Exception(() => type.GetMethod("CreateWbvForWmo", flags).Invoke(form, new object[] { worker, station }));
+                        type.GetMethod("WmoCreated", flags).Invoke(form, new object[] { worker, new System.ComponentModel.RunWorkerCompletedEventArgs(null, error?.InnerException, false) });
+                    }
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+            });
+            ui.Start();
+            ui.Join();
+            cities.SelectedLocationHolder = before;
+
+            Assert.Null(failure);
+            Assert.False(File.Exists(station.FileName));
+            Assert.Equal("0", new IniFileHelper(ConfigurationHelper.GetAlsavexConfigPath()).ReadValue("MeteoSyn.exe", "WBVDateiOption"));
         }
     }
 }
