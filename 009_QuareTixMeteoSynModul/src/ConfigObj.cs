@@ -1,7 +1,8 @@
 namespace QuareTix.MeteoSynModul
 {
     /// <summary>
-    /// Holds the weather folder setting; the ini section used depends on WithInterPolation.
+    /// Holds the weather folder setting; with and without WithInterPolation it is kept in the same
+    /// ini section, where the importers and the database path are read too.
     /// </summary>
     public class ConfigObj
     {
