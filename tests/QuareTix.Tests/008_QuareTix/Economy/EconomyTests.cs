@@ -124,6 +124,61 @@ namespace QuareTix.Tests.MainProgram.Economy
         }
 
         /// <summary>
+        /// Commissioned in April, the savings take each elapsed month's energy from the same
+        /// calendar month as the self-consumption tariff does: with 0.1 per kWh paid and 0.2 per
+        /// kWh saved on the same energy used on site, every month saves twice what it is paid.
+        /// </summary>
+        [Fact]
+        public void SavingsFollowTheCommissioningMonthLikeThePayments()
+        {
+            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
+            var model = ModelClass.Instance;
+            var tariff = model.ProductionTariffModel;
+            var demand = model.DemandTariffModel;
+            var results = model.Result.SimulationResults;
+            var commissioning = model.ProjectData.InbetriebnahmeDatum.Value;
+            model.ProductionTariffModel = new QuareTix.Deklarationen.Entities.ProductionTariffModel
+            {
+                Zoning = false,
+                FeedInTariff = new QuareTix.ViewModels.TariffVm(),
+                GenerationTariff = new QuareTix.ViewModels.TariffVm(),
+                ConsumptionTariff = new QuareTix.ViewModels.TariffVm(),
+            };
+            model.ProductionTariffModel.ConsumptionTariff.RangeValues.Add(new QuareTix.ViewModels.ProductionTariffRangeValues { Key = 0, Value = 0.1 });
+            model.DemandTariffModel = new QuareTix.Deklarationen.Entities.DemandTariffModel { EnergyTariff = 0.2 };
+            model.Result.SimulationResults = new SimulationResults(1);
+            model.ProjectData.InbetriebnahmeDatum.Value = new DateTime(2024, 4, 1);
+            try
+            {
+                var simulated = model.Result.SimulationResults;
+                for (int month = 0; month < 12; month++)
+                {
+                    simulated.Netzeinspeisung.MonthlyValuesSI[month] = 300 * 3.6e6;
+                    simulated.PVGeneratorenergieAC.MonthlyValuesSI[month] = (400 + 50 * month) * 3.6e6;
+                    simulated.Eigenverbrauchsanteil.MonthlyValuesSI[month] = 0.3;
+                }
+                simulated.Netzeinspeisung.YearlyValueSI = 3600 * 3.6e6;
+                simulated.PVGeneratorenergieAC.YearlyValueSI = 8100 * 3.6e6;
+                simulated.Eigenverbrauchsanteil.YearlyValueSI = 0.3;
+
+                new SimulationController().CalculateTariffs();
+                var payments = model.EconomyModel.MonatlicheVerguetung;
+                var savings = model.EconomyModel.MonatlicheEinsparungen;
+                for (int k = 0; k < 12; k++)
+                {
+                    Assert.Equal(2 * payments[k], savings[k], 6);
+                }
+            }
+            finally
+            {
+                model.ProductionTariffModel = tariff;
+                model.DemandTariffModel = demand;
+                model.Result.SimulationResults = results;
+                model.ProjectData.InbetriebnahmeDatum.Value = commissioning;
+            }
+        }
+
+        /// <summary>
         /// The economy gets the whole plant's power with the whole plant's feed-in: the core DLL's
         /// input holds the feed-in per kWp. Two module areas of 20 modules at 0.25 kW = 5 kWp each,
         /// 9000 kWh fed in a year: 9000 / (5 + 5) = 900 kWh/kWp.

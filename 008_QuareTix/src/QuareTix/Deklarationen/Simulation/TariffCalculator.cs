@@ -196,7 +196,7 @@ namespace QuareTix.Deklarationen.Simulation
             for (int k = 0; k < CalculationTimeFrameInMonths; ++k)
             {
                 Savings.MonthlyResults.Add(
-                 Savings.EnergyRate * Degradation.Monthly[k] * (PowerConsumptionMonthly[k % 12] * (PowerGeneratedMonthly[k % 12] / 3600000.0)));
+                 Savings.EnergyRate * Degradation.Monthly[k] * (PowerConsumptionMonthly[(StartMonth + k) % 12] * (PowerGeneratedMonthly[(StartMonth + k) % 12] / 3600000.0)));
             }
         }
 
