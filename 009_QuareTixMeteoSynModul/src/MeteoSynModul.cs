@@ -676,7 +676,7 @@ namespace QuareTix.MeteoSynModul
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void CancelClick(object sender, EventArgs e)
         {
-            this._meteoSynApi.SetLastSelectionFalse();
+            this._meteoSynApi?.SetLastSelectionFalse();
             this.CleanUp();
         }
 

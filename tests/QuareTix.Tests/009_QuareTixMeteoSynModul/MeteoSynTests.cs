@@ -303,5 +303,33 @@ namespace QuareTix.Tests.MeteoSynModul
             Assert.False(File.Exists(station.FileName));
             Assert.Equal("0", new IniFileHelper(ConfigurationHelper.GetAlsavexConfigPath()).ReadValue("MeteoSyn.exe", "WBVDateiOption"));
         }
+
+        [Fact]
+        public void CancelClosesTheDialogWhenInitializationFailedBeforeTheApiWasResolved()
+        {
+            // A failed InitializeCompleted still enables Cancel, with no API resolved yet.
+            Exception failure = null;
+            bool closed = false;
+            var ui = new Thread(() =>
+            {
+                try
+                {
+                    using (var form = new global::QuareTix.MeteoSynModul.MeteoSynModul())
+                    {
+                        form.GetType().GetMethod("CancelClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                        closed = form.IsDisposed;
+                    }
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+            });
+            ui.Start();
+            ui.Join();
+
+            Assert.Null(failure);
+            Assert.True(closed);
+        }
     }
 }
