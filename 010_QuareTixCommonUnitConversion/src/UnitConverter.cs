@@ -85,8 +85,8 @@ namespace QuareTix.Common.UnitConversion {
 		/// SaveUnits saves the units-database (opens & closes db) - internal use only
 		///------------------------------------------------------------------------
 		internal void SaveUnits() {
-			// Each Save method opens the default database, writes and closes it, so it does not
-			// reuse the files given to the two-argument constructor.
+			// OpenDatabase() keeps the files given to the two-argument constructor; as the constructor
+			// leaves the database open, the file itself is written by Save().
 			this._unitConverterDAO.OpenDatabase();
 			this._unitConverterDAO.SaveUnits(this._units);
 			this._unitConverterDAO.CloseDatabase();
