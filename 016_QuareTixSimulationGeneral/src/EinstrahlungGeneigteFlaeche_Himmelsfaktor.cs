@@ -128,7 +128,11 @@ namespace QuareTix.SimulationGeneral
 					dRb = 0;
 
 			// Anisotropieindex
-			double dRd = dEinstrahlungDir / (dEinstrahlungEx * Math.Sin(dHoehenWinkelSonne));
+			double dRd;
+			if (dHoehenWinkelSonne != 0)
+				dRd = dEinstrahlungDir / (dEinstrahlungEx * Math.Sin(dHoehenWinkelSonne));
+			else
+				dRd = 0;
 
 			double dFac = Math.Sin(dAufstellwinkelKollektor / 2);
 			// Horizon-brightening factor. It is 1 for a horizontal collector or when there is no

@@ -124,11 +124,11 @@ namespace QuareTix.Tests.Simulation
         /// Weather, sun position and horizontal irradiation built as 008's plant builders do:
         /// registered parameter and port names.
         /// </summary>
-        static TestPlant WeatherPlant()
+        static TestPlant WeatherPlant(string latitude = null)
         {
             TestPlant plant = new TestPlant();
             plant.Add("MeteoData", "MeteoData").AddParameter("ZeitReihe", Times).AddParameter("TemperaturTestreihe", Temperatures).AddParameter("StrahlungsleistungTestreihe", Radiation);
-            plant.Add("SonnenStand", "SonnenStand_DIN5034").AddParameter("Breitengrad", Latitude).AddParameter("Längengrad", Longitude).AddParameter("Zeitzone", "1");
+            plant.Add("SonnenStand", "SonnenStand_DIN5034").AddParameter("Breitengrad", latitude ?? Latitude).AddParameter("Längengrad", Longitude).AddParameter("Zeitzone", "1");
             plant.Add("EHorizontal", "EinstrahlungHorizontal_ReindlReduziert").AddParameter("Verluste durch spektrale Änderung", "0");
             plant.AddConnection("MeteoData", "EinstrahlungOut", "EHorizontal", "einstrahlungIn");
             return plant;
@@ -175,12 +175,16 @@ namespace QuareTix.Tests.Simulation
         /// ground view (1 - cos 0)/2 = 0 and the horizon brightening sin³(0/2) = 0. Beam B · Rb,
         /// circumsolar D · Ai · Rb and the rest of the sky D · (1 - Ai) add up to B + D = G, the
         /// horizontal irradiance EHorizontal splits into D and B: the weather's 600 W/m² (at 11:00
-        /// too), capped at I0 sin α in the day's first and last hour, none at night.
+        /// too), capped at I0 sin α in the day's first and last hour, none at night. At 17.59° S
+        /// (-0.30700805648657353 rad) the sun stands exactly on the horizon at 17:30 of 21 June
+        /// (sin α = 0) while the weather still gives 600 W/m²: all of it diffuse, and Ai = 0.
         /// </summary>
-        [Fact]
-        public void FlatPlaneGetsTheHorizontalIrradiance()
+        [Theory]
+        [InlineData(50 * Math.PI / 180)]
+        [InlineData(-0.30700805648657353)]
+        public void FlatPlaneGetsTheHorizontalIrradiance(double latitude)
         {
-            TestPlant plant = WeatherPlant();
+            TestPlant plant = WeatherPlant(Inv(latitude));
             plant.Add("OhneNachfuehrung", "Nachfuehrung").AddParameter("ArtNachfuehrung", "Festgestellt").AddParameter("Aufstellwinkel", "0").AddParameter("Azimut", "0");
             plant.Add("EGeneigt", "EinstrahlungGeneigteFlaeche_Himmelsfaktor").AddParameter("Albedo", string.Join(";", Enumerable.Repeat("0.2", 12)));
             plant.AddConnection("SonnenStand", "hoehenWinkelSonneOut", "EHorizontal", "hoehenWinkelSonneIn", "OhneNachfuehrung", "hoehenWinkelSonneIn", "EGeneigt", "hoehenWinkelSonneIn");
