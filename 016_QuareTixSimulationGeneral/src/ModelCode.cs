@@ -406,7 +406,11 @@ namespace QuareTix.SimulationGeneral
 
             // Anisotropy index: the share of direct radiation relative to extraterrestrial
             // horizontal radiation. It weights circumsolar against isotropic diffuse.
-            double ai = dir / (extraterrestChe * Math.Sin(sonnenHoehenWinkel));
+            double ai;
+            if (sonnenHoehenWinkel != 0)
+                ai = dir / (extraterrestChe * Math.Sin(sonnenHoehenWinkel));
+            else
+                ai = 0;
             double brutto, diffund, anisotrop;
             // The albedo is picked by month of the step midpoint, so albedo needs an entry for
             // each month index that MonthOfYear can return, taken 1-based.

@@ -178,6 +178,7 @@ namespace QuareTix.Tests.Simulation
         /// too), capped at I0 sin α in the day's first and last hour, none at night. At 17.59° S
         /// (-0.30700805648657353 rad) the sun stands exactly on the horizon at 17:30 of 21 June
         /// (sin α = 0) while the weather still gives 600 W/m²: all of it diffuse, and Ai = 0.
+        /// Hay-Davies (EHayDavies, the same without horizon brightening) gets the same.
         /// </summary>
         [Theory]
         [InlineData(50 * Math.PI / 180)]
@@ -187,22 +188,25 @@ namespace QuareTix.Tests.Simulation
             TestPlant plant = WeatherPlant(Inv(latitude));
             plant.Add("OhneNachfuehrung", "Nachfuehrung").AddParameter("ArtNachfuehrung", "Festgestellt").AddParameter("Aufstellwinkel", "0").AddParameter("Azimut", "0");
             plant.Add("EGeneigt", "EinstrahlungGeneigteFlaeche_Himmelsfaktor").AddParameter("Albedo", string.Join(";", Enumerable.Repeat("0.2", 12)));
-            plant.AddConnection("SonnenStand", "hoehenWinkelSonneOut", "EHorizontal", "hoehenWinkelSonneIn", "OhneNachfuehrung", "hoehenWinkelSonneIn", "EGeneigt", "hoehenWinkelSonneIn");
-            plant.AddConnection("SonnenStand", "azimutSonneOut", "EHorizontal", "azimutSonneIn", "OhneNachfuehrung", "azimutSonneIn", "EGeneigt", "azimutSonneIn");
-            plant.AddConnection("SonnenStand", "einstrahlungExtrateristischOut", "EHorizontal", "einstrahlungExtrateristrischIn", "EGeneigt", "einstrahlungExtrateristrischIn");
-            plant.AddConnection("EHorizontal", "einstrahlungDiffusOut", "EGeneigt", "einstrahlungDiffusHorizontalIn");
-            plant.AddConnection("EHorizontal", "einstrahlungDirektOut", "EGeneigt", "einstrahlungDirektHorizontalIn");
-            plant.AddConnection("OhneNachfuehrung", "aufstellWinkelKollektorOut", "EGeneigt", "SchraegAufstellungsWinkelIn");
-            plant.AddConnection("OhneNachfuehrung", "azimutKollektorOut", "EGeneigt", "KollektorAzimut_Uebernommen");
+            plant.Add("EHayDavies", "EinstrahlungGeneigteFlaeche_HayDavies").AddParameter("AlbedoOfGround", string.Join(";", Enumerable.Repeat("0.2", 12)));
+            plant.AddConnection("SonnenStand", "hoehenWinkelSonneOut", "EHorizontal", "hoehenWinkelSonneIn", "OhneNachfuehrung", "hoehenWinkelSonneIn", "EGeneigt", "hoehenWinkelSonneIn", "EHayDavies", "SunAltitude");
+            plant.AddConnection("SonnenStand", "azimutSonneOut", "EHorizontal", "azimutSonneIn", "OhneNachfuehrung", "azimutSonneIn", "EGeneigt", "azimutSonneIn", "EHayDavies", "AzimutOfSun");
+            plant.AddConnection("SonnenStand", "einstrahlungExtrateristischOut", "EHorizontal", "einstrahlungExtrateristrischIn", "EGeneigt", "einstrahlungExtrateristrischIn", "EHayDavies", "RadiationExtraterristric");
+            plant.AddConnection("EHorizontal", "einstrahlungDiffusOut", "EGeneigt", "einstrahlungDiffusHorizontalIn", "EHayDavies", "RadiationHorizontalDiffus");
+            plant.AddConnection("EHorizontal", "einstrahlungDirektOut", "EGeneigt", "einstrahlungDirektHorizontalIn", "EHayDavies", "RadiationHorizontalDirekt");
+            plant.AddConnection("OhneNachfuehrung", "aufstellWinkelKollektorOut", "EGeneigt", "SchraegAufstellungsWinkelIn", "EHayDavies", "AngleOfCollector");
+            plant.AddConnection("OhneNachfuehrung", "azimutKollektorOut", "EGeneigt", "KollektorAzimut_Uebernommen", "EHayDavies", "AzimutOfCollector");
 
-            SimulationFrameworkManager manager = Run(plant, new[] { "EGeneigt", "EinStrahlungBruttoOut" }, new[] { "EHorizontal", "einstrahlungOut" });
+            SimulationFrameworkManager manager = Run(plant, new[] { "EGeneigt", "EinStrahlungBruttoOut" }, new[] { "EHayDavies", "RadiationTiltedUnshad" }, new[] { "EHorizontal", "einstrahlungOut" });
             double[] plane = Result(manager, "EGeneigt", "EinStrahlungBruttoOut");
+            double[] hayDavies = Result(manager, "EHayDavies", "RadiationTiltedUnshad");
             double[] horizontal = Result(manager, "EHorizontal", "einstrahlungOut");
 
             Assert.Equal(72, plane.Length);
             for (int i = 0; i < 72; i++)
             {
                 Assert.Equal(horizontal[i], plane[i], 6);
+                Assert.Equal(horizontal[i], hayDavies[i], 6);
             }
             Assert.Equal(600, plane[11], 6);
         }
