@@ -73,8 +73,10 @@ namespace QuareTix.Tests.MainProgram.Economy
         /// <summary>
         /// A self-consumption tariff (the production tariff's consumption concept) pays its rate on
         /// the energy used on site: the month's self-consumption share times the generated energy.
-        /// Rate 0.1533 per kWh, share 0.3, 500 kWh generated, no degradation (100 % after 20 years):
-        /// 0.1533 · 0.3 · 500 = 22.995 in every month.
+        /// Rate 0.1533 per kWh, share 0.3, no degradation (100 % after 20 years), commissioned in
+        /// April, so the first month paid is May (600 kWh): 0.1533 · 0.3 · 600 = 27.594, and the
+        /// twelfth April (550 kWh): 25.2945. The savings (0.2 per kWh of the demand tariff on the same
+        /// energy) take the same months.
         /// </summary>
         [Fact]
         public void SelfConsumptionTariffPaysOnTheEnergyUsedOnSite()
@@ -82,57 +84,6 @@ namespace QuareTix.Tests.MainProgram.Economy
             QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
             var model = ModelClass.Instance;
             // The template keeps the tariff and the results of the project before: both are put back.
-            var tariff = model.ProductionTariffModel;
-            var results = model.Result.SimulationResults;
-            model.ProductionTariffModel = new QuareTix.Deklarationen.Entities.ProductionTariffModel
-            {
-                Zoning = false,
-                FeedInTariff = new QuareTix.ViewModels.TariffVm(),
-                GenerationTariff = new QuareTix.ViewModels.TariffVm(),
-                ConsumptionTariff = new QuareTix.ViewModels.TariffVm(),
-            };
-            model.ProductionTariffModel.ConsumptionTariff.RangeValues.Add(new QuareTix.ViewModels.ProductionTariffRangeValues { Key = 0, Value = 0.1533 });
-            model.Result.SimulationResults = new SimulationResults(1);
-            try
-            {
-                foreach (var area in model.PVModule.Modulfelder)
-                {
-                    area.IdxModuldegradation = ModuleArea.Moduldegradation.Linear;
-                    area.Verlust1.Value = 100;
-                }
-                var simulated = model.Result.SimulationResults;
-                for (int month = 0; month < 12; month++)
-                {
-                    simulated.Netzeinspeisung.MonthlyValuesSI[month] = 350 * 3.6e6;
-                    simulated.PVGeneratorenergieAC.MonthlyValuesSI[month] = 500 * 3.6e6;
-                    simulated.Eigenverbrauchsanteil.MonthlyValuesSI[month] = 0.3;
-                }
-                simulated.Netzeinspeisung.YearlyValueSI = 4200 * 3.6e6;
-                simulated.PVGeneratorenergieAC.YearlyValueSI = 6000 * 3.6e6;
-                simulated.Eigenverbrauchsanteil.YearlyValueSI = 0.3;
-
-                new SimulationController().CalculateTariffs();
-                var payments = model.EconomyModel.MonatlicheVerguetung;
-                Assert.Equal(22.995, payments[0], 6);
-                Assert.Equal(22.995, payments[11], 6);
-            }
-            finally
-            {
-                model.ProductionTariffModel = tariff;
-                model.Result.SimulationResults = results;
-            }
-        }
-
-        /// <summary>
-        /// Commissioned in April, the savings take each elapsed month's energy from the same
-        /// calendar month as the self-consumption tariff does: with 0.1 per kWh paid and 0.2 per
-        /// kWh saved on the same energy used on site, every month saves twice what it is paid.
-        /// </summary>
-        [Fact]
-        public void SavingsFollowTheCommissioningMonthLikeThePayments()
-        {
-            QuareTix.PV.SaveAndLoad.Load.LoadNewProjectTemplate();
-            var model = ModelClass.Instance;
             var tariff = model.ProductionTariffModel;
             var demand = model.DemandTariffModel;
             var results = model.Result.SimulationResults;
@@ -144,29 +95,36 @@ namespace QuareTix.Tests.MainProgram.Economy
                 GenerationTariff = new QuareTix.ViewModels.TariffVm(),
                 ConsumptionTariff = new QuareTix.ViewModels.TariffVm(),
             };
-            model.ProductionTariffModel.ConsumptionTariff.RangeValues.Add(new QuareTix.ViewModels.ProductionTariffRangeValues { Key = 0, Value = 0.1 });
+            model.ProductionTariffModel.ConsumptionTariff.RangeValues.Add(new QuareTix.ViewModels.ProductionTariffRangeValues { Key = 0, Value = 0.1533 });
             model.DemandTariffModel = new QuareTix.Deklarationen.Entities.DemandTariffModel { EnergyTariff = 0.2 };
             model.Result.SimulationResults = new SimulationResults(1);
             model.ProjectData.InbetriebnahmeDatum.Value = new DateTime(2024, 4, 1);
             try
             {
+                foreach (var area in model.PVModule.Modulfelder)
+                {
+                    area.IdxModuldegradation = ModuleArea.Moduldegradation.Linear;
+                    area.Verlust1.Value = 100;
+                }
                 var simulated = model.Result.SimulationResults;
                 for (int month = 0; month < 12; month++)
                 {
-                    simulated.Netzeinspeisung.MonthlyValuesSI[month] = 300 * 3.6e6;
+                    simulated.Netzeinspeisung.MonthlyValuesSI[month] = 350 * 3.6e6;
                     simulated.PVGeneratorenergieAC.MonthlyValuesSI[month] = (400 + 50 * month) * 3.6e6;
                     simulated.Eigenverbrauchsanteil.MonthlyValuesSI[month] = 0.3;
                 }
-                simulated.Netzeinspeisung.YearlyValueSI = 3600 * 3.6e6;
+                simulated.Netzeinspeisung.YearlyValueSI = 4200 * 3.6e6;
                 simulated.PVGeneratorenergieAC.YearlyValueSI = 8100 * 3.6e6;
                 simulated.Eigenverbrauchsanteil.YearlyValueSI = 0.3;
 
                 new SimulationController().CalculateTariffs();
                 var payments = model.EconomyModel.MonatlicheVerguetung;
+                Assert.Equal(27.594, payments[0], 6);
+                Assert.Equal(25.2945, payments[11], 6);
                 var savings = model.EconomyModel.MonatlicheEinsparungen;
                 for (int k = 0; k < 12; k++)
                 {
-                    Assert.Equal(2 * payments[k], savings[k], 6);
+                    Assert.Equal(payments[k] * 0.2 / 0.1533, savings[k], 6);
                 }
             }
             finally
